@@ -1,0 +1,74 @@
+namespace RALVOLIX
+{
+    partial class pinpad
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.flowpinpad = new System.Windows.Forms.FlowLayoutPanel();
+            this.txt = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            // 
+            // flowpinpad
+            // 
+            this.flowpinpad.Location = new System.Drawing.Point(18, 99);
+            this.flowpinpad.Name = "flowpinpad";
+            this.flowpinpad.Size = new System.Drawing.Size(333, 541);
+            this.flowpinpad.TabIndex = 0;
+            // 
+            // txt
+            // 
+            this.txt.Font = new System.Drawing.Font("Microsoft Sans Serif", 26.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txt.Location = new System.Drawing.Point(18, 30);
+            this.txt.Name = "txt";
+            this.txt.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txt.Size = new System.Drawing.Size(313, 47);
+            this.txt.TabIndex = 1;
+            this.txt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // pinpad
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(366, 652);
+            this.Controls.Add(this.txt);
+            this.Controls.Add(this.flowpinpad);
+            this.Name = "pinpad";
+            this.Text = "pinpad";
+            this.TopMost = true;
+            this.Load += new System.EventHandler(this.pinpad_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.FlowLayoutPanel flowpinpad;
+        private System.Windows.Forms.TextBox txt;
+
+    }
+}
