@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Management;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Threading;
 
 using System.Runtime.InteropServices;

@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Text;
 using System.Management;
 using System.Windows.Forms;
-using PCEFTPOSAPIinterface;
 
 namespace RALVOLIX
 {

@@ -15,11 +15,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using Sektor.Vault.Objects;
-using Sektor.Vault.DotNetAPI;
 
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 
 using System.Net.Sockets;
 using System.Net.NetworkInformation;

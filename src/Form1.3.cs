@@ -1,8 +1,5 @@
 #region Using directives
 
-using AxDPSEFTXLib;
-using FastButtonLib;
-using InterlinkLib;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -7,11 +7,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Management;
 using System.Windows.Forms;
-using PCEFTInterfaceCompact;
 using RALVOLIX.Properties;
-using Sektor.Vault.DotNetAPI;
-using Syncro3.PIPN;
-using ICSharpCode.SharpZipLib.Zip;
 
 #endregion
 

@@ -8,10 +8,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Text;
 using System.Management;
-using Thorlink.NetLib;
-using vaultcs;
-using com.vfortuna.pipn;
-using ICSharpCode.SharpZipLib.Zip;
 
 namespace RALVOLIX
 {

@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Drawing;
 using System.Drawing.Printing;
-using Syncro3.PIPN;
 using System.Data.SqlClient;
 using System.Data;
 using System.Management;
 using System.Resources;
-using ICSharpCode.SharpZipLib.Core;
-using ICSharpCode.SharpZipLib.Zip;
 using RALVOLIX.Properties;
 namespace RALVOLIX
 {

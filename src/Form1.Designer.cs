@@ -2,18 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
-using DPSEFTXLib;
-using AxDPSEFTXLib;
 using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Drawing.Printing;
 using System.Net.Sockets;
-using PCEFTIPInterface;
-using Thorlink;
-using Sektor.Vault.DotNetAPI;
 using System.Management;
-using Syncro3.PIPN;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Collections.Generic;
 using System.IO.Ports;
 

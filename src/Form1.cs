@@ -9,12 +9,8 @@ using System.Threading;
 
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using Thorlink.Net;
-using Sektor.Vault.DotNetAPI;
 using System.Management;
-using Ini;
 
-using Syncro3.PIPN;
 
 namespace RALVOLIX
 {

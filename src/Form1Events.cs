@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Management;
 using System.Data;
 using System.Data.SqlClient;
-using Sektor.Vault.Utility;
 
 namespace RALVOLIX
 {

@@ -3,15 +3,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 
-using PCEFTIPInterfaceCompact; // EFTPOS
-using Sektor.Vault.DotNetAPI; // email
 using System.Collections.Specialized; // for string parameters
-using Thorlink.Net;
 
-using com.synapse.syncro;
-using com.synapse.syncro.fs3;
 using System.Diagnostics;
-using INI;
 
 namespace RALVOLIX
 {
