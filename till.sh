@@ -1,0 +1,55 @@
+#!/usr/bin/env bash
+# bash till.sh test  : install what is needed, build everything, start the stand-ins, run the tests.
+# bash till.sh start : the same setup, then run the till.
+set -e; shopt -s nullglob
+case "$1" in test|start) ;; *) echo "usage: bash till.sh test|start"; exit 2 ;; esac
+cd "$(dirname "$0")"
+export LANG=en_AU.UTF-8 MONO_IOMAP=all
+SUDO=$([ "$(id -u)" = 0 ] || echo sudo)
+pids=()
+tmp=$(mktemp -d)
+trap 'for p in "${pids[@]}"; do $SUDO kill $p 2>/dev/null || true; done; rm -rf "$tmp"' EXIT
+
+# Debian packages (see ../shared/PLATFORM.md)
+pkgs="mono-devel libgdiplus xvfb xauth cups cups-client printer-driver-cups-pdf libcups2-dev poppler-utils gcc"
+dpkg -s $pkgs >/dev/null 2>&1 || { $SUDO apt-get update -qq && $SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $pkgs >/dev/null; }
+
+# Build: native stand-ins, stand-in programs, the till
+mkdir -p stubs/user32/bin stubs/winspool/bin
+gcc -shared -fPIC -O2 $(pkg-config --cflags mono-2) -o stubs/user32/bin/libuser32stub.so stubs/user32/user32.c
+gcc -shared -fPIC -O2 -o stubs/winspool/bin/libwinspoolstub.so stubs/winspool/winspool.c -lcups
+for p in stubs/*/*.csproj; do dotnet build -nologo -v q -clp:NoSummary "$p"; done
+# Until src compiles, a failed build of src is only noted.
+dotnet build -nologo -v q src/RALVOLIX.csproj >/dev/null 2>&1 || echo "NOTE: src/RALVOLIX.csproj does not build yet; skipped"
+
+# Printers: cupsd and a cups-pdf queue for every printer name in use; receipt is the default
+up() { lpstat -r 2>/dev/null | grep -q "scheduler is running"; }
+up || { $SUDO cupsd -f & pids+=($!); until up; do sleep 0.5; done; }
+names=$( { grep -ihE '^[a-z]*printer[0-9]*=' src/Settings.ini 2>/dev/null | cut -d= -f2-
+  sed -n "s/.*printer_mapping.*values *( *[0-9]* *, *N\?'\([^']*\)'.*/\1/Ip" src/Database/schema.sql 2>/dev/null; } | tr -d '\r')
+for q in receipt kitchen kitchen2 $names; do
+  lpstat -p "$q" >/dev/null 2>&1 || $SUDO lpadmin -p "$q" -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+done
+$SUDO lpadmin -d receipt
+
+# Display
+if [ -z "$DISPLAY" ]; then
+  export DISPLAY=:99
+  [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1280x1024x24 &>/dev/null & pids+=($!); sleep 1; }
+fi
+
+# SQL Server stand-in on 127.0.0.1:14330
+sql=(stubs/SqlServer/bin/Debug/net*/SqlServer.dll)
+if [ -n "$sql" ]; then
+  data=$([ "$1" = test ] && echo "$tmp" || { mkdir -p ~/.ralvolix-data && echo ~/.ralvolix-data; })
+  dotnet "$sql" --port 14330 --data "$data" --schema src/Database/schema.sql > "$tmp/sql.log" 2>&1 & pids+=($!)
+  for i in $(seq 60); do grep -q "listening on 127.0.0.1:14330" "$tmp/sql.log" && break; sleep 1; done
+  grep "listening on" "$tmp/sql.log" || { cat "$tmp/sql.log"; exit 1; }
+else
+  echo "NOTE: stubs/SqlServer is not built yet; no SQL Server stand-in started"
+fi
+
+case "$1" in
+  test) if [ -d tests ]; then dotnet test tests/; else echo "No tests yet."; fi ;;
+  start) cd src/bin/Debug/net48 && mono RALVOLIX.exe ;;
+esac
