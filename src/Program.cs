@@ -158,7 +158,7 @@ namespace RALVOLIX
             // goes on.
             if (ds.Tables["tillstart"].Rows.Count <= 0)
             {
-                FormOpenCashDrawing p = new FormOpenCashDrawing();
+                FormFloat p = new FormFloat();
                 p.ShowDialog();
             }
         }
