@@ -115,7 +115,7 @@ namespace RALVOLIX
 
         private void btnSetTotal_Click(object sender, System.EventArgs e)
         {
-            numbericpad npad = new numbericpad();
+            pinpad npad = new pinpad();
             npad.ShowDialog();
             txtDiscountTotal.Text =npad.m_sAdmount;
             btnApplyDiscount_Click(sender, e);//apply discount
@@ -425,7 +425,7 @@ namespace RALVOLIX
 
         private void buttonWaste_Click(object sender, System.EventArgs e)
         {
-            numbericpad npad = new numbericpad();
+            pinpad npad = new pinpad();
             npad.m_sText = "Enter Price";
             npad.ShowDialog();
 
@@ -1211,7 +1211,7 @@ namespace RALVOLIX
 
         private void MemberShipID_Click(object sender, System.EventArgs e)
         {
-            numbericpad numpad = new numbericpad();
+            pinpad numpad = new pinpad();
             numpad.m_iLocation = 2;
             numpad.m_sText = "Enter VIP NO.";
             numpad.m_sAdmount = MemberShipID.Text;

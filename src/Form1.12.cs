@@ -12,7 +12,7 @@ namespace RALVOLIX
         private bool DoUpdateEftposLog(string inv_num,string id,string till)
         {
 
-            string sql = "UPDATE eftposlog SET inv_number IN (@inv_num)";
+            string sql = "UPDATE eftposlog SET inv_number = @inv_num";
             sql += ", till = @till";
             sql += " WHERE id = @id";
 
@@ -243,9 +243,9 @@ namespace RALVOLIX
         private void textBox2_Click(object sender, EventArgs e)
         {
             txtsearchbox.Text = "";
-            Keyboard test = new Keyboard();
+            FormKeypad test = new FormKeypad();
             test.ShowDialog();
-            string keyAdmount = test.m_sAdmount;
+            string keyAdmount = test.m_sText;
             // An empty return from the keyboard means it was dismissed. The box stays cleared
             // because it was emptied before the keyboard opened.
             if (keyAdmount == "") { return; }

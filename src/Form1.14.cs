@@ -211,7 +211,7 @@ namespace RALVOLIX
         private void txtDiscountPercent_Click(object sender, EventArgs e)
         {
             txtDiscountPercent.Text = "";
-            numbericpad f = new numbericpad();
+            pinpad f = new pinpad();
             f.m_iLocation = 2;
             f.m_sText = "Enter Discount Rate";
             f.ShowDialog();
@@ -226,7 +226,7 @@ namespace RALVOLIX
         private void txtDiscountTotal_Click(object sender, EventArgs e)
         {
             txtDiscountTotal.Text = "";
-            numbericpad f = new numbericpad();
+            pinpad f = new pinpad();
             f.m_iLocation = 2;
             f.m_sText = "Enter Total Amount";
             f.ShowDialog();
@@ -749,7 +749,7 @@ namespace RALVOLIX
         {
             Button b = (Button)sender;
             string tabname = b.Text;
-            if(tabname=="btnBack"){
+            if(b.Name=="btnBack"){
                 contTableLayout.Visible = false;
             }
             int nTB = 0;

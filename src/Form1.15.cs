@@ -492,7 +492,7 @@ namespace RALVOLIX
         {
             foreach (DataGridViewRow row in cart.Rows)
             {
-                row.Cells["cc_is_special"].Value = true;
+                row.Cells[cart.ColumnCount - 1].Value = true;
             }
 
             CalcCartTotal();
@@ -503,7 +503,7 @@ namespace RALVOLIX
         {
             foreach (DataGridViewRow row in cart.Rows)
             {
-                row.Cells["cc_is_special"].Value = false;
+                row.Cells[cart.ColumnCount - 1].Value = false;
             }
 
             CalcCartTotal();
@@ -514,10 +514,10 @@ namespace RALVOLIX
         {
             foreach (DataGridViewRow row in cart.Rows)
             {
-                if (row.Cells["cc_is_special"].Value.ToString().ToLower() == "true")
-                    row.Cells["cc_is_special"].Value = false;
+                if (Convert.ToString(row.Cells[cart.ColumnCount - 1].Value).ToLower() == "true")
+                    row.Cells[cart.ColumnCount - 1].Value = false;
                 else
-                    row.Cells["cc_is_special"].Value = true;
+                    row.Cells[cart.ColumnCount - 1].Value = true;
             }
 
             CalcCartTotal();

@@ -54,10 +54,10 @@ namespace RALVOLIX
             text = text.Replace("@@date", DateTime.Now.ToString("dd-MM-yyyy"));
             text = text.Replace("@@time", DateTime.Now.ToString("HH:mm"));
             text = text.Replace("@@table_num", dst.Tables["tables"].Rows[m_nCurrentCart]["name"].ToString());
-            text = text.Replace("@@order_number", this.m_sOrderNumber);
-            this.m_sPrintOrderNumber = "Order " + this.m_sOrderNumber;
             this.GetOrderNumber(dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString());
             this.updateOrderNumber(this.m_sOrderNumber, dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString());
+            text = text.Replace("@@order_number", this.m_sOrderNumber);
+            this.m_sPrintOrderNumber = "Order " + this.m_sOrderNumber;
             if (this.m_bTakeAwayItem && this.dopickup(this.lblTid.Text.Trim()))
             {
                 text = (text ?? "");

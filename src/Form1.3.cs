@@ -198,9 +198,9 @@ namespace RALVOLIX
 
         private void RecordDeleteItem(int index, string amount)
         {
-            // A void is counted here only when printed() holds for the line's stored table_item
+            // A void is counted here only when checkKprint holds for the line's stored table_item
             // id.
-            if (printed(cart.Rows[index].Cells["cc_last"].Value.ToString()))
+            if (checkKprint("", "", Program.MyIntParse(cart.Rows[index].Cells["cc_last"].Value.ToString())))
             {
                 Program.RecordTillData("total_cancel_sales", amount);
                 Program.RecordTillData("total_void", "1");
@@ -241,7 +241,7 @@ namespace RALVOLIX
             double nQtyTotal = 0;
             string tableId = dst.Tables["tables"].Rows[nIndex]["id"].ToString();
 
-            if (dst.Tables["updated"] != null)
+            if (dst.Tables["update"] != null)
             {
                 dst.Tables["update"].Clear();
             }

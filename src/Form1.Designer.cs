@@ -626,7 +626,7 @@ namespace RALVOLIX
             this.btnbackoffice.FlatAppearance.BorderSize = 0;
             this.btnbackoffice.Name = "btnbackoffice";
             this.btnbackoffice.UseVisualStyleBackColor = false;
-            this.btnbackoffice.Click += new System.EventHandler(this.btnbackoffice_Click);
+            this.btnbackoffice.Click += new System.EventHandler(this.panel7_Click);
             // 
             // btnClock
             // 
@@ -673,7 +673,7 @@ namespace RALVOLIX
             this.btnsetting.FlatAppearance.BorderSize = 0;
             this.btnsetting.Name = "btnsetting";
             this.btnsetting.UseVisualStyleBackColor = false;
-            this.btnsetting.Click += new System.EventHandler(this.btnsetting_Click);
+            this.btnsetting.Click += new System.EventHandler(this.ConfigButton_Click);
             // 
             // btnupdateprice
             // 
@@ -691,7 +691,7 @@ namespace RALVOLIX
             this.btnrefundnew.FlatAppearance.BorderSize = 0;
             this.btnrefundnew.Name = "btnrefundnew";
             this.btnrefundnew.UseVisualStyleBackColor = false;
-            this.btnrefundnew.Click += new System.EventHandler(this.btnrefundnew_Click);
+            this.btnrefundnew.Click += new System.EventHandler(this.button2_Click_1);
             // 
             // btndailyreport
             // 
@@ -700,7 +700,7 @@ namespace RALVOLIX
             this.btndailyreport.FlatAppearance.BorderSize = 0;
             this.btndailyreport.Name = "btndailyreport";
             this.btndailyreport.UseVisualStyleBackColor = false;
-            this.btndailyreport.Click += new System.EventHandler(this.btndailyreport_Click);
+            this.btndailyreport.Click += new System.EventHandler(this.btnDailySummary_Click);
             // 
             // btninvtrace
             // 
@@ -709,7 +709,7 @@ namespace RALVOLIX
             this.btninvtrace.FlatAppearance.BorderSize = 0;
             this.btninvtrace.Name = "btninvtrace";
             this.btninvtrace.UseVisualStyleBackColor = false;
-            this.btninvtrace.Click += new System.EventHandler(this.btninvtrace_Click);
+            this.btninvtrace.Click += new System.EventHandler(this.button2_Click);
             // 
             // btnleft3
             // 
@@ -1739,7 +1739,7 @@ namespace RALVOLIX
             this.btnnumdoc.FlatAppearance.BorderSize = 0;
             this.btnnumdoc.Name = "btnnumdoc";
             this.btnnumdoc.UseVisualStyleBackColor = false;
-            this.btnnumdoc.Click += new System.EventHandler(this.btnMain_Click);
+            this.btnnumdoc.Click += new System.EventHandler(this.btnPinpad_Click);
             // 
             // btnnum3
             // 
@@ -2370,7 +2370,7 @@ namespace RALVOLIX
             this.contCheckoutInsert.Controls.Add(this.panel8);
             this.contCheckoutInsert.Controls.Add(this.contPaymentInsert);
             this.contCheckoutInsert.Name = "contCheckoutInsert";
-            this.contCheckoutInsert.Paint += new System.Windows.Forms.PaintEventHandler(this.contCheckoutInsert_Paint);
+            this.contCheckoutInsert.Paint += new System.Windows.Forms.PaintEventHandler(this.contTopLevel_Paint);
             // 
             // pnlvip
             // 
@@ -3052,7 +3052,7 @@ namespace RALVOLIX
             this.btnClose.ForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.btnClose.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // btnDot
             // 
@@ -3164,7 +3164,7 @@ namespace RALVOLIX
             this.btnCancel.ForeColor = System.Drawing.Color.White;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.cancelPayment_Click);
             // 
             // panel8
             // 

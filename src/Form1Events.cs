@@ -215,7 +215,7 @@ namespace RALVOLIX
         private void DoChangeSeat(int nCurrentRowIndex, string sOldQty)
         {
             numericpad.Visible = false;
-            numbericpad fm = new numbericpad();
+            pinpad fm = new pinpad();
             fm.m_iLocation = 0;
             fm.m_sAdmount= cart.Rows[nCurrentRowIndex].Cells["cc_seat"].Value.ToString();
             fm.m_sText = "Key in the new seat number";
@@ -235,7 +235,7 @@ namespace RALVOLIX
         private void DoChangeQty(int nCurrentRowIndex, string sOldQty)
         {
             numericpad.Visible = false;
-            numbericpad fm = new numbericpad();
+            pinpad fm = new pinpad();
             fm.m_iLocation = 0;
             fm.m_sAdmount = cart.Rows[nCurrentRowIndex].Cells["cc_qty"].Value.ToString();
             fm.m_sText = "Key in the new QTY";

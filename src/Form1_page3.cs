@@ -840,10 +840,8 @@ namespace RALVOLIX
             if (m_bDailSumPW == true)
             {
                 adminLogin f = new adminLogin();
-                // The dialog is shown before cmd is set, so the login sees no "report" command;
-                // DoPrintZTotal sets it first.
-                f.ShowDialog();
                 f.cmd = "report";
+                f.ShowDialog();
                 if (f.m_bReport != true)
                 {
                     printFlag = false; // not print xtotal report

@@ -30,7 +30,15 @@ namespace RALVOLIX
         {
             this.flowpinpad = new System.Windows.Forms.FlowLayoutPanel();
             this.txt = new System.Windows.Forms.TextBox();
+            this.lblText = new System.Windows.Forms.Label();
             this.SuspendLayout();
+            // 
+            // lblText
+            // 
+            this.lblText.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.lblText.Location = new System.Drawing.Point(18, 2);
+            this.lblText.Name = "lblText";
+            this.lblText.Size = new System.Drawing.Size(313, 26);
             // 
             // flowpinpad
             // 
@@ -54,6 +62,7 @@ namespace RALVOLIX
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(366, 652);
+            this.Controls.Add(this.lblText);
             this.Controls.Add(this.txt);
             this.Controls.Add(this.flowpinpad);
             this.Name = "pinpad";
@@ -69,6 +78,7 @@ namespace RALVOLIX
 
         private System.Windows.Forms.FlowLayoutPanel flowpinpad;
         private System.Windows.Forms.TextBox txt;
+        private System.Windows.Forms.Label lblText;
 
     }
 }

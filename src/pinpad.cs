@@ -15,14 +15,82 @@ namespace RALVOLIX
         public string m_sAdmount = "";
         public string m_pw = "";
         public Boolean is_pw = false;
+        // The caller's prompt, shown above the box.
+        public string m_sText = "";
+        // 0 opens the pad on the left of the screen, 2 on the right; any other value leaves it
+        // where Windows puts it.
+        public int m_iLocation = 1;
 
         public pinpad()
         {
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Makes one touch-sized key on the blue key image, as the pads of the other dialogs use.
+        /// </summary>
+        public static Button MakeKey(string sText, int nWidth, EventHandler click)
+        {
+            Button oButton = new Button();
+            oButton.Text = sText;
+            oButton.Font = new Font("Arial", 18, FontStyle.Bold);
+            oButton.ForeColor = Color.Black;
+            oButton.BackColor = Color.Transparent;
+            oButton.BackgroundImage = RALVOLIX.Properties.Resources.blue;
+            oButton.BackgroundImageLayout = ImageLayout.Stretch;
+            oButton.AutoSize = false;
+            oButton.Width = nWidth;
+            oButton.Height = 100;
+            oButton.Click += click;
+            return oButton;
+        }
+
+        /// <summary>
+        /// Fills a pad panel of another dialog with the keys 7-9, 4-6, 1-3, 0, "." when bDot,
+        /// Back, C, Close and Enter. The keys type into box; Close closes the dialog and Enter
+        /// calls enter.
+        /// </summary>
+        public static void AddKeys(FlowLayoutPanel flow, TextBox box, bool bDot, EventHandler enter)
+        {
+            string[] keys = { "7", "8", "9", "4", "5", "6", "1", "2", "3", "0", ".", "Back", "C", "Close", "Enter" };
+            foreach (string k in keys)
+            {
+                EventHandler click;
+                if (k == ".")
+                {
+                    if (!bDot) continue;
+                    click = delegate { box.Text += "."; };
+                }
+                else if (k == "Back")
+                    click = delegate { if (box.Text != "") box.Text = box.Text.Substring(0, box.Text.Length - 1); };
+                else if (k == "C")
+                    click = delegate { box.Text = ""; box.Select(); box.Focus(); };
+                else if (k == "Close")
+                    click = delegate { flow.FindForm().Close(); };
+                else if (k == "Enter")
+                    click = enter;
+                else
+                {
+                    string d = k;
+                    click = delegate { box.Text += d; };
+                }
+                flow.Controls.Add(MakeKey(k, 100, click));
+            }
+            // A scanner or keyboard ends its entry with the Enter key.
+            box.KeyDown += delegate (object o, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; enter(o, e); } };
+        }
+
         private void pinpad_Load(object sender, EventArgs e)
         {
+            lblText.Text = m_sText;
+            // The preset answer is shown selected, so Enter keeps it and the first key replaces it.
+            txt.Text = m_sAdmount;
+            txt.SelectAll();
+            if (m_iLocation == 0 || m_iLocation == 2)
+            {
+                Rectangle rc = Screen.PrimaryScreen.WorkingArea;
+                this.Location = new Point(m_iLocation == 0 ? rc.Left + 10 : rc.Right - this.Width - 10, rc.Top + 10);
+            }
             txt.Select();
             txt.Focus();
             // Masking is decided once, on load, so the caller must set m_pw to "1" before showing
@@ -167,19 +235,26 @@ namespace RALVOLIX
             Button oButton = (Button)sender;
             // The caption is the character appended, so a key's Text must stay exactly the digit
             // it enters.
-            txt.Text += oButton.Text;
+            AddKey(oButton.Text);
+        }
+
+        private void AddKey(string sKey)
+        {
+            if (txt.SelectionLength == txt.Text.Length)
+                txt.Text = "";
+            txt.Text += sKey;
         }
 
         private void Doc_Click(object sender, EventArgs e)
         {
             Button oButton = (Button)sender;
-            txt.Text += oButton.Text;
+            AddKey(oButton.Text);
         }
 
         private void Z_Click(object sender, EventArgs e)
         {
             Button oButton = (Button)sender;
-            txt.Text += oButton.Text;
+            AddKey(oButton.Text);
         }
 
 

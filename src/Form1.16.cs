@@ -1,0 +1,392 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Xml;
+
+namespace RALVOLIX
+{
+    public partial class Form1 : Form
+    {
+        // The SQL text of the queries in Form1.11.cs, set before each use.
+        string SQLString = "";
+
+        #region Keypads
+        /// <summary>
+        /// Shared by the on-screen keyboard, the payment keypad and the quick amounts. A key is
+        /// posted as WM_KEYDOWN to the box that last had the focus; 17 is the Enter key that
+        /// OnFormKeyDown acts on. The buttons that are not keys do what their names say.
+        /// </summary>
+        private void btnPinpad_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            String bname = btn.Name;
+            String s1 = btn.Text;
+
+            if (bname == "btnPay")
+            {
+                CheckoutButton_Click(sender, e);
+                return;
+            }
+            if (bname == "btnitemdel")
+            {
+                DeleteCartItem(-1);
+                return;
+            }
+            if (bname == "btnup" || bname == "btndown")
+            {
+                // Moves the current line one row up or down; DeleteCartItem(-1) and the line
+                // edits act on it.
+                int n = (cart.CurrentRow == null ? m_nCartCurrentRow : cart.CurrentRow.Index) + (bname == "btnup" ? -1 : 1);
+                if (n >= 0 && n < cart.Rows.Count)
+                {
+                    cart.CurrentCell = cart.Rows[n].Cells[cart.ColumnCount - 1];
+                    cart.Rows[n].Selected = true;
+                    m_nCartCurrentRow = n;
+                }
+                return;
+            }
+            if (btn.Parent == panel8)
+            {
+                QuickDollar_Click(sender, e);
+                return;
+            }
+
+            Control control = barcode;
+            if (m_lastFocused != null)
+                control = m_lastFocused;
+
+            int di = 256; int cc = 48;
+
+            if (bname == "btnBack" || bname == "btnnumdel")
+                cc = 8;
+            else if (bname == "btnnument")
+                cc = 17;
+            else if (bname == "btnDot" || bname == "btnnumdoc")
+                cc = 0x6E;
+            else if (bname == "btnkeyspace")
+                cc = 0x20;
+            else if (bname == "btnkeystar")
+                cc = 0x6A;
+            else if (bname == "btnkeyclear")
+            {
+                control.Text = "";
+                return;
+            }
+            else if (bname == "btnkeyhash")
+            {
+                control.Text = control.Text + "#";
+                return;
+            }
+            else
+            {
+                int i;
+                if (int.TryParse(s1, out i))
+                {
+                    // "00" posts one key per digit; a digit's key code is its value plus 48.
+                    for (int jj = 0; jj < s1.Length; jj++)
+                    {
+                        Message msg1 = Message.Create(control.Handle, di, new IntPtr(s1[jj]), new IntPtr(0));
+                        PostMessage(msg1.HWnd, msg1.Msg, msg1.WParam, msg1.LParam);
+                    }
+                    return;
+                }
+                // A letter key's virtual-key code is its upper-case character, e.g. 'M' gives 77.
+                if (s1 == "")
+                    return;
+                cc = char.ToUpper(s1[0]);
+            }
+
+            Message msg = Message.Create(control.Handle, di, new IntPtr(cc), new IntPtr(0));
+            PostMessage(msg.HWnd, msg.Msg, msg.WParam, msg.LParam);
+        }
+
+        private void btnnumclose_Click(object sender, EventArgs e)
+        {
+            numericpad.Visible = false;
+            txtText.Text = "";
+            txtText.Visible = false;
+            m_bText = false;
+        }
+        #endregion
+
+        #region Menu views
+        private void btnMain_Click(object sender, EventArgs e)
+        {
+            flowLayoutPanel2.Visible = false;
+            buildMain();
+            flwpanelmain.BringToFront();
+        }
+
+        /// <summary>
+        /// btnCat1..3 carry the categories of settings cat1..cat3 and list their items as the
+        /// category bar does.
+        /// </summary>
+        private void btnCat_Click(object sender, EventArgs e)
+        {
+            Button b = (Button)sender;
+            if (b.Text.Trim() == "")
+                return;
+            ResetPanels();
+            mainpanel.Visible = false;
+            currentCatList(b.Text.Trim());
+            flncurrentcat.BringToFront();
+        }
+        #endregion
+
+        #region Tables
+        private void btnhidetable_Click(object sender, EventArgs e)
+        {
+            Control picker = contTableLayout;
+            if (Program.m_bEnableGraphicTableLayout)
+                picker = pnlFlashTable;
+
+            picker.Visible = !picker.Visible;
+            if (picker.Visible)
+                picker.BringToFront();
+        }
+
+        /// <summary>
+        /// The table layout movie calls out with the table number as the first argument of its
+        /// invoke request; table n is row n-1 of "tables".
+        /// </summary>
+        private void flashTables_FlashCall(object sender, AxShockwaveFlashObjects._IShockwaveFlashEvents_FlashCallEvent e)
+        {
+            int nTable = 0;
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(e.request);
+                nTable = Program.MyIntParse(doc.SelectSingleNode("/invoke/arguments/*").InnerText.Trim());
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            if (nTable < 1 || nTable > m_nMaxTables)
+                return;
+
+            m_fmad.showchange.Text = "";
+            m_fmad.txtshowchange.Text = "";
+            m_fmad.labelChange.Text = "";
+            m_fmads.showchange.Text = "";
+            m_fmads.labelChange.Text = "";
+            btnMain_Click(sender, EventArgs.Empty);
+            HandleTableClick(nTable - 1);
+            pnlFlashTable.Visible = false;
+        }
+
+        /// <summary>
+        /// The table keeps the order number its lines already carry; a new order takes the next
+        /// number from setting order_number.
+        /// </summary>
+        private void GetOrderNumber(string tableId)
+        {
+            if (dst.Tables["ordernumber"] != null)
+            {
+                dst.Tables["ordernumber"].Clear();
+            }
+            string sql = " SELECT TOP 1 order_id FROM table_item WHERE table_id = @tid AND order_id > 0 ";
+            try
+            {
+                myAdapter = new SqlDataAdapter(sql, myConnection);
+                myAdapter.SelectCommand.Parameters.AddWithValue("@tid", tableId);
+                if (myAdapter.Fill(dst, "ordernumber") > 0)
+                {
+                    m_sOrderNumber = dst.Tables["ordernumber"].Rows[0]["order_id"].ToString();
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.ShowExp(sql, ex);
+                return;
+            }
+
+            if (!DoUpdateOrderNumber())
+                return;
+            m_sOrderNumber = Program.MyIntParse(GetSiteSettings("order_number")).ToString();
+        }
+        #endregion
+
+        #region Admin panel
+        private void btnexit_Click(object sender, EventArgs e)
+        {
+            pnladmin.Visible = false;
+        }
+        #endregion
+
+        #region Payment
+        private void btnpayaa_Click(object sender, EventArgs e)
+        {
+            GBSplitPayment.Visible = true;
+            GBSplitPayment.BringToFront();
+            // button4_Click closes the group and gives the discount back.
+            btndiscount.Enabled = false;
+        }
+
+        /// <summary>
+        /// Lists the surcharge rates of setting holiday_rates ("10,15" = 10% and 15%).
+        /// </summary>
+        private void btnpaymentholiday_Click(object sender, EventArgs e)
+        {
+            flpholiday.Controls.Clear();
+            foreach (string sRate in GetSiteSettings("holiday_rates").Split(','))
+            {
+                if (Program.MyDoubleParse(sRate) <= 0)
+                    continue;
+                Button b = new Button();
+                b.BackColor = Color.Transparent;
+                b.BackgroundImage = global::RALVOLIX.Properties.Resources.keybg1;
+                b.BackgroundImageLayout = ImageLayout.Stretch;
+                b.FlatStyle = FlatStyle.Flat;
+                b.FlatAppearance.BorderSize = 0;
+                b.Size = new Size(100, 60);
+                b.Font = new Font("Arial", 12, FontStyle.Bold);
+                b.Text = sRate.Trim() + "%";
+                b.Name = sRate.Trim();
+                b.Click += new EventHandler(holidayRate_Click);
+                flpholiday.Controls.Add(b);
+            }
+            flpholiday.Visible = !flpholiday.Visible;
+            flpholiday.BringToFront();
+        }
+
+        private void holidayRate_Click(object sender, EventArgs e)
+        {
+            Button b = (Button)sender;
+            // One surcharge line per order: an earlier one is replaced.
+            for (int i = cart.Rows.Count - 1; i >= 0; i--)
+            {
+                if (cart.Rows[i].Cells["cc_code"].Value.ToString() == m_sHolidayRateItem)
+                {
+                    cart.Rows.RemoveAt(i);
+                    m_fmad.cart.Rows.RemoveAt(i);
+                    m_fmads.cart.Rows.RemoveAt(i);
+                }
+            }
+            double dSurcharge = Math.Round(CalcCartTotal() * Program.MyDoubleParse(b.Name) / 100, 2);
+            AddToCart(m_sHolidayRateItem, "Holiday Rate " + b.Text, "Holiday Rate " + b.Text
+                , "", dSurcharge, 1, "0", false, m_sHolidayRateItem, "0", "0", "0", "0");
+            flpholiday.Visible = false;
+        }
+
+        private void btnPayByPoint_Click(object sender, EventArgs e)
+        {
+            FormKeypad f = new FormKeypad();
+            f.ShowDialog();
+            if (f.m_sText.Trim() == "")
+                return;
+            if (!CheckLoyalty(f.m_sText.Trim()))
+            {
+                FormMSG m = new FormMSG();
+                m.m_sMsg = "Not a loyalty card";
+                m.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// Makes the service item the holiday surcharge is sold as, and records it in setting
+        /// holiday_rate_item.
+        /// </summary>
+        private void doBuildDefaultItem()
+        {
+            if (dst.Tables["lastcode"] != null)
+            {
+                dst.Tables["lastcode"].Clear();
+            }
+            string sql = " SELECT TOP 1 code FROM code_relations ORDER BY code DESC ";
+            try
+            {
+                myAdapter = new SqlDataAdapter(sql, myConnection);
+                myAdapter.Fill(dst, "lastcode");
+            }
+            catch (Exception ex)
+            {
+                Program.ShowExp(sql, ex);
+                return;
+            }
+            int nCode = 1;
+            if (dst.Tables["lastcode"].Rows.Count > 0)
+                nCode = Program.MyIntParse(dst.Tables["lastcode"].Rows[0]["code"].ToString()) + 1;
+
+            sql = " INSERT INTO code_relations (code, name, name_cn, cat, s_cat, ss_cat, barcode, supplier_code, brand";
+            sql += ", supplier_price, price1, special_price, is_special, has_scale, is_mandatory, skip, is_cut_sp, is_addup, is_main, tax_rate)";
+            sql += " VALUES (@code, N'Holiday Rate', N'Holiday Rate', 'ServiceItem', '', '', @barcode, @barcode, 'ServiceItem'";
+            sql += ", 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0)";
+            sql += " IF NOT EXISTS (SELECT name FROM settings WHERE name = 'holiday_rate_item')";
+            sql += " INSERT INTO settings (name, value) VALUES ('holiday_rate_item', @barcode)";
+            sql += " ELSE UPDATE settings SET value = @barcode WHERE name = 'holiday_rate_item'";
+            try
+            {
+                myCommand = new SqlCommand(sql);
+                myCommand.Parameters.AddWithValue("@code", nCode);
+                myCommand.Parameters.AddWithValue("@barcode", nCode.ToString());
+                myCommand.Connection = myConnection;
+                myCommand.Connection.Open();
+                myCommand.ExecuteNonQuery();
+                myCommand.Connection.Close();
+            }
+            catch (Exception ex)
+            {
+                Program.ShowExp(sql, ex);
+                myConnection.Close();
+                return;
+            }
+            m_sHolidayRateItem = nCode.ToString();
+        }
+        #endregion
+
+        #region Line price and discount
+        /// <summary>
+        /// Sets a new unit price from the keypad, as DoChangeQty does for the quantity.
+        /// </summary>
+        private void DoChangePrice(int nCurrentRowIndex)
+        {
+            numericpad.Visible = false;
+            pinpad fm = new pinpad();
+            fm.m_iLocation = 0;
+            fm.m_sAdmount = Program.MyMoneyParse(cart.Rows[nCurrentRowIndex].Cells["cc_price"].Value.ToString()).ToString("0.00");
+            fm.m_sText = "Key in the new price";
+            fm.ShowDialog();
+
+            double nPrice = Program.MyMoneyParse(fm.m_sAdmount);
+            double nTotal = nPrice * Program.MyDoubleParse(cart.Rows[nCurrentRowIndex].Cells["cc_qty"].Value.ToString());
+            SetLinePrice(nCurrentRowIndex, nPrice, nTotal);
+
+            CalcCartTotal();
+            UpdateDtCart(m_nCurrentCart);
+        }
+
+        /// <summary>
+        /// Takes fractionOff (0.15 = 15%) off the original price of each ticked line.
+        /// </summary>
+        private void DoDiscount(double fractionOff)
+        {
+            for (int i = 0; i < cart.Rows.Count; i++)
+            {
+                if (!Program.MyBooleanParse(Convert.ToString(cart[cart.ColumnCount - 1, i].Value)))
+                    continue;
+                double dOrg = Program.MyMoneyParse(cart.Rows[i].Cells["cc_price_org"].Value.ToString());
+                double dDis = Math.Round(dOrg * fractionOff, 2);
+                cart.Rows[i].Cells["cc_dis"].Value = dDis.ToString("N2");
+                SetLinePrice(i, dOrg - dDis, (dOrg - dDis) * Program.MyDoubleParse(cart.Rows[i].Cells["cc_qty"].Value.ToString()));
+            }
+            CalcCartTotal();
+            UpdateDtCart(m_nCurrentCart);
+        }
+
+        // Writes a line's unit price and total to the cart and both customer displays.
+        private void SetLinePrice(int nRow, double nPrice, double nTotal)
+        {
+            cart.Rows[nRow].Cells["cc_price"].Value = nPrice.ToString("N2");
+            cart.Rows[nRow].Cells["cc_total"].Value = nTotal.ToString("N2");
+            this.m_fmad.cart.Rows[nRow].Cells["cc_price"].Value = nPrice.ToString("N2");
+            this.m_fmad.cart.Rows[nRow].Cells["cc_total"].Value = nTotal.ToString("N2");
+            this.m_fmads.cart.Rows[nRow].Cells["cc_price"].Value = nPrice.ToString("N2");
+            this.m_fmads.cart.Rows[nRow].Cells["cc_total"].Value = nTotal.ToString("N2");
+        }
+        #endregion
+    }
+}
