@@ -19,8 +19,7 @@ mkdir -p stubs/user32/bin stubs/winspool/bin
 gcc -shared -fPIC -O2 $(pkg-config --cflags mono-2) -o stubs/user32/bin/libuser32stub.so stubs/user32/user32.c
 gcc -shared -fPIC -O2 -o stubs/winspool/bin/libwinspoolstub.so stubs/winspool/winspool.c -lcups
 for p in stubs/*/*.csproj; do dotnet build -nologo -v q -clp:NoSummary "$p"; done
-# Until src compiles, a failed build of src is only noted.
-dotnet build -nologo -v q src/RALVOLIX.csproj >/dev/null 2>&1 || echo "NOTE: src/RALVOLIX.csproj does not build yet; skipped"
+dotnet build -nologo -v q -clp:NoSummary src/RALVOLIX.csproj
 
 # Printers: cupsd and a cups-pdf queue for every printer name in use; receipt is the default
 up() { lpstat -r 2>/dev/null | grep -q "scheduler is running"; }
@@ -50,6 +49,6 @@ else
 fi
 
 case "$1" in
-  test) if [ -d tests ]; then dotnet test tests/; else echo "No tests yet."; fi ;;
+  test) dotnet test tests/RALVOLIX.Tests ;;
   start) cd src/bin/Debug/net48 && mono RALVOLIX.exe ;;
 esac

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using RALVOLIX;
 using Xunit;
@@ -8,12 +11,51 @@ namespace RALVOLIX.Tests
     public class JobsStartTests
     {
         [Fact]
-        public void Job01_Form1LoadsTablesCategoriesAndFirstTable()
+        public void Job01_ConfigWritesSettingsLicenceRefusesAndForm1Loads()
         {
             Assert.NotNull(Pos);
+            string dir = Directory.GetCurrentDirectory(), catalog = Program.m_sCompanyName;
+            string tmp = Path.Combine(Path.GetTempPath(), "cfg" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tmp);
+            try
+            {
+                // With no Settings.ini, FormConfig writes one that InitVariables reads back.
+                Directory.SetCurrentDirectory(tmp);
+                Answer<FormConfig>(f =>
+                {
+                    var grid = All<DataGridView>(f).First();
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "StationID").Cells[1].Value = "7";
+                    Press(f, "Save");
+                });
+                Run(() => new FormConfig().ShowDialog());
+                Assert.Contains("StationID=7", File.ReadAllText("Settings.ini"));
+                Program.InitVariables();
+                Assert.Equal("7", Program.m_sStationID);
+
+                // With Settings.ini and no licence in the registry, the check refuses: it never
+                // reaches Form1.
+                Assert.Equal("", Program.LoadRegistry("key_value"));
+                Assert.ThrowsAny<Exception>(() => Program.SecretGo());
+                Assert.Single(Run(() => Application.OpenForms.OfType<Form1>().ToList()));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(dir);
+                Program.InitVariables();
+                Program.m_sCompanyName = catalog;
+            }
+
+            // Behind the check, Form1 has loaded the tables, the categories, the main items and
+            // the first table.
             Run(() =>
             {
-                Assert.Equal("Food", Get<Button>(Pos, "btnCat1").Text);
+                Assert.Equal(12, All<Button>(Get<Control>(Pos, "contTableLayout")).Count(b => b.Text != "Close"));
+                var cats = All<Button>(Get<Control>(Pos, "flpLeftCat")).Select(b => b.Text).ToList();
+                Assert.Contains("Food", cats);
+                Assert.Contains("Drinks", cats);
+                var main = All<Button>(Get<Control>(Pos, "mainpanel")).Select(b => b.Text).ToList();
+                Assert.Contains(main, t => t.Contains("Beef Noodle"));
+                Assert.Equal("1", Get<Label>(Pos, "lbltblid").Text);
             });
             Assert.Empty(Errors);
         }

@@ -46,11 +46,13 @@ namespace RALVOLIX.Tests
         {
             // The settings as the program reads them, on a new catalog that the stand-in loads
             // from the schema script.
-            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(Form1).Assembly.Location));
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Program.InitVariables();
             s_catalog = "t" + DateTime.Now.ToString("MMddHHmmss") + Process.GetCurrentProcess().Id;
             Program.m_sCompanyName = s_catalog;
             Program.myConnection = new SqlConnection(Conn);
+
+            Exec(File.ReadAllText("menu.sql"));
 
             // The first start of the day asks for the opening float.
             Answer<FormFloat>(f => Enter(f, "100"));
