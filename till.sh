@@ -47,6 +47,11 @@ if [ -n "$sql" ]; then
 else
   echo "NOTE: stubs/SqlServer is not built yet; no SQL Server stand-in started"
 fi
+export RALVOLIX_DATA="$data"
+
+# Card terminal and loyalty server stand-ins (settings rows eftpos_host, loyalty_host)
+dotnet stubs/EftposTerminal/bin/Debug/net10.0/EftposTerminal.dll --port 14340 > "$tmp/eftpos.log" 2>&1 & pids+=($!)
+dotnet stubs/Loyalty/bin/Debug/net10.0/Loyalty.dll --port 14341 --file "$data/loyalty.txt" > "$tmp/loyalty.log" 2>&1 & pids+=($!)
 
 case "$1" in
   test) dotnet test tests/RALVOLIX.Tests ;;

@@ -61,6 +61,8 @@ namespace RALVOLIX
             f.m_sText = t.Text;
             f.ShowDialog();
             t.Text = f.m_sText;
+            // Disposed while this form lives (see FormBook.txt_Click).
+            f.Dispose();
         }
 
         /// <summary>
@@ -71,7 +73,10 @@ namespace RALVOLIX
         {
             if (txtName.Text.Trim() == "")
             {
-                MessageBox.Show("Please enter the customer name");
+                FormMSG m = new FormMSG();
+                m.m_sMsg = "Please enter the customer name";
+                m.ShowDialog();
+                m.Dispose();
                 return;
             }
             string sql = "";

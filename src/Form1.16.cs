@@ -204,9 +204,8 @@ namespace RALVOLIX
                 return;
             }
 
-            if (!DoUpdateOrderNumber())
-                return;
             m_sOrderNumber = Program.MyIntParse(GetSiteSettings("order_number")).ToString();
+            DoUpdateOrderNumber();
         }
         #endregion
 

@@ -56,6 +56,8 @@ namespace RALVOLIX
             }
 
             int nIndex = cart.Rows.Count;
+            // Under Mono a row selected in code does not deselect the others; the new line alone is current.
+            cart.ClearSelection();
 
             string sItem = sName;
             double dTotal = 0;
@@ -174,6 +176,8 @@ namespace RALVOLIX
                 {
                     nIndex = cart.CurrentRow.Index;
                     t1 = cart.Rows[nIndex].Cells["cc_total"].Value.ToString();
+                    // The held line leaves table_item too, or reopening the table brings it back.
+                    deleteCurrentItemTable1(cart.Rows[nIndex].Cells["cc_supplier_code"].Value.ToString(), m_nCurrentCart + 1, cart.Rows[nIndex].Cells["cc_qty"].Value.ToString(), cart.Rows[nIndex].Cells["cc_price"].Value.ToString(), t1, false, "", Program.MyIntParse(cart.Rows[nIndex].Cells["cc_last"].Value.ToString()));
 
                     cart.Rows.RemoveAt(nIndex);
                     // The two customer-display grids mirror the cart row for row, so the same
@@ -185,6 +189,7 @@ namespace RALVOLIX
             else
             {
                 t1 = cart.Rows[nIndex].Cells["cc_total"].Value.ToString();
+                deleteCurrentItemTable1(cart.Rows[nIndex].Cells["cc_supplier_code"].Value.ToString(), m_nCurrentCart + 1, cart.Rows[nIndex].Cells["cc_qty"].Value.ToString(), cart.Rows[nIndex].Cells["cc_price"].Value.ToString(), t1, false, "", Program.MyIntParse(cart.Rows[nIndex].Cells["cc_last"].Value.ToString()));
                 cart.Rows.RemoveAt(nIndex);
                 m_fmad.cart.Rows.RemoveAt(nIndex);
                 m_fmads.cart.Rows.RemoveAt(nIndex);

@@ -788,6 +788,8 @@ namespace RALVOLIX
             sql += " SELECT IDENT_CURRENT('table_item') AS id ";
             sql += " COMMIT ";
 
+            // getCat replaces myAdapter, so the department is read before the insert's adapter is made.
+            string sDept = getCat("brand", addCode);
             try
             {
                 myAdapter = new System.Data.SqlClient.SqlDataAdapter(sql, myConnection);
@@ -799,7 +801,7 @@ namespace RALVOLIX
                 myAdapter.SelectCommand.Parameters.AddWithValue("@price_org", addPriceOrg);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@qty", Program.MyDoubleParse(addQty));
                 myAdapter.SelectCommand.Parameters.AddWithValue("@supplier_code", addSupplierCode);
-                myAdapter.SelectCommand.Parameters.AddWithValue("@dept", getCat("brand", addCode));
+                myAdapter.SelectCommand.Parameters.AddWithValue("@dept", sDept);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@is_special", Program.MyBooleanParse(is_special).ToString());
                 if (myAdapter.Fill(dst, "addItem") <= 0)
                 {

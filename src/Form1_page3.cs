@@ -830,6 +830,8 @@ namespace RALVOLIX
             // reset clears m_dTotal's source.
             Program.RecordTillData("total_cancel_sales", m_dTotal.ToString());
             Program.RecordTillData("total_void", "1");
+            // The table's held lines go too, or reopening the table brings the order back.
+            clearUpTableItem(dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString());
             ResetCart();
         }
 

@@ -211,6 +211,7 @@ namespace RALVOLIX
             this.Text = "Customer Display";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FormAD_Load);
+            this.Shown += new System.EventHandler(this.FormAD_Shown);
             this.Activated += new System.EventHandler(this.FormAD_Activated);
             this.pnlItem.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cart)).EndInit();

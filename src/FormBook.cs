@@ -68,12 +68,16 @@ namespace RALVOLIX
             f.m_sText = t.Text;
             f.ShowDialog();
             t.Text = f.m_sText;
+            // Disposed here while this form lives: Mono lays out the owner when an owned dialog
+            // is finalized, and by then the owner's fonts may be gone.
+            f.Dispose();
         }
 
         private void btnCustomer_Click(object sender, EventArgs e)
         {
             FormCustomer f = new FormCustomer();
             f.ShowDialog();
+            f.Dispose();
             if (f.m_id == "")
                 return;
             txtName.Text = f.m_name;

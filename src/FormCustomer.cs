@@ -225,6 +225,9 @@ namespace RALVOLIX
         {
             AddEditCustomer frm = new AddEditCustomer();
             frm.ShowDialog();
+            // Disposed while this form lives: Mono lays out the owner when an owned dialog is
+            // finalized, and by then the owner's fonts may be gone.
+            frm.Dispose();
             // Reloads only when the dialog leaves a non-empty m_id.
             if (frm.m_id != "")
                 this.LoadData();
@@ -326,6 +329,7 @@ namespace RALVOLIX
                 AddEditCustomer frm = new AddEditCustomer();
                 frm.m_id = id;
                 frm.ShowDialog();
+                frm.Dispose();
                 // Clears the keyword, so after an edit the full list is shown.
                 this.btnShowAll_Click(null, null);
                 return;

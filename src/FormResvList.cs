@@ -114,6 +114,8 @@ namespace RALVOLIX
             Booking f = new Booking();
             f.tableID = int.Parse(tid);
             f.ShowDialog();
+            // Disposed while this form lives (see FormBook.txt_Click).
+            f.Dispose();
             if (f.bookinginfo != "")
                 RunSql(" INSERT INTO table_reservation (table_id, date) VALUES (@tid, CONVERT(datetime, @date, 103)) ", "", tid, dtpDate.Value.ToString("dd/MM/yyyy HH:mm"));
             LoadData();
@@ -127,6 +129,7 @@ namespace RALVOLIX
             Booking f = new Booking();
             f.tableID = int.Parse(r["table_id"].ToString());
             f.ShowDialog();
+            f.Dispose();
             LoadData();
         }
 
@@ -138,8 +141,6 @@ namespace RALVOLIX
             if (lv.SelectedItems.Count <= 0)
                 return;
             DataRow r = dst.Tables["resv"].Rows[(int)lv.SelectedItems[0].Tag];
-            if (MessageBox.Show("Delete the reservation of " + r["name"].ToString() + "?", "Confirm deleting", MessageBoxButtons.YesNo) != DialogResult.Yes)
-                return;
             string sql = " DELETE FROM table_reservation WHERE id = @rid ";
             sql += " UPDATE tables SET reservation = '' WHERE id = @tid AND id NOT IN (SELECT table_id FROM table_reservation) ";
             RunSql(sql, r["id"].ToString() == "" ? "0" : r["id"].ToString(), r["table_id"].ToString(), "");

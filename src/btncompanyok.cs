@@ -109,6 +109,8 @@ namespace RALVOLIX
             FormKeypad f = new FormKeypad();
             f.m_sText = text;
             f.ShowDialog();
+            // Disposed while this form lives (see FormBook.txt_Click).
+            f.Dispose();
             return f.m_sText.Trim();
         }
 
@@ -171,6 +173,7 @@ namespace RALVOLIX
             p.m_sText = lvi.SubItems[1].Text;
             p.m_sAdmount = lvi.SubItems[2].Text;
             p.ShowDialog();
+            p.Dispose();
             if (p.m_sAdmount == lvi.SubItems[2].Text || p.m_sAdmount.Trim() == "")
                 return;
             double dPrice = Program.MyDoubleParse(p.m_sAdmount);

@@ -29,6 +29,8 @@ namespace RALVOLIX
         {
             pinpad p = new pinpad();
             p.ShowDialog();
+            // Disposed while this form lives (see FormBook.txt_Click).
+            p.Dispose();
             if (p.m_sAdmount != "")
                 txtInvoice.Text = p.m_sAdmount;
         }
@@ -77,7 +79,12 @@ namespace RALVOLIX
                 lvInvoice.Items.Add(lvi);
             }
             if (n <= 0)
-                MessageBox.Show("No invoice found");
+            {
+                FormMSG m = new FormMSG();
+                m.m_sMsg = "No invoice found";
+                m.ShowDialog();
+                m.Dispose();
+            }
         }
 
         private void lvInvoice_SelectedIndexChanged(object sender, EventArgs e)

@@ -161,12 +161,13 @@ INSERT INTO tables (id, name, activate, card_id, discount_rate) VALUES
     (1, '1', 1, 0, 1), (2, '2', 1, 0, 1), (3, '3', 1, 0, 1), (4, '4', 1, 0, 1), (5, '5', 1, 0, 1), (6, '6', 1, 0, 1),
     (7, '7', 1, 0, 1), (8, '8', 1, 0, 1), (9, '9', 1, 0, 1), (10, '10', 1, 0, 1), (11, '11', 1, 0, 1), (12, '12', 1, 0, 1)
 
--- Service items named by the settings; they are not menu buttons (skip = 1).
+-- Service items named by the settings. Misc, text and payment record are scanned by code (skip = 0); none is a menu
+-- button. Each misc sale keeps its own line (is_addup = 1).
 INSERT INTO code_relations (code, name, name_cn, cat, s_cat, ss_cat, barcode, supplier, supplier_code, supplier_price,
     price1, special_price, is_special, has_scale, is_mandatory, skip, is_cut_sp, is_addup, is_main, brand, tax_rate) VALUES
-    (9001, 'Payment Record', 'Payment Record', 'ServiceItem', '', '', '9001', 'ServiceItem', '9001', 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 'ServiceItem', 0),
-    (9002, 'Miscellaneous', 'Miscellaneous', 'ServiceItem', '', '', '9002', 'ServiceItem', '9002', 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 'ServiceItem', 0.1),
-    (9003, 'Text', 'Text', 'ServiceItem', '', '', '9003', 'ServiceItem', '9003', 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 'ServiceItem', 0),
+    (9001, 'Payment Record', 'Payment Record', 'ServiceItem', '', '', '9001', 'ServiceItem', '9001', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 'ServiceItem', 0),
+    (9002, 'Miscellaneous', 'Miscellaneous', 'ServiceItem', '', '', '9002', 'ServiceItem', '9002', 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 'ServiceItem', 0.1),
+    (9003, 'Text', 'Text', 'ServiceItem', '', '', '9003', 'ServiceItem', '9003', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 'ServiceItem', 0),
     (9004, 'Takeaway', 'Takeaway', 'ServiceItem', '', '', '9004', 'ServiceItem', '9004', 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 'ServiceItem', 0),
     (9005, 'Holiday Rate', 'Holiday Rate', 'ServiceItem', '', '', '9005', 'ServiceItem', '9005', 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 'ServiceItem', 0.1)
 
@@ -194,3 +195,7 @@ INSERT INTO settings (name, value) VALUES ('eftpos_host', '127.0.0.1:14340'), ('
 
 -- holiday surcharge choices in percent, comma-separated (Form1 btnpaymentholiday)
 INSERT INTO settings (name, value) VALUES ('holiday_rates', '10,15')
+
+-- voided cart lines (Form1 DeleteCartItem -> deleteCurrentItemTable1)
+CREATE TABLE deleted_order_item (id int IDENTITY(1,1), d_supplier_code nvarchar(100), d_staff nvarchar(100), d_table nvarchar(50),
+    d_qty float, d_unit_price money, d_item_total money, d_item_completed bit, d_note nvarchar(255))
