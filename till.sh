@@ -52,6 +52,7 @@ export RALVOLIX_DATA="$data"
 # Card terminal and loyalty server stand-ins (settings rows eftpos_host, loyalty_host)
 dotnet stubs/EftposTerminal/bin/Debug/net10.0/EftposTerminal.dll --port 14340 > "$tmp/eftpos.log" 2>&1 & pids+=($!)
 dotnet stubs/Loyalty/bin/Debug/net10.0/Loyalty.dll --port 14341 --file "$data/loyalty.txt" > "$tmp/loyalty.log" 2>&1 & pids+=($!)
+for i in $(seq 30); do grep -q "127.0.0.1" "$tmp/eftpos.log" && grep -q "127.0.0.1" "$tmp/loyalty.log" && break; sleep 1; done
 
 case "$1" in
   test) dotnet test tests/RALVOLIX.Tests ;;

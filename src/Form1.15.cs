@@ -941,6 +941,7 @@ namespace RALVOLIX
         {
             dRate = 1;
             txtDiscountPercent.Text = "0";
+            txtDiscountTotal.Text = "";
             MemberShipID.Text = "";
             ApplyDiscount();
         }

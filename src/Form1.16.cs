@@ -265,7 +265,9 @@ namespace RALVOLIX
                     m_fmads.cart.Rows.RemoveAt(i);
                 }
             }
-            double dSurcharge = Math.Round(CalcCartTotal() * Program.MyDoubleParse(b.Name) / 100, 2);
+            // The rate is taken on the lines before the bill discount, which then applies to the surcharge too.
+            CalcCartTotal();
+            double dSurcharge = Math.Round(m_dTotalOrg * Program.MyDoubleParse(b.Name) / 100, 2);
             AddToCart(m_sHolidayRateItem, "Holiday Rate " + b.Text, "Holiday Rate " + b.Text
                 , "", dSurcharge, 1, "0", false, m_sHolidayRateItem, "0", "0", "0", "0");
             flpholiday.Visible = false;

@@ -206,12 +206,10 @@ namespace RALVOLIX
             this.Controls.Add(this.pnlItem);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FormAD";
-            this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Customer Display";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FormAD_Load);
-            this.Shown += new System.EventHandler(this.FormAD_Shown);
             this.Activated += new System.EventHandler(this.FormAD_Activated);
             this.pnlItem.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cart)).EndInit();

@@ -32,13 +32,6 @@ namespace RALVOLIX
             this.Location = s.WorkingArea.Location;
         }
 
-        private void FormAD_Shown(object sender, EventArgs e)
-        {
-            // With one screen the display stays behind the till.
-            if (Screen.AllScreens.Length == 1)
-                this.SendToBack();
-        }
-
         private void FormAD_Activated(object sender, EventArgs e)
         {
             // A touch on the display gives the focus straight back to the till, so the scanner

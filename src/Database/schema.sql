@@ -145,10 +145,10 @@ INSERT INTO settings (name, value) VALUES
 
 INSERT INTO site_pages (id, name, text) VALUES
     (1, 'pos_receipt_header', 'TAX INVOICE' + CHAR(13) + CHAR(10) + 'Invoice: @@inv_num  Order: @@order_number'
-        + CHAR(13) + CHAR(10) + 'Date: @@date @@time  Table: @@table_num' + CHAR(13) + CHAR(10) + 'Served by: @@sales'),
+        + CHAR(13) + CHAR(10) + 'Date: @@date @@time  Table: @@table_num' + CHAR(13) + CHAR(10) + 'Served by: @@sales' + CHAR(13) + CHAR(10)),
     (2, 'pos_receipt_footer', '@@member_points_msg' + CHAR(13) + CHAR(10) + 'Thank you'),
     (3, 'pos_bill_header', 'BILL' + CHAR(13) + CHAR(10) + 'Order: @@order_number  Table: @@table_num'
-        + CHAR(13) + CHAR(10) + 'Date: @@date @@time')
+        + CHAR(13) + CHAR(10) + 'Date: @@date @@time' + CHAR(13) + CHAR(10))
 
 INSERT INTO enum (id, class, name) VALUES
     (1, 'payment_method', 'cash'), (2, 'payment_method', 'eftpos'), (3, 'payment_method', 'credit card'),

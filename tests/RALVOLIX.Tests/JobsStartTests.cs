@@ -14,7 +14,7 @@ namespace RALVOLIX.Tests
         public void Job01_ConfigWritesSettingsLicenceRefusesAndForm1Loads()
         {
             Assert.NotNull(Pos);
-            string dir = Directory.GetCurrentDirectory(), catalog = Program.m_sCompanyName;
+            string dir = Directory.GetCurrentDirectory(), catalog = Program.m_sCompanyName, source = Program.m_sDataSource;
             string tmp = Path.Combine(Path.GetTempPath(), "cfg" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(tmp);
             try
@@ -25,6 +25,7 @@ namespace RALVOLIX.Tests
                 {
                     var grid = All<DataGridView>(f).First();
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "StationID").Cells[1].Value = "7";
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "DataSource").Cells[1].Value = source.Substring(";Data Source=".Length);
                     Press(f, "Save");
                 });
                 Run(() => new FormConfig().ShowDialog());
@@ -43,6 +44,7 @@ namespace RALVOLIX.Tests
                 Directory.SetCurrentDirectory(dir);
                 Program.InitVariables();
                 Program.m_sCompanyName = catalog;
+                Program.m_sDataSource = source;
             }
 
             // Behind the check, Form1 has loaded the tables, the categories, the main items and

@@ -48,6 +48,9 @@ namespace RALVOLIX.Tests
             // from the schema script.
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Program.InitVariables();
+            // TILL_SQL (host,port) points the run at another SQL Server stand-in than Settings.ini's.
+            if (Environment.GetEnvironmentVariable("TILL_SQL") != null)
+                Program.m_sDataSource = ";Data Source=" + Environment.GetEnvironmentVariable("TILL_SQL");
             s_catalog = "t" + DateTime.Now.ToString("MMddHHmmss") + Process.GetCurrentProcess().Id;
             Program.m_sCompanyName = s_catalog;
             Program.myConnection = new SqlConnection(Conn);
@@ -104,9 +107,12 @@ namespace RALVOLIX.Tests
         }
 
         static readonly HashSet<Form> s_seen = new HashSet<Form>();
+        static readonly Dictionary<Form, DateTime> s_waiting = new Dictionary<Form, DateTime>();
 
         static void AnswerDialogs()
         {
+            // A form shown again (Form1 keeps some dialogs) is answered anew.
+            s_seen.RemoveWhere(f => !f.Visible);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || !f.Modal || s_seen.Contains(f))
@@ -121,9 +127,22 @@ namespace RALVOLIX.Tests
                 if (answer.Value != null)
                 {
                     s_seen.Add(f);
-                    answer.Value(f);
+                    // Answered after this tick, so dialogs the answer opens are answered too.
+                    Form g = f;
+                    s_host.BeginInvoke((MethodInvoker)delegate { answer.Value(g); });
                 }
-                else if (f is FormSQLError || f is FormMSG)
+                else if (!s_waiting.ContainsKey(f))
+                    s_waiting[f] = DateTime.Now;
+                else if (DateTime.Now - s_waiting[f] > TimeSpan.FromSeconds(20))
+                {
+                    // A dialog nobody answers would hang the run: it is closed and noted.
+                    s_seen.Add(f);
+                    Errors.Add("unanswered dialog " + f.GetType().Name + ": " + f.Text);
+                    f.Close();
+                }
+                if (s_seen.Contains(f) || answer.Value != null)
+                    continue;
+                if (f is FormSQLError || f is FormMSG)
                 {
                     // Unexpected messages are noted for the test and closed.
                     s_seen.Add(f);
