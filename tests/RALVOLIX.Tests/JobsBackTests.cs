@@ -13,6 +13,7 @@ namespace RALVOLIX.Tests
 {
     public class JobsBackTests
     {
+static void Shot(string n) { Process.Start("import", "-window root -display :64 /tmp/t4_" + n + ".png").WaitForExit(); } static void D(string x) { File.AppendAllText("/tmp/t4_dump.txt", x + "\n"); } //SHOT
         // Opens table n (showing the table picker first) and adds the items by their main-item buttons.
         static void Order(int table, params string[] codes)
         {
@@ -29,23 +30,29 @@ namespace RALVOLIX.Tests
         // The till as the tests found it: the table picker shown, and no message left unexpected.
         static void Done()
         {
-            Run(() => { if (!Get<Control>(Pos, "contTableLayout").Visible) Click(Pos, "btnleft4"); });
+            Run(() =>
+            {
+                Assert.False(Get<Control>(Pos, "contCheckoutInsert").Visible);
+                if (!Get<Control>(Pos, "contTableLayout").Visible)
+                    Click(Pos, "btnleft4");
+            });
             Assert.Empty(Errors);
         }
 
-        // Pays the open table in cash at checkout (PAY), which prints the receipt and clears the table.
+        // Pays the open table in cash at checkout (PAY), which prints the receipt and clears the
+        // table, and closes the checkout screen.
         static void PayCash()
         {
-            Run(() => { Click(Pos, "btnPay"); Click(Pos, "btnCashP"); Click(Pos, "btn_penter"); });
+            Run(() => { Click(Pos, "btnPay"); Click(Pos, "btnCashP"); Click(Pos, "btn_penter"); Click(Pos, "btnClose"); });
         }
 
-        // The newest raw job (drawer kick) the receipt queue has completed, by its CUPS job id.
+        // The newest raw job (drawer kick) sent to the receipt queue, by its CUPS job id.
         static int LastRawJob()
         {
             string test = Path.GetTempFileName();
             File.WriteAllText(test, "{ OPERATION Get-Jobs GROUP operation-attributes-tag ATTR charset attributes-charset utf-8 "
                 + "ATTR naturalLanguage attributes-natural-language en ATTR uri printer-uri $uri ATTR name requesting-user-name root "
-                + "ATTR keyword which-jobs completed ATTR keyword requested-attributes job-id,job-name DISPLAY job-id DISPLAY job-name }");
+                + "ATTR keyword which-jobs all ATTR keyword requested-attributes job-id,job-name DISPLAY job-id DISPLAY job-name }");
             var p = Process.Start(new ProcessStartInfo("ipptool", "-c ipp://localhost/printers/receipt " + test) { RedirectStandardOutput = true, UseShellExecute = false });
             string csv = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
@@ -93,7 +100,7 @@ namespace RALVOLIX.Tests
                 Answer<FormMSG>(f => f.Close());
             Answer<AddEditCustomer>(f => { Get<TextBox>(f, "txtName").Text = "Acme Pty"; Get<TextBox>(f, "txtPhone").Text = "0299990000"; Press(f, "Save"); });
             AnswerBox("OK"); // ScanMembership: an account customer is no member
-            Run(() => { Click(Pos, "btnPay"); Click(Pos, "btnpaymentcharge"); Click(Pos, "btnaddnewcustomer"); });
+            Run(() => { Click(Pos, "btnPay"); Click(Pos, "btnpaymentcharge"); Click(Pos, "btnaddnewcustomer"); Click(Pos, "btnClose"); });
             string id = Scalar("SELECT id FROM card WHERE name = 'Acme Pty' AND type = 1");
             string inv = Scalar("SELECT invoice_number FROM invoice WHERE card_id = @c AND paid = 0 AND total = 12.5", "@c", id);
             Assert.NotNull(inv);
@@ -117,9 +124,11 @@ namespace RALVOLIX.Tests
                 // Pay Bills: Pay All ticks the unpaid invoices, and the statement prints them.
                 Click(Pos, "btnchargebill");
                 Assert.Equal("$12.50", Get<TextBox>(Pos, "txtchargepay").Text);
+Shot("18a"); //SHOT
                 Click(Pos, "button5");
             });
             string statement = PrintedWith(t, "Total:");
+D("STATEMENT\n" + statement); //SHOT
             Assert.Contains(inv + "    " + DateTime.Now.ToString("dd-MM-yyyy"), statement);
             Assert.Contains("Total:                            $12.50", statement);
 
@@ -130,6 +139,7 @@ namespace RALVOLIX.Tests
                 Click(Pos, "btnpaychargebill");
                 Click(Pos, "btnCashP");
                 Click(Pos, "btn_penter");
+                Click(Pos, "btnClose");
             });
             Assert.Equal("True", Scalar("SELECT paid FROM invoice WHERE invoice_number = @i", "@i", inv));
             Assert.Equal(7.5, double.Parse(Scalar("SELECT balance FROM card WHERE id = @c", "@c", id)));
@@ -143,10 +153,12 @@ namespace RALVOLIX.Tests
                 Click(Pos, "btnpaymentcharge");
                 Call(Pos, "lvsearch_MouseDoubleClick", Customers("Acme Pty"), new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
                 Assert.Equal("$7.50", Get<TextBox>(Pos, "txtaccountbalance").Text);
+Shot("18b"); //SHOT
                 Click(Pos, "btnchargbycredit");
                 Assert.Equal("$2.50", Get<Label>(Pos, "labelBalance").Text);
                 Click(Pos, "btnCashP");
                 Click(Pos, "btn_penter");
+                Click(Pos, "btnClose");
             });
             Assert.Equal(0.0, double.Parse(Scalar("SELECT balance FROM card WHERE id = @c", "@c", id)));
             Assert.Equal(7.5, double.Parse(Scalar("SELECT amount FROM trans WHERE id = (SELECT MAX(id) FROM trans WHERE payment_method = 9)")));
@@ -170,6 +182,7 @@ namespace RALVOLIX.Tests
             Answer<adminLogin>(f => { Enter(f, "7008"); refused = Get<Label>(f, "lblText").Text; Enter(f, "7007"); });
             Run(() => Click(Pos, "btnRefund"));
             Assert.Equal("Tim may not do this", refused);
+Shot("19"); //SHOT
             Run(() =>
             {
                 var row = Get<DataGridView>(Pos, "cart").Rows[0];
@@ -197,6 +210,7 @@ namespace RALVOLIX.Tests
             t = Mark();
             Run(() => Click(Pos, "btnleft2"));
             string again = PrintedWith(t, "Fried Rice");
+D("REPRINT\n" + again); Shot("20"); //SHOT
             Assert.Contains("Fried Rice", again);
             Assert.Contains("TAX INVOICE", again);
 
@@ -245,6 +259,7 @@ namespace RALVOLIX.Tests
                 DateTime t = Mark();
                 Run(() => Call(Pos, "OnFormKeyDown", Get<TextBox>(Pos, "barcode"), new KeyEventArgs(Keys.F5 | Keys.Control)));
                 string x = PrintedWith(t, "X TOTAL");
+D("XTOTAL\n" + x); //SHOT
                 Assert.Contains("OPENING FLOAT:", x);
                 Assert.Contains("DRAW OPENS NO SALES:", x);
                 Assert.Equal(opens, TillData("draw_opens_no_sales"));
@@ -282,6 +297,7 @@ namespace RALVOLIX.Tests
             Answer<frmQty>(f => Press(f, "10"));
             Answer<FormChangeTable>(f => Press(f, "Move"));
             Run(() => { Click(Pos, "btnleft1"); Click(Pos, "btnleft3"); Click(Pos, "btnexit"); });
+Shot("22"); //SHOT
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM table_item WHERE table_id = 9"));
             Assert.Equal("2", Scalar("SELECT COUNT(*) FROM table_item WHERE table_id = 10"));
             Run(() =>

@@ -128,7 +128,7 @@ namespace RALVOLIX.Tests
                 Assert.StartsWith("00 APPROVED", status);
                 string printed = PrintedWith(mark, @"PURCHASE +\$12\.50");
                 Assert.Matches(@"PURCHASE +\$12\.50[\s\S]+?REF 001 ", printed);
-                Assert.Matches(@"Table: 7[\s\S]+?EFTPOS: +\$12\.50", printed);
+                Assert.Matches(@"Table: 7[\s\S]+?EFTPOS: +\$12\.50", PrintedWith(mark, @"Table: 7[\s\S]+?EFTPOS: +\$12\.50"));
                 Assert.Equal(new[] { 12.5 }, Paid(t0, 7));
                 Assert.Equal(0, Run(() => Get<DataGridView>(Pos, "cart").Rows.Count));
                 Run(() => Click(Pos, "btnClose"));

@@ -57,7 +57,7 @@ namespace RALVOLIX.Tests
                 Assert.Contains("Drinks", cats);
                 var main = All<Button>(Get<Control>(Pos, "mainpanel")).Select(b => b.Text).ToList();
                 Assert.Contains(main, t => t.Contains("Beef Noodle"));
-                Assert.Equal("1", Get<Label>(Pos, "lbltblid").Text);
+                Assert.Equal("1", StartTable);
             });
             Assert.Empty(Errors);
         }

@@ -78,6 +78,7 @@ namespace RALVOLIX.Tests
             for (int i = 0; i < 600 && (s_form = FindForm()) == null; i++)
                 Thread.Sleep(100);
             Idle();
+            StartTable = Run(() => Get<Label>(s_form, "lbltblid").Text);
         }
 
         /// <summary>The till's main form, once it has loaded.</summary>
@@ -86,6 +87,9 @@ namespace RALVOLIX.Tests
             get { if (s_host == null) Start(); return s_form; }
         }
         static Form1 s_form;
+
+        /// <summary>The table Form1 showed when it had loaded.</summary>
+        public static string StartTable;
 
         static Form1 FindForm()
         {
