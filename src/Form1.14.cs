@@ -657,6 +657,8 @@ namespace RALVOLIX
             else
             {
                 pnlFlashTable.Visible = false;
+                // Reloads (pickup, delivery) rebuild the keys, so the old ones go first.
+                contTableLayout.Controls.Clear();
                 for (int i = 1; i <= m_nMaxTables; i++)
                 {
                     DataRow row1 = dst.Tables["tables"].Rows[i - 1];

@@ -180,6 +180,7 @@ namespace RALVOLIX.Tests
             });
             Run(() => Click(Pos, "btninvtrace"));
             Assert.Equal("Coke", line);
+            Exec("DELETE FROM sales WHERE invoice_number = 9901 DELETE FROM invoice WHERE invoice_number = 9901");
 
             Run(() => { Click(Pos, "btnexit"); Assert.False(Get<Panel>(Pos, "pnladmin").Visible); });
             ShowTables();

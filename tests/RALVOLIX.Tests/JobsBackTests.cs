@@ -13,7 +13,6 @@ namespace RALVOLIX.Tests
 {
     public class JobsBackTests
     {
-static void Shot(string n) { Process.Start("import", "-window root -display :64 /tmp/t4_" + n + ".png").WaitForExit(); } static void D(string x) { File.AppendAllText("/tmp/t4_dump.txt", x + "\n"); } //SHOT
         // Opens table n (showing the table picker first) and adds the items by their main-item buttons.
         static void Order(int table, params string[] codes)
         {
@@ -27,7 +26,7 @@ static void Shot(string n) { Process.Start("import", "-window root -display :64 
             });
         }
 
-        // The till as the tests found it: the table picker shown, and no message left unexpected.
+        // The till as the tests found it: checkout closed, the table picker shown, no unexpected message.
         static void Done()
         {
             Run(() =>
@@ -124,11 +123,9 @@ static void Shot(string n) { Process.Start("import", "-window root -display :64 
                 // Pay Bills: Pay All ticks the unpaid invoices, and the statement prints them.
                 Click(Pos, "btnchargebill");
                 Assert.Equal("$12.50", Get<TextBox>(Pos, "txtchargepay").Text);
-Shot("18a"); //SHOT
                 Click(Pos, "button5");
             });
             string statement = PrintedWith(t, "Total:");
-D("STATEMENT\n" + statement); //SHOT
             Assert.Contains(inv + "    " + DateTime.Now.ToString("dd-MM-yyyy"), statement);
             Assert.Contains("Total:                            $12.50", statement);
 
@@ -153,7 +150,6 @@ D("STATEMENT\n" + statement); //SHOT
                 Click(Pos, "btnpaymentcharge");
                 Call(Pos, "lvsearch_MouseDoubleClick", Customers("Acme Pty"), new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
                 Assert.Equal("$7.50", Get<TextBox>(Pos, "txtaccountbalance").Text);
-Shot("18b"); //SHOT
                 Click(Pos, "btnchargbycredit");
                 Assert.Equal("$2.50", Get<Label>(Pos, "labelBalance").Text);
                 Click(Pos, "btnCashP");
@@ -163,6 +159,38 @@ Shot("18b"); //SHOT
             Assert.Equal(0.0, double.Parse(Scalar("SELECT balance FROM card WHERE id = @c", "@c", id)));
             Assert.Equal(7.5, double.Parse(Scalar("SELECT amount FROM trans WHERE id = (SELECT MAX(id) FROM trans WHERE payment_method = 9)")));
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM table_item WHERE table_id = 9"));
+            Done();
+        }
+
+        [Fact]
+        public void Job18_PayBillsByCreditSpendsItOverInvoicesNewestFirst()
+        {
+            // $30.00 credit on an account that owes $20.00 and then $15.00 (its card id is its barcode).
+            Assert.NotNull(Pos);
+            Exec("INSERT INTO card (type, name, trading_name, phone, balance) VALUES (1, 'Bill Co', 'Bill Co', '0255550000', 30) "
+                + "UPDATE card SET barcode = CAST(id AS nvarchar(20)) WHERE name = 'Bill Co' "
+                + "INSERT INTO invoice (branch, type, card_id, price, tax, total, amount_paid, paid, commit_date) SELECT 1, 3, id, 20, 0, 20, 0, 0, GETDATE() FROM card WHERE name = 'Bill Co' "
+                + "INSERT INTO invoice (branch, type, card_id, price, tax, total, amount_paid, paid, commit_date) SELECT 1, 3, id, 15, 0, 15, 0, 0, GETDATE() FROM card WHERE name = 'Bill Co' "
+                + "UPDATE invoice SET invoice_number = id WHERE invoice_number IS NULL");
+            string id = Scalar("SELECT id FROM card WHERE name = 'Bill Co'");
+            Order(10);
+            Run(() =>
+            {
+                Click(Pos, "btnPay");
+                Click(Pos, "btnpaymentcharge");
+                Call(Pos, "lvsearch_MouseDoubleClick", Customers("Bill Co"), new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Click(Pos, "btnPaybyCredit");
+                // The newer $15.00 takes $15.00, the older $20.00 the other $15.00, and $5.00 is left.
+                Assert.Equal("0,5,", Get<Label>(Pos, "lblinvoicelistamount").Text);
+                Assert.Equal("$5.00", Get<TextBox>(Pos, "txtchargepay").Text);
+                Click(Pos, "btnpaychargebill");
+                Click(Pos, "btnCashP");
+                Click(Pos, "btn_penter");
+                Click(Pos, "btnClose");
+            });
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM invoice WHERE card_id = @c AND (paid = 0 OR amount_paid <> total)", "@c", id));
+            Assert.Equal(0.0, double.Parse(Scalar("SELECT balance FROM card WHERE id = @c", "@c", id)));
+            Assert.Equal(30.0, double.Parse(Scalar("SELECT SUM(amount) FROM account_payment WHERE card_id = @c AND payment_method = 'credit apply'", "@c", id)));
             Done();
         }
 
@@ -182,12 +210,12 @@ Shot("18b"); //SHOT
             Answer<adminLogin>(f => { Enter(f, "7008"); refused = Get<Label>(f, "lblText").Text; Enter(f, "7007"); });
             Run(() => Click(Pos, "btnRefund"));
             Assert.Equal("Tim may not do this", refused);
-Shot("19"); //SHOT
             Run(() =>
             {
                 var row = Get<DataGridView>(Pos, "cart").Rows[0];
                 Assert.Equal(-1.0, Program.MyDoubleParse(row.Cells["cc_qty"].Value.ToString()));
                 Assert.Equal(-12.5, Program.MyDoubleParse(row.Cells["cc_total"].Value.ToString()));
+                Assert.Equal("-$12.50", Get<Label>(Pos, "total_display").Text);
             });
             // Paid back in cash: the sale is stored with the quantity negative and the money out.
             DateTime t = Mark();
@@ -210,7 +238,6 @@ Shot("19"); //SHOT
             t = Mark();
             Run(() => Click(Pos, "btnleft2"));
             string again = PrintedWith(t, "Fried Rice");
-D("REPRINT\n" + again); Shot("20"); //SHOT
             Assert.Contains("Fried Rice", again);
             Assert.Contains("TAX INVOICE", again);
 
@@ -259,7 +286,6 @@ D("REPRINT\n" + again); Shot("20"); //SHOT
                 DateTime t = Mark();
                 Run(() => Call(Pos, "OnFormKeyDown", Get<TextBox>(Pos, "barcode"), new KeyEventArgs(Keys.F5 | Keys.Control)));
                 string x = PrintedWith(t, "X TOTAL");
-D("XTOTAL\n" + x); //SHOT
                 Assert.Contains("OPENING FLOAT:", x);
                 Assert.Contains("DRAW OPENS NO SALES:", x);
                 Assert.Equal(opens, TillData("draw_opens_no_sales"));
@@ -297,7 +323,6 @@ D("XTOTAL\n" + x); //SHOT
             Answer<frmQty>(f => Press(f, "10"));
             Answer<FormChangeTable>(f => Press(f, "Move"));
             Run(() => { Click(Pos, "btnleft1"); Click(Pos, "btnleft3"); Click(Pos, "btnexit"); });
-Shot("22"); //SHOT
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM table_item WHERE table_id = 9"));
             Assert.Equal("2", Scalar("SELECT COUNT(*) FROM table_item WHERE table_id = 10"));
             Run(() =>
