@@ -189,6 +189,7 @@ namespace RALVOLIX
             rtbadvancemsg.Text = "";
             m_iEftposLog = 0;
             m_bTabPayment = false;
+            m_isTab = false;
           
             btnCashP.Enabled = true;
             txtCash.Enabled = true;
