@@ -31,10 +31,11 @@ for q in receipt kitchen kitchen2 $names; do
 done
 $SUDO lpadmin -d receipt
 
-# Display
+# Display: without one, an Xvfb of its own on a free display number (a socket left behind by an earlier run is no server)
 if [ -z "$DISPLAY" ]; then
-  export DISPLAY=:99
-  [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1280x1024x24 &>/dev/null & pids+=($!); sleep 1; }
+  Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$tmp/display" 2>/dev/null & pids+=($!)
+  for i in $(seq 100); do [ -s "$tmp/display" ] && break; sleep 0.2; done
+  export DISPLAY=:$(cat "$tmp/display"); echo "DISPLAY=$DISPLAY"
 fi
 
 # SQL Server stand-in on 127.0.0.1:14330
@@ -55,6 +56,6 @@ dotnet stubs/Loyalty/bin/Debug/net10.0/Loyalty.dll --port 14341 --file "$data/lo
 for i in $(seq 30); do grep -q "127.0.0.1" "$tmp/eftpos.log" && grep -q "127.0.0.1" "$tmp/loyalty.log" && break; sleep 1; done
 
 case "$1" in
-  test) dotnet test tests/RALVOLIX.Tests ;;
+  test) timeout 3600 dotnet test tests/RALVOLIX.Tests ;;
   start) cd src/bin/Debug/net48 && mono RALVOLIX.exe ;;
 esac
