@@ -25,7 +25,7 @@ CREATE TABLE printting (print_table_item_id int, print_qty float, print_last_pri
     print_item_last_printed nvarchar(255))
 CREATE TABLE kitchen_item (id int IDENTITY(1,1), kid int, table_id int, code int, name nvarchar(255),
     name_org nvarchar(255), qty float, dept nvarchar(100), kitchen_order_id int NULL, is_paid bit NULL,
-    order_time datetime DEFAULT GETDATE())
+    order_time datetime)
 CREATE TABLE printer_mapping (id int, printer nvarchar(100), depart nvarchar(100), qty int)
 CREATE TABLE table_reservation (id int IDENTITY(1,1), table_id int, date datetime)
 CREATE TABLE print_pda (id int IDENTITY(1,1), table_id int)
@@ -78,7 +78,7 @@ CREATE TABLE manual_payment_paid_item (id int, item_code int, item_name nvarchar
     item_price money, item_table int, paid bit NOT NULL DEFAULT 0, qty float, discount money)
 CREATE TABLE eftposlog (id int IDENTITY(1,1), elog nvarchar(max), ok bit, inv_number nvarchar(4000), till nvarchar(50))
 CREATE TABLE ebutton (id int, name nvarchar(100), code int, color int)
-CREATE TABLE tillstart (id int IDENTITY(1,1), inventory_date date, station_id nvarchar(20), amount money, start_time datetime)
+CREATE TABLE tillstart (id int IDENTITY(1,1), inventory_date date, station_id nvarchar(20), amount money)
 CREATE TABLE logit (id int IDENTITY(1,1), code nvarchar(100), codevalue nvarchar(max), strDate datetime,
     loguser nvarchar(100), codeid int, machine_name nvarchar(100), machine_ip nvarchar(50))
 GO
@@ -94,7 +94,6 @@ CREATE PROCEDURE cyvano_payment
     @return_tran_id int OUTPUT
 AS
 BEGIN
-    SET NOCOUNT ON
     DECLARE @inv varchar(4000), @amt varchar(4000), @i int, @j int, @paid money
     SET @inv = ISNULL(@invoice_number, '')
     INSERT INTO trans (branch, amount, paid_by, bank, bank_branch, dest, amount_for_card_balance, staff_id, card_id,

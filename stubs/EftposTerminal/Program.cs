@@ -4,34 +4,12 @@
 // A purchase or refund is declined when amount + cash out is above --limit (default 500) and is invalid when the
 // amount is not above 0. The receipt is built from the amount, cash out and reference sent.
 using System.Globalization;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 
-int port = 14340;
-decimal limit = 500;
-for (int i = 0; i + 1 < args.Length; i += 2)
-{
-    if (args[i] == "--port") port = int.Parse(args[i + 1]);
-    if (args[i] == "--limit") limit = decimal.Parse(args[i + 1], CultureInfo.InvariantCulture);
-}
-
+int port = int.Parse(LineServer.Arg(args, "--port", "14340"));
+decimal limit = decimal.Parse(LineServer.Arg(args, "--limit", "500"), CultureInfo.InvariantCulture);
 int stan = 0, nPur = 0, nRef = 0;
 decimal dPur = 0, dCash = 0, dRef = 0;
-var listener = new TcpListener(IPAddress.Loopback, port);
-listener.Start();
-Console.WriteLine($"EFTPOS terminal stand-in on 127.0.0.1:{port}, limit {limit}");
-
-while (true)
-{
-    using var client = listener.AcceptTcpClient();
-    var stream = client.GetStream();
-    string request = new StreamReader(stream).ReadLine() ?? "";
-    string answer = Answer(request.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries));
-    Console.WriteLine($"{request} -> {answer.Split('\r')[0]}");
-    byte[] bytes = Encoding.UTF8.GetBytes(answer);
-    stream.Write(bytes, 0, bytes.Length);
-}
+LineServer.Run(port, $"EFTPOS terminal stand-in on 127.0.0.1:{port}, limit {limit}", Answer);
 
 string Answer(string[] f)
 {
@@ -46,7 +24,7 @@ string Answer(string[] f)
     if (f.Length != 4 || (f[0] != "PUR" && f[0] != "REF")
         || !decimal.TryParse(f[1], NumberStyles.Number, CultureInfo.InvariantCulture, out decimal amount)
         || !decimal.TryParse(f[2], NumberStyles.Number, CultureInfo.InvariantCulture, out decimal cashout)
-        || amount <= 0 || cashout < 0 || (f[0] == "REF" && cashout != 0))
+        || amount <= 0 || cashout < 0)
         return "12 INVALID TRANSACTION\r\n";
     bool ok = amount + cashout <= limit;
     string code = ok ? "00 APPROVED" : "51 DECLINED";

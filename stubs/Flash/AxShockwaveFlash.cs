@@ -24,23 +24,13 @@ namespace AxShockwaveFlashObjects
 
         public AxHost.State OcxState { get; set; }
 
-        public string Movie { get; private set; }
+        public void BeginInit() { }
 
-        public bool Playing { get; private set; }
+        public void EndInit() { }
 
-        public void BeginInit() { SuspendLayout(); }
+        public void LoadMovie(int layer, string url) { }
 
-        public void EndInit() { ResumeLayout(false); }
-
-        public void LoadMovie(int layer, string url)
-        {
-            Movie = url;
-        }
-
-        public void Play()
-        {
-            Playing = true;
-        }
+        public void Play() { }
 
         public void RaiseOnFlashCall(object sender, _IShockwaveFlashEvents_FlashCallEvent e)
         {

@@ -3,21 +3,11 @@
 // One request line per connection; the answer is "OK points cash" and receipt lines, or "ERR reason".
 //   BAL card                         balances (a new card starts at 0)
 //   TXN card total redeem topup      redeem points (at most the balance and the total), add topup to iCash,
-//                                    and earn --rate (default 0.05) of what is left of the total as points
+//                                    and earn 5% of what is left of the total as points
 using System.Globalization;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 
-int port = 14341;
-string file = "loyalty.txt";
-decimal rate = 0.05m;
-for (int i = 0; i + 1 < args.Length; i += 2)
-{
-    if (args[i] == "--port") port = int.Parse(args[i + 1]);
-    if (args[i] == "--file") file = args[i + 1];
-    if (args[i] == "--rate") rate = decimal.Parse(args[i + 1], CultureInfo.InvariantCulture);
-}
+int port = int.Parse(LineServer.Arg(args, "--port", "14341"));
+string file = LineServer.Arg(args, "--file", "loyalty.txt");
 var inv = CultureInfo.InvariantCulture;
 var cards = new Dictionary<string, decimal[]>();
 if (File.Exists(file))
@@ -27,20 +17,7 @@ if (File.Exists(file))
         if (p.Length == 3) cards[p[0]] = new[] { decimal.Parse(p[1], inv), decimal.Parse(p[2], inv) };
     }
 
-var listener = new TcpListener(IPAddress.Loopback, port);
-listener.Start();
-Console.WriteLine($"Loyalty server stand-in on 127.0.0.1:{port}, file {file}");
-
-while (true)
-{
-    using var client = listener.AcceptTcpClient();
-    var stream = client.GetStream();
-    string request = new StreamReader(stream).ReadLine() ?? "";
-    string answer = Answer(request.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries));
-    Console.WriteLine($"{request} -> {answer.Split('\r')[0]}");
-    byte[] bytes = Encoding.UTF8.GetBytes(answer);
-    stream.Write(bytes, 0, bytes.Length);
-}
+LineServer.Run(port, $"Loyalty server stand-in on 127.0.0.1:{port}, file {file}", Answer);
 
 string Answer(string[] f)
 {
@@ -55,7 +32,7 @@ string Answer(string[] f)
         return "ERR INVALID REQUEST\r\n";
     if (redeem > bal[0]) return "ERR INSUFFICIENT POINTS\r\n";
     if (redeem > Math.Max(total, 0)) return "ERR REDEEM EXCEEDS TOTAL\r\n";
-    decimal earned = Math.Round(Math.Max(total - redeem, 0) * rate, 2);
+    decimal earned = Math.Round(Math.Max(total - redeem, 0) * 0.05m, 2);
     bal = new[] { bal[0] - redeem + earned, bal[1] + topup };
     cards[f[1]] = bal;
     File.WriteAllLines(file, cards.Select(c => $"{c.Key} {c.Value[0].ToString(inv)} {c.Value[1].ToString(inv)}"));

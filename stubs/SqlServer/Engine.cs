@@ -11,12 +11,6 @@ class Var
     public Var(string type, object val) { Type = type; Val = val; }
 }
 
-class ReturnSignal : Exception
-{
-    public int Status;
-    public ReturnSignal(int status) { Status = status; }
-}
-
 class Engine : IDisposable
 {
     readonly SqliteConnection db;
@@ -31,14 +25,11 @@ class Engine : IDisposable
     HashSet<string> used = new();
     readonly List<List<(string alias, string table)>> scopes = new();
     readonly Dictionary<string, List<(string name, string type, bool ident)>> meta = new(StringComparer.OrdinalIgnoreCase);
-    List<string> assigns;
 
     public Engine(string file)
     {
         db = new SqliteConnection("Data Source=" + file + ";Default Timeout=30;Pooling=False");
         db.Open();
-        Sql("PRAGMA journal_mode=WAL");
-        Sql("PRAGMA synchronous=NORMAL");
         db.CreateFunction("tconv", (string t, object v) => Value.Conv(t, v, dateFormat));
         db.CreateFunction("tconv", (string t, object v, long style) => Value.Conv(t, v, dateFormat, (int)style));
     }
@@ -169,10 +160,8 @@ class Engine : IDisposable
             else if (p.Modifier == ParameterModifier.Output) vars[pn] = new Var(type, null);
             else throw new SqlError("Procedure or function '" + name + "' expects parameter '" + p.VariableName.Value + "', which was not supplied.", 201);
         }
-        int status = 0;
-        try { foreach (var s in cp.StatementList.Statements) Exec(s); }
-        catch (ReturnSignal ret) { status = ret.Status; }
-        w.ReturnStatus(status);
+        foreach (var s in cp.StatementList.Statements) Exec(s);
+        w.ReturnStatus(0);
         for (int i = 0; i < ps.Count; i++)
         {
             if (!ps[i].output || !vars.TryGetValue(ps[i].name.ToLowerInvariant(), out var v)) continue;
@@ -188,21 +177,32 @@ class Engine : IDisposable
         {
             if (request == 5)
             {
-                if (tranCount == 0) Sql("BEGIN IMMEDIATE");
-                tranCount++;
+                Begin();
                 tmTran = true;
                 w.TranEnv(8, ++tranId);
             }
             else if (request == 7 || request == 8)
             {
-                if (tranCount > 0) Sql(request == 7 ? "COMMIT" : "ROLLBACK");
-                tranCount = 0;
-                tmTran = false;
+                End(request == 7 ? "COMMIT" : "ROLLBACK");
                 w.TranEnv(request == 7 ? 9 : 10, tranId);
             }
             w.Done(0, 0, 0xFD);
         }
         catch (Exception ex) { Fail(ex); }
+    }
+
+    void Begin()
+    {
+        if (tranCount == 0) Sql("BEGIN IMMEDIATE");
+        tranCount++;
+    }
+
+    // Ends the whole transaction (sql is COMMIT or ROLLBACK).
+    void End(string sql)
+    {
+        if (tranCount > 0) Sql(sql);
+        tranCount = 0;
+        tmTran = false;
     }
 
     // ---- statements ----
@@ -235,7 +235,6 @@ class Engine : IDisposable
                     string t = tr.TableName.BaseIdentifier.Value;
                     Meta(t);
                     Sql("DELETE FROM [" + t + "]");
-                    Sql("DELETE FROM sqlite_sequence WHERE name = '" + t.Replace("'", "''") + "' COLLATE NOCASE");
                 }
                 break;
             case IfStatement ifs:
@@ -249,33 +248,21 @@ class Engine : IDisposable
                 foreach (var x in be.StatementList.Statements) Exec(x);
                 break;
             case BeginTransactionStatement:
-                if (tranCount == 0) Sql("BEGIN IMMEDIATE");
-                tranCount++;
+                Begin();
                 break;
             case CommitTransactionStatement:
                 if (tranCount == 0) throw new SqlError("The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3902);
-                if (--tranCount == 0) { Sql("COMMIT"); tmTran = false; }
-                break;
-            case RollbackTransactionStatement:
-                if (tranCount == 0) throw new SqlError("The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3903);
-                Sql("ROLLBACK");
-                tranCount = 0;
-                tmTran = false;
+                if (tranCount == 1) End("COMMIT");
+                else tranCount--;
                 break;
             case SetCommandStatement sc:
                 foreach (var c in sc.Commands.OfType<GeneralSetCommand>())
                     if (c.CommandType == GeneralSetCommandType.DateFormat)
                         dateFormat = ((Literal)c.Parameter).Value.ToLowerInvariant() == "dmy" ? "dmy" : "mdy";
                 break;
-            case PredicateSetStatement:
-                break;
             case DeclareVariableStatement dv:
                 foreach (var d in dv.Declarations)
-                {
-                    string type = MapType(d.DataType);
-                    object v = d.Value == null ? null : Value.Conv(type, Scalar(E(d.Value, out _)), dateFormat);
-                    vars[d.VariableName.Value.ToLowerInvariant()] = new Var(type, v);
-                }
+                    vars[d.VariableName.Value.ToLowerInvariant()] = new Var(MapType(d.DataType), null);
                 break;
             case SetVariableStatement sv:
                 {
@@ -283,8 +270,6 @@ class Engine : IDisposable
                     v.Val = Value.Conv(v.Type, Scalar(E(sv.Expression, out _)), dateFormat);
                 }
                 break;
-            case ReturnStatement ret:
-                throw new ReturnSignal(ret.Expression == null ? 0 : Convert.ToInt32(Scalar(E(ret.Expression, out _))));
             case CreateTableStatement ct:
                 CreateTable(ct);
                 break;
@@ -315,10 +300,7 @@ class Engine : IDisposable
     void Select(SelectStatement sel)
     {
         var cols = new List<(string name, string type)>();
-        assigns = null;
-        string sql = Q(sel.QueryExpression, cols, null);
-        var targets = assigns;
-        using var c = Cmd(sql);
+        using var c = Cmd(Q(sel.QueryExpression, cols, null));
         using var rd = c.ExecuteReader();
         var rows = new List<object[]>();
         while (rd.Read())
@@ -326,16 +308,6 @@ class Engine : IDisposable
             var row = new object[rd.FieldCount];
             for (int i = 0; i < row.Length; i++) row[i] = rd.IsDBNull(i) ? null : rd.GetValue(i);
             rows.Add(row);
-        }
-        if (targets != null)
-        {
-            foreach (var row in rows)
-                for (int i = 0; i < targets.Count; i++)
-                {
-                    var v = GetVar(targets[i]);
-                    v.Val = Value.Conv(v.Type, row[i], dateFormat);
-                }
-            return;
         }
         for (int i = 0; i < cols.Count; i++)
         {
@@ -412,39 +384,26 @@ class Engine : IDisposable
             string d = name + " " + type + (type == "nvarchar" ? " COLLATE NOCASE" : "");
             if (cd.Constraints.OfType<NullableConstraintDefinition>().Any(c => !c.Nullable)) d += " NOT NULL";
             if (cd.DefaultConstraint != null)
-            {
-                Push();
-                var de = cd.DefaultConstraint.Expression;
-                while (de is ParenthesisExpression pe) de = pe.Expression;
-                d += de is Literal lit && de is not NullLiteral
-                    ? " DEFAULT " + Lit(Value.Conv(type, de is StringLiteral ? lit.Value : (object)double.Parse(lit.Value, System.Globalization.CultureInfo.InvariantCulture)))
-                    : " DEFAULT (" + E(de, out _) + ")";
-                scopes.RemoveAt(scopes.Count - 1);
-            }
+                d += " DEFAULT " + Lit(Value.Conv(type, double.Parse(((Literal)cd.DefaultConstraint.Expression).Value, System.Globalization.CultureInfo.InvariantCulture)));
             defs.Add(d);
         }
         Sql("CREATE TABLE [" + t + "] (" + string.Join(", ", defs) + ")");
         meta.Remove(t);
     }
 
-    static string Lit(object v) => v switch
-    {
-        null => "NULL",
-        string s => "'" + s.Replace("'", "''") + "'",
-        double d => d.ToString("R", System.Globalization.CultureInfo.InvariantCulture),
-        _ => v.ToString(),
-    };
+    // A numeric default as SQLite text.
+    static string Lit(object v) => v is double d ? d.ToString("R", System.Globalization.CultureInfo.InvariantCulture) : v.ToString();
 
     static string MapType(DataTypeReference dt)
     {
         if (dt is not SqlDataTypeReference s) return "nvarchar";
         return s.SqlDataTypeOption switch
         {
-            SqlDataTypeOption.Int or SqlDataTypeOption.BigInt or SqlDataTypeOption.SmallInt or SqlDataTypeOption.TinyInt => "int",
+            SqlDataTypeOption.Int => "int",
             SqlDataTypeOption.Bit => "bit",
-            SqlDataTypeOption.Money or SqlDataTypeOption.SmallMoney => "money",
-            SqlDataTypeOption.Float or SqlDataTypeOption.Real or SqlDataTypeOption.Decimal or SqlDataTypeOption.Numeric => "float",
-            SqlDataTypeOption.DateTime or SqlDataTypeOption.SmallDateTime or SqlDataTypeOption.DateTime2 => "datetime",
+            SqlDataTypeOption.Money => "money",
+            SqlDataTypeOption.Float => "float",
+            SqlDataTypeOption.DateTime => "datetime",
             SqlDataTypeOption.Date => "date",
             _ => "nvarchar",
         };
@@ -531,14 +490,6 @@ class Engine : IDisposable
                         cols.Add((name, t));
                     }
                     break;
-                case SelectSetVariable ssv:
-                    {
-                        GetVar(ssv.Variable.Name);
-                        items.Add(E(ssv.Expression, out string t));
-                        cols.Add((ssv.Variable.Name, t));
-                        (assigns ??= new()).Add(ssv.Variable.Name);
-                    }
-                    break;
             }
         }
         if (targets != null)
@@ -552,7 +503,6 @@ class Engine : IDisposable
         sql += Where(qs.WhereClause);
         if (qs.GroupByClause != null)
             sql += " GROUP BY " + string.Join(", ", qs.GroupByClause.GroupingSpecifications.Select(g => E(((ExpressionGroupingSpecification)g).Expression, out _)));
-        if (qs.HavingClause != null) sql += " HAVING " + B(qs.HavingClause.SearchCondition);
         if (qs.OrderByClause != null)
             sql += " ORDER BY " + string.Join(", ", qs.OrderByClause.OrderByElements.Select(o => OrderItem(o.Expression, cols) + (o.SortOrder == SortOrder.Descending ? " DESC" : "")));
         if (qs.TopRowFilter != null) sql += " LIMIT " + E(qs.TopRowFilter.Expression, out _);
@@ -588,12 +538,9 @@ class Engine : IDisposable
                 Meta(t);
                 tables.Add((n.Alias?.Value ?? t, t));
                 break;
-            case JoinTableReference j:
+            case QualifiedJoin j:
                 Collect(j.FirstTableReference, tables);
                 Collect(j.SecondTableReference, tables);
-                break;
-            case JoinParenthesisTableReference jp:
-                Collect(jp.Join, tables);
                 break;
             default:
                 throw new SqlError("Table source not supported by the SQL Server stand-in: " + tr.GetType().Name, 40000);
@@ -607,11 +554,8 @@ class Engine : IDisposable
         {
             QualifiedJoinType.Inner => " JOIN ",
             QualifiedJoinType.LeftOuter => " LEFT OUTER JOIN ",
-            QualifiedJoinType.RightOuter => " RIGHT OUTER JOIN ",
-            _ => " FULL OUTER JOIN ",
+            _ => throw new SqlError("Join type not supported by the SQL Server stand-in: " + q.QualifiedJoinType, 40000),
         } + From(q.SecondTableReference) + " ON " + On(q),
-        UnqualifiedJoin u => From(u.FirstTableReference) + " CROSS JOIN " + From(u.SecondTableReference),
-        JoinParenthesisTableReference jp => "(" + From(jp.Join) + ")",
         _ => throw new SqlError("Table source not supported by the SQL Server stand-in.", 40000),
     };
 
@@ -647,14 +591,6 @@ class Engine : IDisposable
                     used.Add(n);
                     return n;
                 }
-            case GlobalVariableExpression g:
-                switch (g.Name.ToUpperInvariant())
-                {
-                    case "@@IDENTITY": t = "numeric"; return "last_insert_rowid()";
-                    case "@@ROWCOUNT": t = "int"; return "changes()";
-                    case "@@TRANCOUNT": t = "int"; return tranCount.ToString();
-                }
-                break;
             case ParenthesisExpression p:
                 return "(" + E(p.Expression, out t) + ")";
             case UnaryExpression u:
@@ -677,9 +613,6 @@ class Engine : IDisposable
                     {
                         BinaryExpressionType.Add => "+",
                         BinaryExpressionType.Subtract => "-",
-                        BinaryExpressionType.Multiply => "*",
-                        BinaryExpressionType.Divide => "/",
-                        BinaryExpressionType.Modulo => "%",
                         _ => throw new SqlError("Operator not supported by the SQL Server stand-in: " + b.BinaryExpressionType, 40000),
                     };
                     return "(" + l + " " + op + " " + r + ")";
@@ -707,13 +640,6 @@ class Engine : IDisposable
                     if (sc.ElseExpression != null) x += " ELSE " + E(sc.ElseExpression, out _);
                     return x + " END";
                 }
-            case CoalesceExpression co:
-                {
-                    t = null;
-                    var parts = new List<string>();
-                    foreach (var x in co.Expressions) { parts.Add(E(x, out string tt)); t ??= tt; }
-                    return "coalesce(" + string.Join(", ", parts) + ")";
-                }
         }
         throw new SqlError("Expression not supported by the SQL Server stand-in: " + e.GetType().Name, 40000);
     }
@@ -733,7 +659,6 @@ class Engine : IDisposable
                     return "IFNULL(" + x + ", " + y + ")";
                 }
             case "GETDATE":
-            case "CURRENT_TIMESTAMP":
                 t = "datetime";
                 return "strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')";
             case "IDENT_CURRENT":
@@ -744,39 +669,28 @@ class Engine : IDisposable
                 return "last_insert_rowid()";
             case "COUNT":
                 t = "int";
-                return "COUNT(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + Arg(0, out _) + ")";
+                return "COUNT(" + Arg(0, out _) + ")";
             case "SUM":
-            case "MIN":
             case "MAX":
-            case "AVG":
                 {
                     string x = Arg(0, out t);
-                    if (IsStr(t) && name != "MIN" && name != "MAX") { t = "float"; x = Conv(t, x); }
-                    if (t == "bit" && name == "SUM") t = "int";
-                    return name + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + x + ")";
+                    if (IsStr(t) && name == "SUM") { t = "float"; x = Conv(t, x); }
+                    return name + "(" + x + ")";
                 }
             case "LOWER":
-            case "UPPER":
             case "LTRIM":
             case "RTRIM":
                 t = "nvarchar";
                 return name + "(" + Arg(0, out _) + ")";
             case "CHAR":
-            case "NCHAR":
                 t = "nvarchar";
                 return "char(" + Arg(0, out _) + ")";
-            case "LEN":
-                t = "int";
-                return "length(rtrim(" + Arg(0, out _) + "))";
             case "SUBSTRING":
                 t = "nvarchar";
                 return "substr(" + Arg(0, out _) + ", " + Arg(1, out _) + ", " + Arg(2, out _) + ")";
             case "CHARINDEX":
                 t = "int";
                 return "instr(" + Arg(1, out _) + ", " + Arg(0, out _) + ")";
-            case "REPLACE":
-                t = "nvarchar";
-                return "replace(" + Arg(0, out _) + ", " + Arg(1, out _) + ", " + Arg(2, out _) + ")";
             case "ABS":
             case "ROUND":
                 {
@@ -842,13 +756,9 @@ class Engine : IDisposable
                     return x + (ip.NotDefined ? " NOT IN (" : " IN (") + list + ")";
                 }
             case LikePredicate lp:
-                return E(lp.FirstExpression, out _) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + E(lp.SecondExpression, out _)
-                    + (lp.EscapeExpression != null ? " ESCAPE " + E(lp.EscapeExpression, out _) : "");
+                return E(lp.FirstExpression, out _) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + E(lp.SecondExpression, out _);
             case ExistsPredicate ex:
                 return "EXISTS (" + Q(ex.Subquery.QueryExpression, new(), null) + ")";
-            case BooleanTernaryExpression bt:
-                return E(bt.FirstExpression, out _) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
-                    + E(bt.SecondExpression, out _) + " AND " + E(bt.ThirdExpression, out _);
         }
         throw new SqlError("Condition not supported by the SQL Server stand-in: " + b.GetType().Name, 40000);
     }

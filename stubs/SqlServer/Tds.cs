@@ -191,34 +191,20 @@ class TdsReader
             case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F:
                 {
                     U8();
-                    int n = U8();
-                    if (n == 0) return (name, output, Kind(t), null);
+                    if (U8() == 0) return (name, output, Kind(t), null);
                     object v = t switch
                     {
-                        0x26 => n == 1 ? U8() : n == 2 ? (long)(short)U16() : n == 4 ? I32() : I64(),
+                        0x26 => (long)I32(),
                         0x68 => (long)(U8() != 0 ? 1 : 0),
-                        0x6D => n == 4 ? (double)BitConverter.ToSingle(Bytes(4)) : BitConverter.ToDouble(Bytes(8)),
-                        0x6E => n == 4 ? I32() / 10000.0 : (double)(((long)I32() << 32 | (uint)I32()) / 10000m),
-                        _ => n == 4 ? Value.Fmt(new DateTime(1900, 1, 1).AddDays(U16()).AddMinutes(U16()))
-                                    : Value.Fmt(new DateTime(1900, 1, 1).AddDays(I32()).AddMilliseconds((uint)I32() / 0.3)),
+                        0x6D => BitConverter.ToDouble(Bytes(8)),
+                        0x6E => (double)(((long)I32() << 32 | (uint)I32()) / 10000m),
+                        _ => Value.Fmt(new DateTime(1900, 1, 1).AddDays(I32()).AddMilliseconds((uint)I32() / 0.3)),
                     };
-                    return (name, output, Kind(t), t == 0x26 ? Convert.ToInt64(v) : v);
+                    return (name, output, Kind(t), v);
                 }
-            case 0x6A: case 0x6C:
-                {
-                    U8(); U8(); int scale = U8();
-                    int n = U8();
-                    if (n == 0) return (name, output, "float", null);
-                    int sign = U8();
-                    var mag = new byte[16];
-                    Array.Copy(Bytes(n - 1), mag, n - 1);
-                    decimal d = new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), sign == 0, (byte)scale);
-                    return (name, output, "float", (double)d);
-                }
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF:
+            case 0xE7: case 0xA7:
                 {
                     int max = U16(); Pos += 5;
-                    bool uni = t == 0xE7 || t == 0xEF;
                     byte[] raw;
                     if (max == 0xFFFF)
                     {
@@ -234,14 +220,7 @@ class TdsReader
                         if (n == 0xFFFF) return (name, output, "nvarchar", null);
                         raw = Bytes(n);
                     }
-                    return (name, output, "nvarchar", uni ? Encoding.Unicode.GetString(raw) : Encoding.Latin1.GetString(raw));
-                }
-            case 0x28:
-                {
-                    int n = U8();
-                    if (n == 0) return (name, output, "date", null);
-                    int days = U8() | (U8() << 8) | (U8() << 16);
-                    return (name, output, "date", DateTime.MinValue.AddDays(days).ToString("yyyy-MM-dd"));
+                    return (name, output, "nvarchar", t == 0xE7 ? Encoding.Unicode.GetString(raw) : Encoding.Latin1.GetString(raw));
                 }
             default:
                 throw new SqlError("Unsupported parameter type 0x" + t.ToString("X2") + " for " + name);

@@ -56,7 +56,7 @@ static class Value
                 {
                     DateTime t;
                     if (s == null) t = new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v, Inv));
-                    else t = ParseDate(s, style == 103 ? "dmy" : style == 101 ? "mdy" : dateFormat) ?? throw new SqlError("Conversion failed when converting date and/or time from character string.", 241);
+                    else t = ParseDate(s, style == 103 ? "dmy" : dateFormat) ?? throw new SqlError("Conversion failed when converting date and/or time from character string.", 241);
                     return type == "date" ? t.ToString("yyyy-MM-dd", Inv) : Fmt(t);
                 }
             default:
@@ -81,7 +81,6 @@ static class Value
             if (m.Groups[1].Value.Length == 4) { y = a; mo = b; d = c; }
             else if (dateFormat == "dmy") { d = a; mo = b; y = c; }
             else { mo = a; d = b; y = c; }
-            if (y < 100) y += y < 50 ? 2000 : 1900;
             if (m.Groups[4].Success)
             {
                 h = int.Parse(m.Groups[4].Value); mi = int.Parse(m.Groups[5].Value);
