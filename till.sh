@@ -39,15 +39,10 @@ if [ -z "$DISPLAY" ]; then
 fi
 
 # SQL Server stand-in on 127.0.0.1:14330
-sql=(stubs/SqlServer/bin/Debug/net*/SqlServer.dll)
-if [ -n "$sql" ]; then
-  data=$([ "$1" = test ] && echo "$tmp" || { mkdir -p ~/.ralvolix-data && echo ~/.ralvolix-data; })
-  dotnet "$sql" --port 14330 --data "$data" --schema src/Database/schema.sql > "$tmp/sql.log" 2>&1 & pids+=($!)
-  for i in $(seq 60); do grep -q "listening on 127.0.0.1:14330" "$tmp/sql.log" && break; sleep 1; done
-  grep "listening on" "$tmp/sql.log" || { cat "$tmp/sql.log"; exit 1; }
-else
-  echo "NOTE: stubs/SqlServer is not built yet; no SQL Server stand-in started"
-fi
+data=$([ "$1" = test ] && echo "$tmp" || { mkdir -p ~/.ralvolix-data && echo ~/.ralvolix-data; })
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port 14330 --data "$data" --schema src/Database/schema.sql > "$tmp/sql.log" 2>&1 & pids+=($!)
+for i in $(seq 60); do grep -q "listening on 127.0.0.1:14330" "$tmp/sql.log" && break; sleep 1; done
+grep "listening on" "$tmp/sql.log" || { cat "$tmp/sql.log"; exit 1; }
 export RALVOLIX_DATA="$data"
 
 # Card terminal and loyalty server stand-ins (settings rows eftpos_host, loyalty_host)

@@ -17,7 +17,6 @@ namespace RALVOLIX
         public string m_sBarcode_print = "";
         private SqlConnection myConnection;
         private SqlDataAdapter myAdapter;
-        private SqlCommand myCommand;
         private DataSet dst = new DataSet();
 
         public AddEditCustomer()
@@ -66,7 +65,7 @@ namespace RALVOLIX
         }
 
         /// <summary>
-        /// A new card gets its id as barcode when none is typed, so the tab search by id and the
+        /// A card saved with no barcode gets its id as barcode, so the tab search by id and the
         /// barcode lookup both find it.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
@@ -84,13 +83,15 @@ namespace RALVOLIX
             {
                 sql = " INSERT INTO card (type, name, trading_name, barcode, phone, mobile, address1, address2, address3, city, balance) ";
                 sql += " VALUES (1, @name, @name, @barcode, @phone, @mobile, @add1, @add2, @add3, @city, 0) ";
-                sql += " SELECT IDENT_CURRENT('card') AS id ";
+                sql += " UPDATE card SET barcode = id WHERE id = IDENT_CURRENT('card') AND barcode = '' ";
+                sql += " SELECT id, barcode FROM card WHERE id = IDENT_CURRENT('card') ";
             }
             else
             {
                 sql = " UPDATE card SET name = @name, trading_name = @name, barcode = @barcode, phone = @phone, mobile = @mobile, ";
                 sql += " address1 = @add1, address2 = @add2, address3 = @add3, city = @city WHERE id = @id ";
-                sql += " SELECT id FROM card WHERE id = @id ";
+                sql += " UPDATE card SET barcode = id WHERE id = @id AND barcode = '' ";
+                sql += " SELECT id, barcode FROM card WHERE id = @id ";
             }
             if (dst.Tables["save"] != null)
                 dst.Tables["save"].Clear();
@@ -116,31 +117,9 @@ namespace RALVOLIX
                 return;
             }
             string id = dst.Tables["save"].Rows[0]["id"].ToString();
-            string barcode = txtBarcode.Text.Trim();
-            if (barcode == "")
-            {
-                barcode = id;
-                sql = " UPDATE card SET barcode = @barcode WHERE id = @id";
-                try
-                {
-                    myCommand = new SqlCommand(sql);
-                    myCommand.Parameters.AddWithValue("@barcode", barcode);
-                    myCommand.Parameters.AddWithValue("@id", id);
-                    myCommand.Connection = myConnection;
-                    myCommand.Connection.Open();
-                    myCommand.ExecuteNonQuery();
-                    myCommand.Connection.Close();
-                }
-                catch (Exception ex)
-                {
-                    Program.ShowExp(sql, ex);
-                    myConnection.Close();
-                    return;
-                }
-            }
             m_id = id;
             m_sBarcode = id;
-            m_sBarcode_print = barcode;
+            m_sBarcode_print = dst.Tables["save"].Rows[0]["barcode"].ToString();
             this.Close();
         }
 

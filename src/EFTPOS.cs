@@ -89,15 +89,7 @@ namespace RALVOLIX
             string sql = " SELECT value FROM settings WHERE name = @name ";
             SqlDataAdapter myAdapter = new SqlDataAdapter(sql, new SqlConnection("Initial Catalog=" + Program.m_sCompanyName + Program.m_sDataSource + Program.m_sSecurityString));
             myAdapter.SelectCommand.Parameters.AddWithValue("@name", sSetting);
-            try
-            {
-                myAdapter.Fill(ds, "settings");
-            }
-            catch (Exception ex)
-            {
-                Program.ShowExp(sql, ex);
-                throw;
-            }
+            myAdapter.Fill(ds, "settings");
             if (ds.Tables["settings"].Rows.Count == 0)
                 throw new Exception("no setting " + sSetting);
             string[] sHost = ds.Tables["settings"].Rows[0]["value"].ToString().Split(':');

@@ -153,19 +153,9 @@ namespace RALVOLIX
         /// </summary>
         private void flashTables_FlashCall(object sender, AxShockwaveFlashObjects._IShockwaveFlashEvents_FlashCallEvent e)
         {
-            int nTable = 0;
-            try
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.LoadXml(e.request);
-                nTable = Program.MyIntParse(doc.SelectSingleNode("/invoke/arguments/*").InnerText.Trim());
-            }
-            catch (Exception)
-            {
-                return;
-            }
-            if (nTable < 1 || nTable > m_nMaxTables)
-                return;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(e.request);
+            int nTable = Program.MyIntParse(doc.SelectSingleNode("/invoke/arguments/*").InnerText.Trim());
 
             m_fmad.showchange.Text = "";
             m_fmad.txtshowchange.Text = "";
@@ -233,7 +223,7 @@ namespace RALVOLIX
             flpholiday.Controls.Clear();
             foreach (string sRate in GetSiteSettings("holiday_rates").Split(','))
             {
-                if (Program.MyDoubleParse(sRate) <= 0)
+                if (Program.MyDoubleParse(sRate.Trim()) <= 0)
                     continue;
                 Button b = new Button();
                 b.BackColor = Color.Transparent;
@@ -255,18 +245,7 @@ namespace RALVOLIX
         private void holidayRate_Click(object sender, EventArgs e)
         {
             Button b = (Button)sender;
-            // One surcharge line per order: an earlier one is replaced.
-            for (int i = cart.Rows.Count - 1; i >= 0; i--)
-            {
-                if (cart.Rows[i].Cells["cc_code"].Value.ToString() == m_sHolidayRateItem)
-                {
-                    cart.Rows.RemoveAt(i);
-                    m_fmad.cart.Rows.RemoveAt(i);
-                    m_fmads.cart.Rows.RemoveAt(i);
-                }
-            }
             // The rate is taken on the lines before the bill discount, which then applies to the surcharge too.
-            CalcCartTotal();
             double dSurcharge = Math.Round(m_dTotalOrg * Program.MyDoubleParse(b.Name) / 100, 2);
             AddToCart(m_sHolidayRateItem, "Holiday Rate " + b.Text, "Holiday Rate " + b.Text
                 , "", dSurcharge, 1, "0", false, m_sHolidayRateItem, "0", "0", "0", "0");
@@ -352,12 +331,8 @@ namespace RALVOLIX
             fm.m_sText = "Key in the new price";
             fm.ShowDialog();
 
-            double nPrice = Program.MyMoneyParse(fm.m_sAdmount);
-            double nTotal = nPrice * Program.MyDoubleParse(cart.Rows[nCurrentRowIndex].Cells["cc_qty"].Value.ToString());
-            SetLinePrice(nCurrentRowIndex, nPrice, nTotal);
-
-            CalcCartTotal();
-            UpdateDtCart(m_nCurrentCart);
+            cart.Rows[nCurrentRowIndex].Cells["cc_price"].Value = Program.MyMoneyParse(fm.m_sAdmount).ToString("N2");
+            cart_CellEndEdit(cart, new DataGridViewCellEventArgs(cart.Columns["cc_price"].Index, nCurrentRowIndex));
         }
 
         /// <summary>
@@ -372,21 +347,9 @@ namespace RALVOLIX
                 double dOrg = Program.MyMoneyParse(cart.Rows[i].Cells["cc_price_org"].Value.ToString());
                 double dDis = Math.Round(dOrg * fractionOff, 2);
                 cart.Rows[i].Cells["cc_dis"].Value = dDis.ToString("N2");
-                SetLinePrice(i, dOrg - dDis, (dOrg - dDis) * Program.MyDoubleParse(cart.Rows[i].Cells["cc_qty"].Value.ToString()));
+                cart.Rows[i].Cells["cc_price"].Value = (dOrg - dDis).ToString("N2");
+                cart_CellEndEdit(cart, new DataGridViewCellEventArgs(cart.Columns["cc_price"].Index, i));
             }
-            CalcCartTotal();
-            UpdateDtCart(m_nCurrentCart);
-        }
-
-        // Writes a line's unit price and total to the cart and both customer displays.
-        private void SetLinePrice(int nRow, double nPrice, double nTotal)
-        {
-            cart.Rows[nRow].Cells["cc_price"].Value = nPrice.ToString("N2");
-            cart.Rows[nRow].Cells["cc_total"].Value = nTotal.ToString("N2");
-            this.m_fmad.cart.Rows[nRow].Cells["cc_price"].Value = nPrice.ToString("N2");
-            this.m_fmad.cart.Rows[nRow].Cells["cc_total"].Value = nTotal.ToString("N2");
-            this.m_fmads.cart.Rows[nRow].Cells["cc_price"].Value = nPrice.ToString("N2");
-            this.m_fmads.cart.Rows[nRow].Cells["cc_total"].Value = nTotal.ToString("N2");
         }
         #endregion
     }

@@ -210,7 +210,6 @@ namespace RALVOLIX
             this.Text = "Customer Display";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FormAD_Load);
-            this.Activated += new System.EventHandler(this.FormAD_Activated);
             this.pnlItem.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cart)).EndInit();
             this.pnlTotal.ResumeLayout(false);

@@ -10,18 +10,12 @@ namespace RALVOLIX
     /// </summary>
     public partial class FormAD : Form
     {
-        // The till's window; the display hands the focus back to it.
+        // The till's window, set by Form1.
         public IntPtr m_hParent = IntPtr.Zero;
 
         public FormAD()
         {
             InitializeComponent();
-        }
-
-        // The display never takes the focus from the till when it is shown.
-        protected override bool ShowWithoutActivation
-        {
-            get { return true; }
         }
 
         private void FormAD_Load(object sender, EventArgs e)
@@ -30,15 +24,6 @@ namespace RALVOLIX
             Screen[] screens = Screen.AllScreens;
             Screen s = screens.Length > 1 ? screens[1] : Screen.PrimaryScreen;
             this.Location = s.WorkingArea.Location;
-        }
-
-        private void FormAD_Activated(object sender, EventArgs e)
-        {
-            // A touch on the display gives the focus straight back to the till, so the scanner
-            // keeps typing into it.
-            Form parent = Control.FromHandle(m_hParent) as Form;
-            if (parent != null && parent.Visible)
-                parent.Activate();
         }
     }
 

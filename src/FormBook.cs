@@ -80,10 +80,7 @@ namespace RALVOLIX
             f.Dispose();
             if (f.m_id == "")
                 return;
-            txtName.Text = f.m_name;
-            txtPhone.Text = f.m_phone;
-            txtAdd1.Text = f.m_address;
-            // The list shows only the first address line, so the rest comes from the card row.
+            // The list shows only the first address line, so the details come from the card row.
             if (dst.Tables["bookcard"] != null)
                 dst.Tables["bookcard"].Clear();
             string sql = " SELECT * FROM card WHERE id = @id";

@@ -26,13 +26,12 @@ namespace RALVOLIX
             if (!Program.IsTrueDouble(txtAmount.Text))
                 return;
 
-            string sql = "INSERT INTO tillstart (inventory_date, station_id, amount, start_time) VALUES (@inventory_date, @station_id, @amount, @start_time)";
+            string sql = "INSERT INTO tillstart (inventory_date, station_id, amount) VALUES (@inventory_date, @station_id, @amount)";
             SqlConnection myConFloat = new SqlConnection("Initial Catalog=" + Program.m_sCompanyName + Program.m_sDataSource + Program.m_sSecurityString);
             SqlCommand myCommand = new SqlCommand(sql, myConFloat);
             myCommand.Parameters.AddWithValue("@inventory_date", DateTime.Today);
             myCommand.Parameters.AddWithValue("@station_id", Program.m_sStationID);
             myCommand.Parameters.AddWithValue("@amount", Program.MyDoubleParse(txtAmount.Text));
-            myCommand.Parameters.AddWithValue("@start_time", DateTime.Now);
             try
             {
                 myConFloat.Open();

@@ -83,14 +83,13 @@ namespace RALVOLIX
             }
         }
 
-        private bool RunSql(string sql, string rid, string tid, string date)
+        private bool RunSql(string sql, params object[] nameValues)
         {
             try
             {
                 myCommand = new SqlCommand(sql);
-                myCommand.Parameters.AddWithValue("@rid", rid);
-                myCommand.Parameters.AddWithValue("@tid", tid);
-                myCommand.Parameters.AddWithValue("@date", date);
+                for (int i = 0; i < nameValues.Length; i += 2)
+                    myCommand.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
                 myCommand.Connection = myConnection;
                 myCommand.Connection.Open();
                 myCommand.ExecuteNonQuery();
@@ -117,7 +116,7 @@ namespace RALVOLIX
             // Disposed while this form lives (see FormBook.txt_Click).
             f.Dispose();
             if (f.bookinginfo != "")
-                RunSql(" INSERT INTO table_reservation (table_id, date) VALUES (@tid, CONVERT(datetime, @date, 103)) ", "", tid, dtpDate.Value.ToString("dd/MM/yyyy HH:mm"));
+                RunSql(" INSERT INTO table_reservation (table_id, date) VALUES (@tid, @date) ", "@tid", tid, "@date", dtpDate.Value);
             LoadData();
         }
 
@@ -134,16 +133,15 @@ namespace RALVOLIX
         }
 
         /// <summary>
-        /// Removes the reservation; the table's note goes too once it has no reservation left.
+        /// Removes the reservation; the table's note is rebuilt from the reservations left.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if (lv.SelectedItems.Count <= 0)
                 return;
             DataRow r = dst.Tables["resv"].Rows[(int)lv.SelectedItems[0].Tag];
-            string sql = " DELETE FROM table_reservation WHERE id = @rid ";
-            sql += " UPDATE tables SET reservation = '' WHERE id = @tid AND id NOT IN (SELECT table_id FROM table_reservation) ";
-            RunSql(sql, r["id"].ToString() == "" ? "0" : r["id"].ToString(), r["table_id"].ToString(), "");
+            RunSql(" DELETE FROM table_reservation WHERE id = @rid ", "@rid", r["id"].ToString() == "" ? "0" : r["id"].ToString());
+            Program.RefreshTableReservation(r["table_id"].ToString());
             LoadData();
         }
 

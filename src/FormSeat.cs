@@ -1,34 +1,20 @@
-using System;
-using System.Windows.Forms;
-
 namespace RALVOLIX
 {
     /// <summary>
-    /// Takes the seat number for the ticked lines. m_seat brings the current seat in and the
-    /// new one out; Close or an empty Enter keeps it.
+    /// Takes the seat number for the ticked lines on the numeric pad. m_seat brings the current
+    /// seat in and the new one out; Close keeps it.
     /// </summary>
-    public partial class FormSeat : Form
+    public class FormSeat : pinpad
     {
-        public string m_seat = "";
-
         public FormSeat()
         {
-            InitializeComponent();
+            m_sText = "Seat number";
         }
 
-        private void FormSeat_Load(object sender, EventArgs e)
+        public string m_seat
         {
-            lblText.Text = "Seat number (now " + m_seat + ")";
-            pinpad.AddKeys(flowpad, txt, false, Enter_Click);
-            txt.Select();
-            txt.Focus();
-        }
-
-        private void Enter_Click(object sender, EventArgs e)
-        {
-            if (txt.Text.Trim() != "")
-                m_seat = txt.Text.Trim();
-            this.Close();
+            get { return m_sAdmount; }
+            set { m_sAdmount = value; }
         }
     }
 }

@@ -69,10 +69,9 @@ namespace RALVOLIX
 
         private void btnRedeem_Click(object sender, EventArgs e)
         {
-            // The pad starts from the most that can be redeemed: the balance, at most the order total.
+            // The prompt gives the most that can be redeemed: the balance, at most the order total.
             pinpad pad = new pinpad();
-            pad.m_sText = "Redeem Amount";
-            pad.m_sAdmount = Math.Max(0, Math.Min(m_dLoyaltyBalance, m_dOrderTotal)).ToString("0.00");
+            pad.m_sText = "Redeem Amount (max " + Math.Max(0, Math.Min(m_dLoyaltyBalance, m_dOrderTotal)).ToString("0.00") + ")";
             pad.ShowDialog();
             m_dRedeem = Math.Round(Program.MyDoubleParse(pad.m_sAdmount), 2);
             lblRedeem.Text = "Redeem " + m_dRedeem.ToString("c");

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -11,22 +10,8 @@ namespace RALVOLIX
     /// </summary>
     public class MyDataGridView : DataGridView
     {
-        private Color m_cBackgroundColor2 = Color.Transparent;
-        private LinearGradientMode m_GradientMode = LinearGradientMode.Vertical;
-
-        [Category("Appearance")]
-        public Color BackgroundColor2
-        {
-            get { return m_cBackgroundColor2; }
-            set { m_cBackgroundColor2 = value; Invalidate(); }
-        }
-
-        [Category("Appearance")]
-        public LinearGradientMode GradientMode
-        {
-            get { return m_GradientMode; }
-            set { m_GradientMode = value; Invalidate(); }
-        }
+        public Color BackgroundColor2 = Color.Transparent;
+        public LinearGradientMode GradientMode = LinearGradientMode.Vertical;
 
         protected override void PaintBackground(Graphics graphics, Rectangle clipBounds, Rectangle gridBounds)
         {
@@ -36,7 +21,7 @@ namespace RALVOLIX
             // being laid out.
             if (gridBounds.Width <= 0 || gridBounds.Height <= 0)
                 return;
-            using (LinearGradientBrush brush = new LinearGradientBrush(gridBounds, BackgroundColor, m_cBackgroundColor2, m_GradientMode))
+            using (LinearGradientBrush brush = new LinearGradientBrush(gridBounds, BackgroundColor, BackgroundColor2, GradientMode))
             {
                 graphics.FillRectangle(brush, gridBounds);
             }

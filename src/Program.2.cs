@@ -133,7 +133,7 @@ namespace RALVOLIX
             m_sEnableEftPos = MyBooleanParse(Ini("EnableEftPos", "False")).ToString();
             m_bPrinterShow = MyBooleanParse(Ini("KitchenPrint", "True"));
             m_bScreenShow = MyBooleanParse(Ini("KitchenScreen", "False"));
-            m_billkithen = MyBooleanParse(Ini("KitchenDocketAtPayment", "False")).ToString();
+            m_billkithen = Ini("KitchenDocketAtPayment", "False");
             m_bEnableKitchenLabel = MyBooleanParse(Ini("KitchenLabel", "False"));
             m_bEnableCat = MyBooleanParse(Ini("KitchenShowCategory", "False"));
             m_bOption1 = MyBooleanParse(Ini("ExtrasOnePerLine", "True"));
@@ -165,7 +165,7 @@ namespace RALVOLIX
         /// </summary>
         public static string LoadRegistry(string sName)
         {
-            return Convert.ToString(Registry.GetValue(@"HKEY_CURRENT_USER\" + m_sSecrectValue, sName, "")) ?? "";
+            return Convert.ToString(Registry.GetValue(@"HKEY_CURRENT_USER\" + m_sSecrectValue, sName, ""));
         }
 
         public static void SaveRegistry(string sName, string sValue)
@@ -297,7 +297,7 @@ namespace RALVOLIX
         /// </summary>
         public static string EncodeQuote(string sIn)
         {
-            return (sIn ?? "").Replace("'", "''");
+            return RemoveQuote(sIn ?? "");
         }
 
         /// <summary>

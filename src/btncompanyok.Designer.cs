@@ -21,7 +21,6 @@ namespace RALVOLIX
             this.lvTables = new ListView();
             this.btnNewTable = new Button();
             this.btnRename = new Button();
-            this.btnActivate = new Button();
             this.lblItems = new Label();
             this.txtKeyword = new TextBox();
             this.btnSearch = new Button();
@@ -46,7 +45,6 @@ namespace RALVOLIX
             this.lvTables.View = View.Details;
             this.lvTables.Columns.Add("Id", 60);
             this.lvTables.Columns.Add("Name", 220);
-            this.lvTables.Columns.Add("Active", 90);
             // btnNewTable
             this.btnNewTable.BackColor = Color.Transparent;
             this.btnNewTable.BackgroundImage = RALVOLIX.Properties.Resources.blue;
@@ -69,17 +67,6 @@ namespace RALVOLIX
             this.btnRename.Text = "Rename";
             this.btnRename.UseVisualStyleBackColor = false;
             this.btnRename.Click += new EventHandler(this.btnRename_Click);
-            // btnActivate
-            this.btnActivate.BackColor = Color.Transparent;
-            this.btnActivate.BackgroundImage = RALVOLIX.Properties.Resources.blue;
-            this.btnActivate.BackgroundImageLayout = ImageLayout.Stretch;
-            this.btnActivate.Font = new Font("Arial", 14F, FontStyle.Bold);
-            this.btnActivate.Location = new Point(295, 590);
-            this.btnActivate.Name = "btnActivate";
-            this.btnActivate.Size = new Size(125, 60);
-            this.btnActivate.Text = "On / Off";
-            this.btnActivate.UseVisualStyleBackColor = false;
-            this.btnActivate.Click += new EventHandler(this.btnActivate_Click);
             // lblItems
             this.lblItems.Font = new Font("Arial", 16F, FontStyle.Bold);
             this.lblItems.Location = new Point(450, 15);
@@ -145,7 +132,6 @@ namespace RALVOLIX
             this.Controls.Add(this.lvTables);
             this.Controls.Add(this.btnNewTable);
             this.Controls.Add(this.btnRename);
-            this.Controls.Add(this.btnActivate);
             this.Controls.Add(this.lblItems);
             this.Controls.Add(this.txtKeyword);
             this.Controls.Add(this.btnSearch);
@@ -165,7 +151,6 @@ namespace RALVOLIX
         private ListView lvTables;
         private Button btnNewTable;
         private Button btnRename;
-        private Button btnActivate;
         private Label lblItems;
         private TextBox txtKeyword;
         private Button btnSearch;

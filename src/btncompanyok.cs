@@ -32,7 +32,7 @@ namespace RALVOLIX
         {
             if (dst.Tables["tbl"] != null)
                 dst.Tables["tbl"].Clear();
-            string sql = " SELECT id, name, activate FROM tables ORDER BY id ";
+            string sql = " SELECT id, name FROM tables ORDER BY id ";
             int n = 0;
             try
             {
@@ -50,7 +50,6 @@ namespace RALVOLIX
                 DataRow r = dst.Tables["tbl"].Rows[i];
                 ListViewItem lvi = new ListViewItem(r["id"].ToString());
                 lvi.SubItems.Add(r["name"].ToString());
-                lvi.SubItems.Add(r["activate"].ToString() == "True" ? "Yes" : "No");
                 lvTables.Items.Add(lvi);
             }
         }
@@ -138,15 +137,6 @@ namespace RALVOLIX
             if (name == "" || name == lvi.SubItems[1].Text)
                 return;
             RunSql(" UPDATE tables SET name = @value WHERE id = @id ", lvi.Text, name);
-            LoadTables();
-        }
-
-        private void btnActivate_Click(object sender, EventArgs e)
-        {
-            if (lvTables.SelectedItems.Count <= 0)
-                return;
-            ListViewItem lvi = lvTables.SelectedItems[0];
-            RunSql(" UPDATE tables SET activate = @value WHERE id = @id ", lvi.Text, lvi.SubItems[2].Text != "Yes");
             LoadTables();
         }
 

@@ -44,7 +44,7 @@ namespace RALVOLIX
 
         private void btnFindDate_Click(object sender, EventArgs e)
         {
-            LoadInvoices(" WHERE commit_date >= CONVERT(datetime, @d1, 103) AND commit_date < CONVERT(datetime, @d2, 103) ");
+            LoadInvoices(" WHERE commit_date >= @d1 AND commit_date < @d2 ");
         }
 
         private void LoadInvoices(string where)
@@ -58,8 +58,8 @@ namespace RALVOLIX
             {
                 myAdapter = new SqlDataAdapter(sql, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@num", Program.MyIntParse(txtInvoice.Text));
-                myAdapter.SelectCommand.Parameters.AddWithValue("@d1", dtpDate.Value.ToString("dd/MM/yyyy"));
-                myAdapter.SelectCommand.Parameters.AddWithValue("@d2", dtpDate.Value.AddDays(1).ToString("dd/MM/yyyy"));
+                myAdapter.SelectCommand.Parameters.AddWithValue("@d1", dtpDate.Value.Date);
+                myAdapter.SelectCommand.Parameters.AddWithValue("@d2", dtpDate.Value.Date.AddDays(1));
                 n = myAdapter.Fill(dst, "inv");
             }
             catch (Exception ex)

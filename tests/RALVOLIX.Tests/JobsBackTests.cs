@@ -59,16 +59,6 @@ namespace RALVOLIX.Tests
             return csv.Split('\n').Where(l => l.EndsWith(",RALVOLIX raw")).Select(l => int.Parse(l.Split(',')[0])).DefaultIfEmpty(0).Max();
         }
 
-        // The printed text since the mark once it holds text (drawer kicks print as empty pages,
-        // and other runs print to the same folder).
-        static string PrintedWith(DateTime since, string text)
-        {
-            string s = "";
-            for (int n = 1; n < 8 && !s.Contains(text); n++)
-                s = Printed(since, n);
-            return s;
-        }
-
         static double TillData(string name)
         {
             return Program.MyDoubleParse(Scalar("SELECT value FROM till_data WHERE station_id = @s AND name = @n", "@s", Program.m_sStationID, "@n", name));

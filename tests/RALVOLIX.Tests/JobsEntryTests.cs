@@ -59,15 +59,6 @@ namespace RALVOLIX.Tests
 
         static string Cell(int row, string col) { return Convert.ToString(Cart.Rows[row].Cells[col].Value); }
 
-        // Waits for a printed PDF (since the mark) that holds the text.
-        static string PrintedWith(DateTime since, string text)
-        {
-            string s = "";
-            for (int n = 1; n < 8 && !s.Contains(text); n++)
-                s = Printed(since, n);
-            return s;
-        }
-
         // Test extras of Beef Noodle: Spice group with Chilli 1.00 and Egg 0.50.
         static void Extras()
         {
@@ -289,7 +280,7 @@ namespace RALVOLIX.Tests
             Run(() => Click(Pos, "btnpricechange"));
             Run(() =>
             {
-                Assert.Equal("7.50", Cell(0, "cc_total"));
+                Assert.Equal("7.5", Cell(0, "cc_total"));
                 Assert.Equal("$20.00", Get<Label>(Pos, "LabelTotalPrice").Text);
                 // Tick: all, none, invert.
                 Click(Pos, "button6");

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using RALVOLIX;
@@ -13,15 +12,6 @@ namespace RALVOLIX.Tests
     // Paying: the card terminal, split bills, discounts and loyalty, on tables 7 and 8.
     public class JobsPaymentTests
     {
-        // TILL_EFTPOS / TILL_LOYALTY (host:port) point the run at other stand-ins than the schema's rows.
-        static void Hosts()
-        {
-            Assert.NotNull(Pos);
-            foreach (var h in new[] { "eftpos", "loyalty" })
-                if (Environment.GetEnvironmentVariable("TILL_" + h.ToUpper()) != null)
-                    Exec("UPDATE settings SET value = @v WHERE name = @n", "@v", Environment.GetEnvironmentVariable("TILL_" + h.ToUpper()), "@n", h + "_host");
-        }
-
         // Opens the table (btnleft4 shows the picker again once a table was picked).
         static void Table(string n)
         {
@@ -47,18 +37,7 @@ namespace RALVOLIX.Tests
         // Pays the balance in cash (btnCashP, PAY).
         static void Cash() { Run(() => { Click(Pos, "btnCashP"); Click(Pos, "btn_penter"); }); Idle(); }
 
-        // The text printed since the mark, once the pattern is found count times in it (other runs print
-        // to the same folder).
-        static string PrintedWith(DateTime mark, string pattern, int count = 1)
-        {
-            string s = "";
-            for (int i = 0; i < 40 && Regex.Matches(s, pattern).Count < count; i++, System.Threading.Thread.Sleep(500))
-                s = Printed(mark);
-            return s;
-        }
-
         // Answers the next card-terminal dialog once the terminal has answered, noting its status line.
-        // Form1 shows one EFTPOS form for every payment, so Till is let to answer it again.
         static void Terminal(Action<string> status)
         {
             Answer<EFTPOS>(f =>
@@ -68,7 +47,6 @@ namespace RALVOLIX.Tests
                 {
                     status(Get<Label>(f, "lblStatus").Text);
                     ok.PerformClick();
-                    ((System.Collections.Generic.HashSet<Form>)typeof(Till).GetField("s_seen", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Remove(f);
                 };
                 if (ok.Enabled) done();
                 else ok.EnabledChanged += (s, e) => { if (ok.Enabled) f.BeginInvoke(done); };
@@ -89,7 +67,7 @@ namespace RALVOLIX.Tests
         [Fact]
         public void Job13_CardTerminalDeclinesThenApprovesAndItsReceiptPrints()
         {
-            Hosts();
+            Assert.NotNull(Pos);
             int e0 = Errors.Count;
             string t0 = Last("trans"), l0 = Last("eftposlog"), enable = Program.m_sEnableEftPos, status = null;
             Program.m_sEnableEftPos = "True";
@@ -147,7 +125,7 @@ namespace RALVOLIX.Tests
         [Fact]
         public void Job14_SplitByPersonEachSharePaidWithItsReceipt()
         {
-            Hosts();
+            Assert.NotNull(Pos);
             int e0 = Errors.Count;
             string t0 = Last("trans"), msg = null;
             // $22.50 shared by 2 (btnpayaa, SplitByPerson, the person pad): each share is $11.25.
@@ -195,7 +173,7 @@ namespace RALVOLIX.Tests
         [Fact]
         public void Job15_SplitByItemPaysTheMarkedItemWithInvoiceAndReceipt()
         {
-            Hosts();
+            Assert.NotNull(Pos);
             int e0 = Errors.Count;
             string o0 = Last("orders"), msg = null;
             const string invoices = "SELECT i.total FROM invoice i JOIN orders o ON o.invoice_number = i.invoice_number WHERE o.table_name = '8' AND o.id > @o0 ORDER BY o.id";
@@ -231,7 +209,7 @@ namespace RALVOLIX.Tests
         [Fact]
         public void Job16_LineAndBillDiscountsVipAndHolidaySurcharge()
         {
-            Hosts();
+            Assert.NotNull(Pos);
             int e0 = Errors.Count;
             string t0 = Last("trans"), msg = null;
             Exec("INSERT INTO card (type, name, barcode, discount, can_discount) VALUES (2, 'Boss', '9916', 0, 1), (4, 'Vip Sixteen', '8816', 0.1, 0)");
@@ -288,7 +266,7 @@ namespace RALVOLIX.Tests
         [Fact]
         public void Job17_LoyaltyCardTopUpThenPayWithPoints()
         {
-            Hosts();
+            Assert.NotNull(Pos);
             int e0 = Errors.Count;
             string card = "121213" + DateTime.Now.ToString("MMddHHmmss");
             // A scanned loyalty card opens FormTransactor: a $20 top-up goes on the bill, and the
@@ -315,7 +293,7 @@ namespace RALVOLIX.Tests
             double points = 0;
             Answer<FormKeypad>(f => { Get<TextBox>(f, "textBox1").Text = card; Call(f, "textBox1_KeyDown", f, new KeyEventArgs(Keys.Return)); });
             Answer<FormTransactor>(f => Later(f, () => { points = f.m_dLoyaltyBalance; Press(f, "Redeem"); Press(f, "OK"); }));
-            Answer<pinpad>(f => Press(f, "Enter"));
+            Answer<pinpad>(f => Enter(f, "0.62"));
             Run(() => { Table("7"); Add("102"); Click(Pos, "btnPayByPoint"); });
             Idle();
             Assert.Equal(0.62, points);

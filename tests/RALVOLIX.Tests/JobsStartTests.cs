@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using RALVOLIX;
 using Xunit;
@@ -19,29 +21,38 @@ namespace RALVOLIX.Tests
             Directory.CreateDirectory(tmp);
             try
             {
-                // With no Settings.ini, FormConfig writes one that InitVariables reads back.
+                // With no Settings.ini, Main opens FormConfig, which writes one that InitVariables
+                // reads back.
                 Directory.SetCurrentDirectory(tmp);
-                Answer<FormConfig>(f =>
+                var main = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] }));
+                main.SetApartmentState(ApartmentState.STA);
+                main.Start();
+                FormConfig f = null;
+                for (int i = 0; i < 100 && (f = Run(() => Application.OpenForms.OfType<FormConfig>().FirstOrDefault(x => x.Visible))) == null; i++)
+                    Thread.Sleep(100);
+                f.Invoke((MethodInvoker)delegate
                 {
                     var grid = All<DataGridView>(f).First();
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "StationID").Cells[1].Value = "7";
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "DataSource").Cells[1].Value = source.Substring(";Data Source=".Length);
                     Press(f, "Save");
                 });
-                Run(() => new FormConfig().ShowDialog());
+                Assert.True(main.Join(10000));
                 Assert.Contains("StationID=7", File.ReadAllText("Settings.ini"));
                 Program.InitVariables();
                 Assert.Equal("7", Program.m_sStationID);
 
-                // With Settings.ini and no licence in the registry, the check refuses: it never
-                // reaches Form1.
+                // With Settings.ini and no licence in the registry, the check refuses and Main ends
+                // without reaching Form1.
                 Assert.Equal("", Program.LoadRegistry("key_value"));
-                Assert.ThrowsAny<Exception>(() => Program.SecretGo());
+                Assert.Throws<FormatException>(() => Program.SecretGo());
+                typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
                 Assert.Single(Run(() => Application.OpenForms.OfType<Form1>().ToList()));
             }
             finally
             {
                 Directory.SetCurrentDirectory(dir);
+                Directory.Delete(tmp, true);
                 Program.InitVariables();
                 Program.m_sCompanyName = catalog;
                 Program.m_sDataSource = source;

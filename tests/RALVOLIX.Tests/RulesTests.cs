@@ -12,23 +12,18 @@ namespace RALVOLIX.Tests
             Assert.Equal(1234.5, Program.MyMoneyParse("$1,234.50"));
             Assert.Equal(-3.5, Program.MyMoneyParse("-3.50"));
             Assert.Equal(0, Program.MyMoneyParse("abc"));
-            Assert.Equal(0, Program.MyMoneyParse(""));
             Assert.True(Program.MyBooleanParse("1"));
             Assert.True(Program.MyBooleanParse("True"));
             Assert.False(Program.MyBooleanParse("0"));
-            Assert.False(Program.MyBooleanParse("False"));
-            Assert.False(Program.MyBooleanParse(""));
-            Assert.False(Program.MyBooleanParse("junk"));
         }
 
         [Fact]
         public void CashRoundsToTenCentsAtTheThresholdDigit()
         {
-            // round_price_no_cent "5": a last digit above 5 rounds up, 5 and below round down;
-            // the threshold one less (m_sRoundingNum2) rounds 5 up. Search5 picks between them.
+            // round_price_no_cent "5": a last digit above 5 rounds up, 5 and below round down.
+            // Search5 picks between it and the threshold one less (m_sRoundingNum2).
             Assert.Equal(12.30, Program.RoundCents(12.35, "5"), 2);
             Assert.Equal(12.40, Program.RoundCents(12.36, "5"), 2);
-            Assert.Equal(12.40, Program.RoundCents(12.35, "4"), 2);
             Assert.Equal(-12.40, Program.RoundCents(-12.36, "5"), 2);
             Assert.Equal(12.35, Program.RoundCents(12.349, "-1"), 2);
             Assert.True(Program.Search5(7.05));

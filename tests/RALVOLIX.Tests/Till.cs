@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using RALVOLIX;
@@ -48,9 +49,6 @@ namespace RALVOLIX.Tests
             // from the schema script.
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Program.InitVariables();
-            // TILL_SQL (host,port) points the run at another SQL Server stand-in than Settings.ini's.
-            if (Environment.GetEnvironmentVariable("TILL_SQL") != null)
-                Program.m_sDataSource = ";Data Source=" + Environment.GetEnvironmentVariable("TILL_SQL");
             s_catalog = "t" + DateTime.Now.ToString("MMddHHmmss") + Process.GetCurrentProcess().Id;
             Program.m_sCompanyName = s_catalog;
             Program.myConnection = new SqlConnection(Conn);
@@ -271,6 +269,16 @@ namespace RALVOLIX.Tests
                 Thread.Sleep(200);
             }
             return "";
+        }
+
+        // The text printed since the mark, once the pattern is found count times in it (other runs print
+        // to the same folder).
+        public static string PrintedWith(DateTime mark, string pattern, int count = 1)
+        {
+            string s = "";
+            for (int i = 0; i < 40 && Regex.Matches(s, pattern).Count < count; i++, Thread.Sleep(500))
+                s = Printed(mark);
+            return s;
         }
 
         static string PdfText(string path)
