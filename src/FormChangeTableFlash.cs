@@ -6,9 +6,9 @@ using System.Windows.Forms;
 namespace RALVOLIX
 {
     /// <summary>
-    /// Picks the table to move to by name, for the graphic table layout. The current table (row
-    /// index m_sCurrentTableId of the active tables) cannot be picked. m_sChangeQty is the
-    /// chosen table's id, or "" on Close.
+    /// Picks the table to move to by name (Change Table with the graphic layout, and the
+    /// change_table hotkey). The current table (row index m_sCurrentTableId of the active tables,
+    /// when the caller sets it) cannot be picked. m_sChangeQty is the chosen table's id, or "" on Close.
     /// </summary>
     public partial class FormChangeTableFlash : Form
     {
