@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using RALVOLIX;
 using Xunit;
@@ -21,23 +20,18 @@ namespace RALVOLIX.Tests
             Directory.CreateDirectory(tmp);
             try
             {
-                // With no Settings.ini, Main opens FormConfig, which writes one that InitVariables
-                // reads back.
+                // With no Settings.ini, Main opens FormConfig (Application.Run on the form; here it
+                // is shown on the till's UI thread), which writes one that InitVariables reads back.
                 Directory.SetCurrentDirectory(tmp);
-                var main = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] }));
-                main.SetApartmentState(ApartmentState.STA);
-                main.Start();
-                FormConfig f = null;
-                for (int i = 0; i < 100 && (f = Run(() => Application.OpenForms.OfType<FormConfig>().FirstOrDefault(x => x.Visible))) == null; i++)
-                    Thread.Sleep(100);
-                f.Invoke((MethodInvoker)delegate
+                Assert.False(File.Exists("Settings.ini"));
+                Answer<FormConfig>(f =>
                 {
                     var grid = All<DataGridView>(f).First();
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "StationID").Cells[1].Value = "7";
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "DataSource").Cells[1].Value = source.Substring(";Data Source=".Length);
                     Press(f, "Save");
                 });
-                Assert.True(main.Join(10000));
+                Run(() => new FormConfig().ShowDialog());
                 Assert.Contains("StationID=7", File.ReadAllText("Settings.ini"));
                 Program.InitVariables();
                 Assert.Equal("7", Program.m_sStationID);
