@@ -89,6 +89,8 @@ namespace RALVOLIX
         {
 
             flncurrentcat.Controls.Clear();
+            // The main items go back behind the category and extra panels, as in the designer.
+            flwpanelmain.SendToBack();
             // An empty or blank category falls back to the current main category.
             if (cat.Trim() == "")
             {
@@ -406,6 +408,7 @@ namespace RALVOLIX
 
             flnitemextra.Controls.Clear();
             flnextraitem.Controls.Clear();
+            flwpanelmain.SendToBack();
 
             // A negative row means no cart line is selected, and both panels stay empty.
             if (nRowIndex < 0)

@@ -29,16 +29,17 @@ namespace RALVOLIX
                 CheckoutButton_Click(sender, e);
                 return;
             }
+            // Delete, Up and Down act on the highlighted line (m_nCartCurrentRow), as the line
+            // edits do.
             if (bname == "btnitemdel")
             {
-                DeleteCartItem(-1);
+                if (m_nCartCurrentRow < cart.Rows.Count)
+                    DeleteCartItem(m_nCartCurrentRow);
                 return;
             }
             if (bname == "btnup" || bname == "btndown")
             {
-                // Moves the current line one row up or down; DeleteCartItem(-1) and the line
-                // edits act on it.
-                int n = (cart.CurrentRow == null ? m_nCartCurrentRow : cart.CurrentRow.Index) + (bname == "btnup" ? -1 : 1);
+                int n = m_nCartCurrentRow + (bname == "btnup" ? -1 : 1);
                 if (n >= 0 && n < cart.Rows.Count)
                 {
                     cart.CurrentCell = cart.Rows[n].Cells[cart.ColumnCount - 1];
@@ -131,7 +132,6 @@ namespace RALVOLIX
             ResetPanels();
             mainpanel.Visible = false;
             currentCatList(b.Text.Trim());
-            flncurrentcat.BringToFront();
         }
         #endregion
 

@@ -3398,6 +3398,7 @@ namespace RALVOLIX
             this.cart.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.cart.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.cart_CellEndEdit);
             this.cart.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.cart_CellClick_1);
+            this.cart.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.cart_DelCellClick);
             this.cart.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
             this.cart.SelectionChanged += new System.EventHandler(this.cart_SelectionChanged);
             // 
@@ -3544,6 +3545,7 @@ namespace RALVOLIX
             dataGridViewCellStyle12.Font = new System.Drawing.Font("Microsoft Sans Serif", 20.25F, System.Drawing.FontStyle.Bold);
             dataGridViewCellStyle12.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.mycart.RowsDefaultCellStyle = dataGridViewCellStyle12;
+            this.mycart.RowTemplate.Height = 40;
             this.mycart.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mycart_MouseUp);
             this.mycart.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.mycart_CellClick);
             // 

@@ -111,6 +111,15 @@ namespace RALVOLIX
 
             n_Icode = Program.MyIntParse(cart.Rows[m_nCartCurrentRow].Cells["cc_code"].Value.ToString());
         }
+
+        /// <summary>
+        /// The delete column's "x" deletes its line.
+        /// </summary>
+        private void cart_DelCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == cc_del.Index)
+                DeleteCartItem(e.RowIndex);
+        }
         /// <summary>
         /// Flips k_print for one table_item row and sets print_qty on its print row in the same
         /// batch. The line turns GreenYellow when printing is switched off.

@@ -57,6 +57,14 @@ namespace RALVOLIX.Tests
 
         static DataGridView Cart { get { return Get<DataGridView>(Pos, "cart"); } }
 
+        // The visible controls that lie in front of the panel and over part of it.
+        static string Covering(string panel)
+        {
+            Control p = Get<Control>(Pos, panel);
+            Assert.True(p.Visible);
+            return string.Join(",", p.Parent.Controls.Cast<Control>().TakeWhile(c => c != p).Where(c => c.Visible && c.Bounds.IntersectsWith(p.Bounds)).Select(c => c.Name));
+        }
+
         static string Cell(int row, string col) { return Convert.ToString(Cart.Rows[row].Cells[col].Value); }
 
         // Test extras of Beef Noodle: Spice group with Chilli 1.00 and Egg 0.50.
@@ -120,6 +128,7 @@ namespace RALVOLIX.Tests
             {
                 // Category bar, then the item's button.
                 Press(Get<Control>(Pos, "flpLeftCat"), "Food");
+                Assert.Equal("", Covering("flncurrentcat"));
                 Tap(All<Button>(Get<Control>(Pos, "flncurrentcat")).First(b => b.Name == "101"));
                 Assert.Equal("Beef Noodle", Cell(0, "cc_name"));
                 Assert.Equal("Beef Noodle", Get<FormAD>(Pos, "m_fmad").cart.Rows[0].Cells[0].Value);
@@ -131,6 +140,7 @@ namespace RALVOLIX.Tests
 
                 // btnMain: the main items; the main-items panel (ebutton) adds Coke again.
                 Click(Pos, "btnMain");
+                Assert.Equal("", Covering("flwpanelmain"));
                 All<Button>(Get<Control>(Pos, "flwpanelmain")).First(b => b.Name == "102").PerformClick();
                 Tap(All<Button>(Get<Control>(Pos, "mainpanel")).First(b => b.Name == "201"));
                 Assert.Equal(3, Cart.Rows.Count);
@@ -193,13 +203,16 @@ namespace RALVOLIX.Tests
             Run(() =>
             {
                 Key("101");
-                // The item's extras are offered; Chilli and Egg go on the line.
+                // The item's extras are offered, in front of the main items; Chilli and Egg go on the line.
+                Assert.Equal("", Covering("flnitemextra") + Covering("flnextraitem"));
                 Press(Get<Control>(Pos, "flnitemextra"), "Chilli");
                 Press(Get<Control>(Pos, "flnitemextra"), "Egg");
                 Assert.Equal("Beef Noodle(Chilli)(Egg)", Cell(0, "cc_name"));
                 Assert.Equal("$14.00", Get<Label>(Pos, "LabelTotalPrice").Text);
                 // btnextraleft shows them again; touching the chosen Chilli takes it off.
+                Click(Pos, "btnMain");
                 Click(Pos, "btnextraleft");
+                Assert.Equal("", Covering("flnitemextra") + Covering("flnextraitem"));
                 Press(Get<Control>(Pos, "flnextraitem"), "Chilli");
                 Assert.Equal("Beef Noodle(Egg)", Cell(0, "cc_name"));
                 Assert.Equal("$13.00", Get<Label>(Pos, "LabelTotalPrice").Text);
@@ -272,6 +285,11 @@ namespace RALVOLIX.Tests
                 {
                     Key(code);
                 }
+                // Down and Up move the highlighted line, the newest at the top.
+                Click(Pos, "btndown");
+                Assert.True(Cart.Rows[1].Selected);
+                Click(Pos, "btnup");
+                Assert.True(Cart.Rows[0].Selected);
             });
             // Quantity and price of the current (newest) line, Coke.
             Answer<pinpad>(f => Enter(f, "3"));
@@ -301,6 +319,13 @@ namespace RALVOLIX.Tests
 
             Run(() =>
             {
+                // Delete voids the highlighted new line; so does its "x".
+                Key("102");
+                Click(Pos, "btnitemdel");
+                Assert.Equal("Coke,Beef Noodle", string.Join(",", Cart.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cc_name"].Value)));
+                Key("102");
+                Call(Cart, "OnCellClick", new DataGridViewCellEventArgs(Cart.Columns["cc_del"].Index, 0));
+                Assert.Equal("Coke,Beef Noodle", string.Join(",", Cart.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cc_name"].Value)));
                 // Down to Beef Noodle and void it; up again.
                 Click(Pos, "btndown");
                 Assert.Equal(1, Cart.CurrentRow.Index);
@@ -314,7 +339,7 @@ namespace RALVOLIX.Tests
             Open("3");
             Open("4");
             Run(() => Assert.Equal(1, Cart.Rows.Count));
-            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM deleted_order_item WHERE d_table = '4'"));
+            Assert.Equal("3", Scalar("SELECT COUNT(*) FROM deleted_order_item WHERE d_table = '4'"));
 
             // Cancel the order (hotkey F9).
             Run(() => Key("", Keys.F9));

@@ -185,7 +185,10 @@ namespace RALVOLIX.Tests
                 Click(Pos, "btnPay");
                 Click(Pos, "btnpayaa");
                 Click(Pos, "SplitByMenu");
-                Assert.Equal(2, Get<DataGridView>(Pos, "mycart").Rows.Count);
+                var grid = Get<DataGridView>(Pos, "mycart");
+                Assert.Equal(2, grid.Rows.Count);
+                // Each row is tall enough for its text.
+                Assert.True(grid.Rows[0].Height > grid.RowsDefaultCellStyle.Font.Height, grid.Rows[0].Height + " px");
             });
             // The noodle is paid on its own: its own order, invoice and receipt.
             var mark = Mark();
