@@ -531,7 +531,14 @@ namespace RALVOLIX
 
         private void btnprinttransation_Click(object sender, EventArgs e)
         {
-
+            // The statement: the selected customer's unpaid invoices as the panel lists them, and
+            // their total, the balance, on the receipt printer.
+            if (Program.MyIntParse(lblcardid.Text) == 0) { new FormMSG { m_sMsg = "Error, No customer is selected.Please select one of customer." }.ShowDialog(); return; }
+            showInvList(lblcardid.Text);
+            foreach (ListViewItem item in invoicechecklist.Items)
+                item.Checked = true;
+            GetTabDetail();
+            PrintReceipt();
         }
 
         private void listView1_Click(object sender, EventArgs e)

@@ -522,12 +522,10 @@ namespace RALVOLIX
             if (iCaptionPos < 0 && i2pos < 0) //regular case
             {
                 toPrintBufferText = m_sPrintBuffer;
-                e.Graphics.DrawString(m_sPrintBuffer, front,
-                   Brushes.Black, 0, yPos);
 
                 // Each dopickup call runs its own database query while the page is being drawn.
-                // The heading is drawn at the top and the whole buffer is drawn again 12 units
-                // lower, on top of the copy already drawn at yPos.
+                // A takeaway, delivery or pickup heading is drawn at the top and the buffer 45
+                // units lower, under it; without a heading the buffer starts at the top.
                 if (m_bTakeaway && dopickup(lblTid.Text.Trim()) == true)
                 {
 
@@ -536,7 +534,7 @@ namespace RALVOLIX
                             Brushes.Black, 0, yPos);
 
                     e.Graphics.DrawString(m_sPrintBuffer, front,
-                            Brushes.Black, 0, yPos + 12);
+                            Brushes.Black, 0, yPos + 45);
 
 
                 }
@@ -546,7 +544,7 @@ namespace RALVOLIX
                              Brushes.Black, 0, yPos);
 
                     e.Graphics.DrawString(m_sPrintBuffer, front,
-                            Brushes.Black, 0, yPos + 12);
+                            Brushes.Black, 0, yPos + 45);
                 }
 
                 else if (m_bPickup && dopickup(lblTid.Text.Trim()) == true)
@@ -555,8 +553,11 @@ namespace RALVOLIX
                              Brushes.Black, 0, yPos);
 
                     e.Graphics.DrawString(m_sPrintBuffer, front,
-                            Brushes.Black, 0, yPos + 12);
+                            Brushes.Black, 0, yPos + 45);
                 }
+                else
+                    e.Graphics.DrawString(m_sPrintBuffer, front,
+                       Brushes.Black, 0, yPos);
                 return;
             }
             else

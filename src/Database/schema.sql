@@ -173,7 +173,7 @@ INSERT INTO code_relations (code, name, name_cn, cat, s_cat, ss_cat, barcode, su
 INSERT INTO code_branch (code, branch_id, inactive, price1, special, special_price)
     SELECT code, 1, 0, price1, 0, 0 FROM code_relations WHERE cat = 'ServiceItem'
 
-INSERT INTO printer_mapping (id, printer, depart, qty) VALUES (1, 'kitchen', 'ServiceItem', 1)
+INSERT INTO printer_mapping (id, printer, depart, qty) VALUES (1, 'kitchen', 'ServiceItem', 1), (2, 'kitchen', 'Mains', 1), (3, 'kitchen', 'Desserts', 1)
 
 -- till counters and hotkeys (Program.RecordTillData, PrintXTotal, ResetTillDataAfterZTotal, LookupHotKey)
 CREATE TABLE till_data (id int IDENTITY(1,1), station_id nvarchar(20), name nvarchar(50), value float NOT NULL DEFAULT 0)

@@ -95,11 +95,15 @@ namespace RALVOLIX.Tests
             Assert.NotNull(inv);
 
             // Search by name typed on the on-screen keyboard; the customer owes the charged sale.
+            // Print Statement before a customer is selected says so.
+            string none = null;
+            Answer<FormMSG>(f => { none = f.m_sMsg; f.Close(); });
             Answer<FormKeypad>(f => { foreach (string k in new[] { "A", "C", "M", "E" }) Press(f, k); Later(() => Press(f, "Ent")); });
             Run(() =>
             {
                 Click(Pos, "btnPay");
                 Click(Pos, "btnpaymentcharge");
+                Click(Pos, "btnprinttransation");
                 Click(Pos, "btnshowsearchbox");
                 Call(Pos, "textBox2_Click", Get<TextBox>(Pos, "txtsearchbox"), EventArgs.Empty);
             });
@@ -110,14 +114,22 @@ namespace RALVOLIX.Tests
                 Click(Pos, "btnsearchname");
                 var found = Customers("Acme Pty").Items.Cast<ListViewItem>().Single();
                 Assert.Equal("$12.50", found.SubItems[5].Text);
+                // Print Statement prints the customer's invoices and the balance.
+                Click(Pos, "btnprinttransation");
+            });
+            Assert.Equal("Error, No customer is selected.Please select one of customer.", none);
+            string statement = PrintedWith(t, "Total:");
+            Assert.Contains(inv + "    " + DateTime.Now.ToString("dd-MM-yyyy"), statement);
+            Assert.Contains("Total:                            $12.50", statement);
+            t = Mark();
+            Run(() =>
+            {
                 // Pay Bills: Pay All ticks the unpaid invoices, and the statement prints them.
                 Click(Pos, "btnchargebill");
                 Assert.Equal("$12.50", Get<TextBox>(Pos, "txtchargepay").Text);
                 Click(Pos, "button5");
             });
-            string statement = PrintedWith(t, "Total:");
-            Assert.Contains(inv + "    " + DateTime.Now.ToString("dd-MM-yyyy"), statement);
-            Assert.Contains("Total:                            $12.50", statement);
+            Assert.Contains("Total:                            $12.50", PrintedWith(t, "Total:"));
 
             // $20.00 paid in cash settles the invoice; the $7.50 over goes to the account's credit.
             Run(() =>

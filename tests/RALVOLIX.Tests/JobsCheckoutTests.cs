@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using RALVOLIX;
@@ -124,12 +125,13 @@ namespace RALVOLIX.Tests
             Assert.Contains("1X Coke", bar);
             Assert.Contains("Order: " + order, bar);
 
-            // Course calls go to the printers of the Mains and Desserts departments.
-            Exec("INSERT INTO printer_mapping (id, printer, depart, qty) VALUES (4, 'kitchen', 'Mains', 1), (5, 'kitchen2', 'Desserts', 1)");
+            // Course calls go to the printers of the Mains and Desserts departments, on the kitchen
+            // queue of a new install.
             job = LastJob();
             Run(() => { Click(Pos, "btnAwayEntry"); Click(Pos, "btnAwayMain"); });
-            Assert.Contains("Entree away, prepare Mains", Docket("kitchen", job));
-            Assert.Contains("Mains away, prepare Desserts", Docket("kitchen2", job));
+            string calls = Docket("kitchen", job, 2);
+            Assert.Contains("Entree away, prepare Mains", calls);
+            Assert.Contains("Mains away, prepare Desserts", calls);
 
             // An order queued in print_pda (by a handheld) prints on a later timer pass.
             Run(() => All<Button>(Get<Control>(Pos, "flwpanelmain")).First(b => b.Name == "102").PerformClick());
@@ -169,7 +171,10 @@ namespace RALVOLIX.Tests
             int job = LastJob();
             Run(() => Click(Pos, "btn_bill"));
             string bill = Docket("receipt", job);
-            Assert.Contains("CUSTOMER: Ann Lee", bill);
+            // Each line of the bill once, under the heading.
+            Assert.Matches(@"^\s*Delivery\s*\n", bill);
+            foreach (string line in new[] { "CUSTOMER: Ann Lee", "DELIVERY TIME: 18:30", "Fried Rice" })
+                Assert.Single(Regex.Matches(bill, line).Cast<Match>());
             Assert.Contains("DELIVERY TIME: 18:30", bill);
             job = LastJob();
             Run(() => Click(Pos, "btnleft7"));

@@ -7,5 +7,5 @@ INSERT INTO code_relations (code, name, name_cn, cat, s_cat, ss_cat, barcode, su
     (201, 'Coke', 'Coke', 'Drinks', '', '', '2001', 'S', '201', 1, 3.00, 0, 0, 0, 0, 0, 0, 0, 0, 'Bar', 0.1)
 INSERT INTO code_branch (code, branch_id, inactive, price1, special, special_price)
     SELECT code, 1, 0, price1, 0, 0 FROM code_relations WHERE code IN (101, 102, 201)
-INSERT INTO printer_mapping (id, printer, depart, qty) VALUES (2, 'kitchen', 'Kitchen', 1), (3, 'kitchen2', 'Bar', 1)
+INSERT INTO printer_mapping (id, printer, depart, qty) VALUES (4, 'kitchen', 'Kitchen', 1), (5, 'kitchen2', 'Bar', 1)
 INSERT INTO ebutton (id, name, code, color) VALUES (1, 'Beef Noodle', 101, 0), (2, 'Coke', 201, 1)
