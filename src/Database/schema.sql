@@ -134,7 +134,7 @@ INSERT INTO settings (name, value) VALUES
     ('my_branch_id', '1'), ('Access_POS_PW_Control', '0'), ('Daily_Sum_PW_Ctrl', '0'),
     ('Open_Cash_Draw_PW_Ctrl', '0'), ('Disc_PW_Ctrl', '0'), ('Total_no_of_receipt_printout', '1'),
     ('total_no_of_receipt_printout', '1'), ('button_order', 'code'), ('payment_record_barcode', '9001'),
-    ('round_price_no_cent', '0'), ('main_cat', 'Food'), ('holiday_rate_item', '9005'),
+    ('round_price_no_cent', '5'), ('main_cat', 'Food'), ('holiday_rate_item', '9005'),
     ('cat1', 'Food'), ('cat2', 'Drinks'), ('cat3', 'Dessert'), ('Change_price_PW_Ctrl', '0'),
     ('discount_pw_ctrl', '0'), ('back_office', '0'), ('set_miscellaneous_code', '9002'), ('text_item', '9003'),
     ('takeaway_item', '9004'), ('button_color1', ''), ('button_color2', ''), ('button_color3', ''),

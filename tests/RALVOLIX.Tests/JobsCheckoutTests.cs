@@ -299,6 +299,23 @@ namespace RALVOLIX.Tests
             });
             Assert.Equal(new[] { 10.0, 5.5 }, Query("SELECT amount FROM trans WHERE id > @id ORDER BY id", "@id", int.Parse(tran)).Rows.Cast<System.Data.DataRow>().Select(r => System.Convert.ToDouble(r[0])));
             Assert.Equal(15.5, double.Parse(Scalar("SELECT total FROM invoice WHERE invoice_number = (SELECT MAX(invoice_number) FROM invoice)")));
+
+            // $23.47 paid with the quick $30 closes the sale: $6.50 change, cash $23.50 and a cash
+            // rounding of -$0.03.
+            Fresh("5", "101");
+            tran = Scalar("SELECT MAX(id) FROM trans");
+            Run(() =>
+            {
+                Get<TextBox>(Pos, "barcode").Text = "10.97*9002";
+                Call(Pos, "OnFormKeyDown", Get<TextBox>(Pos, "barcode"), new KeyEventArgs(Keys.Return));
+                Click(Pos, "btnPay");
+                Click(Pos, "btn30");
+                Click(Pos, "btn_penter");
+                Assert.Equal("$6.50", Get<Label>(Pos, "labelChange").Text);
+                Assert.Equal(0, Get<DataGridView>(Pos, "cart").Rows.Count);
+            });
+            Assert.Equal("23.5 1|-0.03 5", string.Join("|", Query("SELECT amount, payment_method FROM trans WHERE id > @id ORDER BY id", "@id", int.Parse(tran)).Rows.Cast<System.Data.DataRow>().Select(r => System.Convert.ToDouble(r[0]) + " " + r[1])));
+            Assert.Equal(23.47, double.Parse(Scalar("SELECT total FROM invoice WHERE invoice_number = (SELECT MAX(invoice_number) FROM invoice)")));
             Assert.Empty(Errors);
         }
     }
