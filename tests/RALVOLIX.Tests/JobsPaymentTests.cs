@@ -151,7 +151,8 @@ namespace RALVOLIX.Tests
             Cash();
             // Each share gets its own split receipt, and the bill is closed.
             Assert.Equal(2, Regex.Matches(PrintedWith(mark, @"Table: 8[\s\S]+?TOTAL\(SPLIT\): +\$11\.25", 2), @"Table: 8[\s\S]+?TOTAL\(SPLIT\): +\$11\.25").Count);
-            Assert.Equal(new[] { 11.25, 11.25 }, Paid(t0, 8));
+            // Each share is cash $11.20 and $0.05 cash rounding (round_price_no_cent 5: a last digit of 5 rounds down).
+            Assert.Equal(new[] { 11.2, 0.05, 11.2, 0.05 }, Paid(t0, 8));
             Assert.Equal(0, Run(() => Get<DataGridView>(Pos, "cart").Rows.Count));
             Run(() => Click(Pos, "btnClose"));
             Assert.Equal(e0, Errors.Count);
