@@ -34,6 +34,9 @@ namespace RALVOLIX.Tests
         {
             Run(() =>
             {
+                // A checkout left open by an earlier sale is closed first, as a user does.
+                if (Get<Control>(Pos, "contCheckoutInsert").Visible)
+                    Click(Pos, "btnClose");
                 if (!Get<Control>(Pos, "contTableLayout").Visible)
                     Click(Pos, "btnleft4");
                 Press(Get<Control>(Pos, "contTableLayout"), n);
