@@ -83,8 +83,8 @@ namespace RALVOLIX
             {
                 sql = " INSERT INTO card (type, name, trading_name, barcode, phone, mobile, address1, address2, address3, city, balance) ";
                 sql += " VALUES (1, @name, @name, @barcode, @phone, @mobile, @add1, @add2, @add3, @city, 0) ";
-                sql += " UPDATE card SET barcode = id WHERE id = IDENT_CURRENT('card') AND barcode = '' ";
-                sql += " SELECT id, barcode FROM card WHERE id = IDENT_CURRENT('card') ";
+                sql += " UPDATE card SET barcode = id WHERE id = SCOPE_IDENTITY() AND barcode = '' ";
+                sql += " SELECT id, barcode FROM card WHERE id = SCOPE_IDENTITY() ";
             }
             else
             {

@@ -122,10 +122,10 @@ namespace RALVOLIX
         /// </summary>
         private bool DoSaveBooking(int TID)
         {
-            // After Cancel Booking has been pressed, b_cancel is never set back to false in this
-            // form, so every later save from the same instance writes an empty note.
+            // Cancel Booking saves an empty note once; a later save writes what was typed.
             if (b_cancel)
                 rtbBooking.Text = "";
+            b_cancel = false;
 
 	        // A new connection is built for each save from the same Program settings used in Load,
 	        // so the form does not depend on the Load connection staying usable.
@@ -150,6 +150,7 @@ namespace RALVOLIX
             catch (Exception exception)
             {
                 Program.ShowExp(sqlsecurity, exception);
+                this.myConnection.Close();
                 return false;
             }
 

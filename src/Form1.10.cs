@@ -44,9 +44,9 @@ public bool DoCheckout()
 
                     if (m_bSplitByPerson || m_bSplitByMenu)
                     {
-                        // The cast drops the fraction before rounding, so a remaining balance of
-                        // 0.75 becomes 0 here.
-                        int iFinalBalance = (int)m_dFinalBalance;
+                        // The remaining balance is rounded with its cents, so 0.75 still owing stops
+                        // the checkout.
+                        double iFinalBalance = m_dFinalBalance;
                         if (Program.RoundCents(iFinalBalance, m_sRoundingNum) > 0.05)
                         {
                             System.Windows.Forms.MessageBox.Show("Error, Each payment must be paid in full for split paying method", "Not Enough");
@@ -95,6 +95,7 @@ public bool DoCheckout()
                             catch (Exception e)
                             {
                                 Program.ShowExp(sSql, e);
+                                myConnection.Close();
                                 return false;
                             }
                         }
@@ -118,6 +119,7 @@ public bool DoCheckout()
                             catch (Exception err)
                             {
                                 Program.ShowExp(sql, err);
+                                myConnection.Close();
                                 return false;
                             }
                         }
@@ -143,6 +145,7 @@ public bool DoCheckout()
                         catch (Exception e)
                         {
                             Program.ShowExp(sSql, e);
+                            myConnection.Close();
                             return false;
                         }
                     }
@@ -530,8 +533,8 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
         void ApplyDiscount()
         {
             double dTotal = Program.MyMoneyParse(txtDiscountTotal.Text);
-            // With an amount off, dNewRate is the remaining share. 10 off a 100 bill gives 0.9,
-            // compared as 90 against the limit.
+            // txtDiscountTotal holds the total to pay (Set Total), so dNewRate is the share taken
+            // off: a total of 90 on a 100 bill gives 0.1, compared as 10 against the limit.
             double dNewTotal = (m_dTotal - dTotal);
             double dNewRate = (dNewTotal / m_dTotal);
 
@@ -606,7 +609,7 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
 
             if (dTotal != 0)
             {
-                // With an amount entered, the rate is that amount divided by the original total.
+                // With a total entered, the rate is that total divided by the original total.
                 dRate = dTotal / m_dTotalOrg;
             }
             else if (txtDiscountPercent.Text != "")

@@ -141,9 +141,10 @@ namespace RALVOLIX
                 }
                 try
                 {
-                    // This parse only validates the input, and its value is thrown away. The count
+                    // This parse only validates the input: a count below 1 is refused too. The count
                     // is parsed again below.
-                    Convert.ToInt32(txtPerson.Text);
+                    if (Convert.ToInt32(txtPerson.Text) < 1)
+                        throw new FormatException();
                 }
                 catch(Exception )
                 {
@@ -173,8 +174,7 @@ namespace RALVOLIX
             int m =Program.MyIntParse(txtPerson.Text);
                 m_bSplitByPerson = true;
                 // The per-person share is rounded to cents. For example, 100.00 shared by 3 shows
-                // 33.33, so the shares add up to 99.99. A count of 0 passes the parse check above,
-                // and dividing a double by 0 gives Infinity or NaN rather than an exception.
+                // 33.33, so the shares add up to 99.99.
                 m_dSplitTotal = System.Math.Round(m_dTotal / m,2);
                 labelAEValue.Text = m_dSplitTotal.ToString("c");
                 labelAE.Visible = true;
@@ -319,6 +319,7 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(SQLString, exp);
+                    myConnection.Close();
                     return false;
                 }
                 // If the printed table is the one on screen, its cart is reloaded to show the
@@ -459,6 +460,7 @@ namespace RALVOLIX
 			catch (Exception exp)
 			{
                 Program.ShowExp(SQL, exp);
+                myConnection.Close();
 					return false;
 			}
             return true;
@@ -493,6 +495,7 @@ namespace RALVOLIX
             catch (Exception exp)
 			{
                 Program.ShowExp(SQL, exp);
+                myConnection.Close();
 				return false;
 			}
 
@@ -537,6 +540,7 @@ namespace RALVOLIX
             catch (Exception exp)
 			{
                 Program.ShowExp(SQL, exp);
+                myConnection.Close();
 				return false;
 			}
 
@@ -579,6 +583,7 @@ namespace RALVOLIX
 					catch (Exception exp)
 					{
                         Program.ShowExp(SQL, exp);
+                        myConnection.Close();
 						return false;
 					}
 					return true;
@@ -614,6 +619,7 @@ namespace RALVOLIX
 			catch (Exception exp)
 			{
                 Program.ShowExp(SQL, exp);
+                myConnection.Close();
 				return false;
 			}
 			return true;
@@ -695,6 +701,7 @@ namespace RALVOLIX
 			catch (Exception exp)
 			{
                 Program.ShowExp(SQLString, exp);
+                myConnection.Close();
 				// This method returns true whether or not the UPDATE succeeded.
 				return true;
 			}
@@ -714,7 +721,7 @@ namespace RALVOLIX
             SQLString+= " INSERT INTO eftposlog (elog, ok) ";
             SQLString += " VALUES (@note,";
             SQLString += " @ok)";
-            SQLString += "SELECT IDENT_CURRENT('eftposlog') AS id"; 
+            SQLString += "SELECT SCOPE_IDENTITY() AS id"; 
             SQLString += " COMMIT ";
 
             try
@@ -776,6 +783,7 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(SQL, exp);
+                    myConnection.Close();
                     return false;
                 }
                 RestoreHoldOrder(m_nCurrentCart);
@@ -899,6 +907,7 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(SQLString, exp);
+                    myConnection.Close();
                     return false;
                 }
                 #endregion
@@ -1030,6 +1039,7 @@ namespace RALVOLIX
 			catch (Exception exp)
 			{
                 Program.ShowExp(SQLString, exp);
+                myConnection.Close();
 				return false;
 			}
 			return true;

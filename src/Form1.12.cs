@@ -30,6 +30,7 @@ namespace RALVOLIX
             catch (Exception ex)
             {
                 Program.ShowExp(sql, ex);
+                myConnection.Close();
                 return false;
             }
             return true;
@@ -174,19 +175,17 @@ namespace RALVOLIX
             else
             {
                 // This tests the caption, which is "all" in this branch, so the test always
-                // passes. The filter is joined with OR, so AND binds tighter against the type
-                // filter added next. Cards of other types whose id, name or phone matches can come
-                // back as well.
+                // passes. The text is matched against the id (as text, so a name never fails to
+                // convert), the names and the phone numbers.
                 if (deafult_text.Trim() != "")
                 {
-                    sql += " OR (id = @search";
+                    sql += " AND (CAST(id AS nvarchar(20)) = @search";
                     sql += " OR LOWER(name) LIKE '%' + @search_lower + '%'";
                     sql += " OR LOWER(trading_name) LIKE '%' + @search_lower + '%'";
                     sql += " OR phone = @search OR fax = @search OR mobile = @search)";
                 }
             }
-            // Only card types 1 and 6 are listed as customers. Under the "all" branch this AND
-            // binds only to the "1=1" side of the OR.
+            // Only card types 1 and 6 are listed as customers.
             sql += " AND type IN (1, 6)";
             try
             {
@@ -853,6 +852,7 @@ namespace RALVOLIX
                 catch (Exception ex)
                 {
                     Program.ShowExp(sqlstring, ex);
+                    myConnection.Close();
                     return;
                 }
                 m_dCreditApply = 0;

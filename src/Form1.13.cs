@@ -88,6 +88,8 @@ namespace RALVOLIX
         private void currentCatList(String cat)
         {
 
+            // The old category's buttons are disposed, so their handles do not pile up.
+            for (int i = flncurrentcat.Controls.Count - 1; i >= 0; i--) flncurrentcat.Controls[i].Dispose();
             flncurrentcat.Controls.Clear();
             // The main items go back behind the category and extra panels, as in the designer.
             flwpanelmain.SendToBack();
@@ -194,7 +196,9 @@ namespace RALVOLIX
                     {
                         // The picture is scaled to 93x78 to fit the panel width. The file name is
                         // the item code plus .jpg.
-                        Image img = new Bitmap(Image.FromFile(sImage), new Size(93, 78));
+                        Image img;
+                        using (Image src = Image.FromFile(sImage))
+                            img = new Bitmap(src, new Size(93, 78));
 
                         pb.Image = img;
                         pb.Height = 78;
@@ -212,7 +216,8 @@ namespace RALVOLIX
 
                         if (System.IO.File.Exists(Program.m_Picroot + @"\plates.jpg"))
                         {
-                            img = new Bitmap(Image.FromFile(sImage), new Size(96, 78));
+                            using (Image src = Image.FromFile(sImage))
+                                img = new Bitmap(src, new Size(96, 78));
                         }
                         else
                         {
@@ -277,7 +282,9 @@ namespace RALVOLIX
 
                     if (System.IO.File.Exists(sImage))
                     {
-                        Image img = new Bitmap(Image.FromFile(sImage), new Size(93, 78));
+                        Image img;
+                        using (Image src = Image.FromFile(sImage))
+                            img = new Bitmap(src, new Size(93, 78));
 
                         pb.Image = img;
                         pb.Height = 78;
@@ -292,7 +299,8 @@ namespace RALVOLIX
 
                         if (System.IO.File.Exists(Program.m_Picroot + @"\plates.jpg"))
                         {
-                            img = new Bitmap(Image.FromFile(sImage), new Size(96, 78));
+                            using (Image src = Image.FromFile(sImage))
+                                img = new Bitmap(src, new Size(96, 78));
                         }
                         else
                         {
@@ -1176,7 +1184,8 @@ namespace RALVOLIX
                 // therefore always appear.
                 if (doCheckExtraCatUpdate(strId) || !Program.MyBooleanParse(drRow["is_mandatory"].ToString()))
                 {
-                    if ((strExtraName != stLast && stLast != "") || catRow == 0)
+                    // The first group shown gets its header even when earlier rows were left out.
+                    if ((strExtraName != stLast && stLast != "") || stLast == "")
                     {
 
                         Label lbl = new Label();

@@ -355,7 +355,9 @@ namespace RALVOLIX
                    
                     if (File.Exists(filename))
                     {
-                        Bitmap photo = new Bitmap(Image.FromFile(filename), new Size(96, 78));
+                        Bitmap photo;
+                        using (Image src = Image.FromFile(filename))
+                            photo = new Bitmap(src, new Size(96, 78));
                         pb.Image = photo;
                         pb.Height = 78;
                         pb.Width = 96;
@@ -373,7 +375,8 @@ namespace RALVOLIX
                         if (File.Exists(Program.m_Picroot + "\\plates.jpg"))
                         {
 
-                            photo = new Bitmap(Image.FromFile(filename), new Size(96, 78));
+                            using (Image src = Image.FromFile(filename))
+                                photo = new Bitmap(src, new Size(96, 78));
                         }
                         else
                         {
@@ -565,6 +568,7 @@ namespace RALVOLIX
             catch (Exception ex)
             {
                 Program.ShowExp(sqlStr, ex);
+                myConnection.Close();
                 return false;
             }
             
@@ -928,6 +932,7 @@ namespace RALVOLIX
             catch (Exception ex)
             {
                 Program.ShowExp(sqlStr, ex);
+                myConnection.Close();
                 return false;
             }
             return true;
@@ -1085,6 +1090,8 @@ namespace RALVOLIX
                     BalanceDispBox.Text = m_info + pamentInfo2();
                 }
             }
+            // With no row marked the split total shows 0.
+            labelAEValue.Text = m_dSplitTotal.ToString("c");
 
         }
 
@@ -1124,6 +1131,7 @@ namespace RALVOLIX
             catch (Exception ex)
             {
                 Program.ShowExp(sqlDel, ex);
+                myConnection.Close();
                 return false;
             }
             return true;
@@ -1195,6 +1203,7 @@ namespace RALVOLIX
                 catch (Exception ex)
                 {
                     Program.ShowExp(sqlStr, ex);
+                    myConnection.Close();
                     return false;
                 }
 

@@ -167,6 +167,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sc, exp);
+                myConnection.Close();
                 return false;
             }
             return true;
@@ -190,9 +191,8 @@ namespace RALVOLIX
             sc += " INSERT INTO orders (number, branch, card_id, sales, unchecked, station_id, table_name, total_discount) ";
             sc += " VALUES(0, '" + m_nBranchId + "', " + m_nCardId + ", " + m_nSalesId + ", '0' ";
             sc += ", N'" + Program.m_sStationID + "', N'" + Program.EncodeQuote(m_sTableName) + "', " + m_dDisApply + ") ";
-            // IDENT_CURRENT returns the last identity for the table from any session, so it is
-            // read in the same batch as the insert.
-            sc += " SELECT IDENT_CURRENT('orders') AS id";
+            // SCOPE_IDENTITY returns the identity this batch's insert made, not another session's.
+            sc += " SELECT SCOPE_IDENTITY() AS id";
             sc += " COMMIT ";
             try
             {
@@ -260,6 +260,8 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(sc, exp);
+                    myConnection.Close();
+                    DoDeleteOrder(m_nOrderId);
                     return false;
                 }
             }
@@ -569,8 +571,8 @@ namespace RALVOLIX
                 string idp = dr2["id"].ToString();
                 printer.PrinterSettings.PrinterName = sPrinter;
 
-                // A handler is added on every pass and every call, so each later Print raises the
-                // page handler once more for every handler already attached.
+                // The handler is taken off before it is added, so each Print draws the page once.
+                printer.PrintPage -= new PrintPageEventHandler(printKitchen_PrintPage);
                 printer.PrintPage += new PrintPageEventHandler(printKitchen_PrintPage);
                 m_sPrintBuffer = msg;
                 printer.Print();
@@ -744,8 +746,9 @@ namespace RALVOLIX
                 }
             }
 
-            // When every row is ticked, last_ids is empty and this produces IN(), which fails as
-            // SQL.
+            // When every row is ticked, last_ids is empty and IN (NULL) moves no row.
+            if (last_ids == "")
+                last_ids = "NULL";
             string sc = " UPDATE table_item SET table_id = -1 WHERE id IN(" + last_ids + ")";
             try
             {
@@ -758,6 +761,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sc, exp);
+                myConnection.Close();
                 return false;
             }
             cart.RefreshEdit();
@@ -789,6 +793,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sc, exp);
+                myConnection.Close();
                 return false;
             }
 
@@ -861,6 +866,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sc, exp);
+                myConnection.Close();
                 return false;
             }
 
@@ -975,6 +981,7 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(sc, exp);
+                    myConnection.Close();
                     return;
                 }
                 this.pnlOrderAway.Visible = false;

@@ -893,8 +893,9 @@ namespace RALVOLIX
         private void doClosePanel(object sender, EventArgs e)
         {
             flowLayoutPanel2.Visible = false;
-            // Clearing drops the buttons, so the next category selection builds the list again
-            // from the database.
+            // Clearing drops and disposes the buttons, so the next category selection builds the
+            // list again from the database.
+            for (int i = flowLayoutPanel2.Controls.Count - 1; i >= 0; i--) flowLayoutPanel2.Controls[i].Dispose();
             flowLayoutPanel2.Controls.Clear();
         }
         #endregion

@@ -594,6 +594,7 @@ namespace RALVOLIX
             catch (Exception e)
             {
                 Program.ShowExp(sql, e);
+                this.myConnection.Close();
             }
         }
         private void updateDocketInfoALL()
@@ -612,6 +613,7 @@ namespace RALVOLIX
             catch (Exception e)
             {
                 Program.ShowExp(sql, e);
+                this.myConnection.Close();
             }
         }
 
@@ -663,7 +665,9 @@ namespace RALVOLIX
                     this.m_sPrintDate = PickUpstrFron;
                     this.m_sPrintTime = PickUpstrRear;
                     PickUpstr = this.SalesOnKitchenPrint(tID);
-                    kitchenPrint += this.splitorderItem(dept, tID);
+                    string items = this.splitorderItem(dept, tID);
+                    if (items == null) return false;
+                    kitchenPrint += items;
                     this.m_sPrintBuffer = kitchenPrint;
                     this.m_sPrintPickUp = PickUpstr;
                     int nPrinterResult = 0;
@@ -698,6 +702,7 @@ namespace RALVOLIX
                         PrinterdR["id"].ToString();
                         int nPrinterQty = Program.MyIntParse(PrinterdR["qty"].ToString());
                         this.printer.PrinterSettings.PrinterName = sPrinter;
+                        this.printer.PrintPage -= new PrintPageEventHandler(this.printKitchen_PrintPage);
                         this.printer.PrintPage += new PrintPageEventHandler(this.printKitchen_PrintPage);
                         if (nPrinterQty != 0)
                         {
@@ -710,7 +715,7 @@ namespace RALVOLIX
                 }
             }
             sql = " UPDATE printting SET print_qty = 0 ";
-            sql += " WHERE print_table_item_id IN(SELECT id FROM manual_payment_paid_item WHERE id = @tid) ";
+            sql += " WHERE print_table_item_id IN(SELECT id FROM manual_payment_paid_item WHERE item_table = @tid) ";
             sql += " UPDATE table_item SET order_id =@order WHERE table_id=@tid";
             try
             {
@@ -725,6 +730,7 @@ namespace RALVOLIX
             catch (Exception ex)
             {
                 Program.ShowExp(sql, ex);
+                this.myConnection.Close();
                 return false;
             }
 
@@ -747,6 +753,7 @@ namespace RALVOLIX
             catch (Exception ex)
             {
                 Program.ShowExp(sql, ex);
+                this.myConnection.Close();
                 return false;
             }
 

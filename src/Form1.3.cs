@@ -360,8 +360,8 @@ namespace RALVOLIX
                     myCommand = cmd;
                     myCommand.CommandText = sql;
                     myCommand.Connection = myConnection;
-                    // The connection is opened and closed for this one batch. An exception after
-                    // Open leaves it open, and the next Open would then throw.
+                    // The connection is opened and closed for this one batch; the catch closes it
+                    // after an error, so the next Open does not throw.
                     myCommand.Connection.Open();
                     myCommand.ExecuteNonQuery();
                     myCommand.Connection.Close();
@@ -369,6 +369,7 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(sql, exp);
+                    myConnection.Close();
 
                     return false;
                 }
@@ -662,9 +663,8 @@ namespace RALVOLIX
 
                 switch (e.KeyCode)
                 {
-                    // barcode.Text is never null for a TextBox, so Return always tries a scan,
-                    // even on empty input.
-                    case Keys.Return: if (m_sCode != "" || barcode.Text != null)
+                    // Return scans only when something was typed or scanned.
+                    case Keys.Return: if (m_sCode != "" || barcode.Text != "")
                         {
                             DoScanBarcode();
                         }
@@ -877,11 +877,11 @@ namespace RALVOLIX
                 string icode = OldRow["code"].ToString();
                 string supplier_code = OldRow["supplier_code"].ToString();
                 string realPrice = OldRow["cbprice"].ToString();
-                // bool.Parse accepts only "True" or "False". A has_scale or special value of 0/1,
-                // or a null special, throws here.
+                // has_scale comes back as True or False; the branch special flag may also be 0/1
+                // or null, which parses as not special.
                 bool hasScale = bool.Parse(OldRow["has_scale"].ToString());
-                Boolean p_IsSpecial = bool.Parse(OldRow["special"].ToString());
-                Boolean is_Special = bool.Parse(OldRow["special"].ToString());
+                Boolean p_IsSpecial = Program.MyBooleanParse(OldRow["special"].ToString());
+                Boolean is_Special = Program.MyBooleanParse(OldRow["special"].ToString());
                 string itemBarcode = OldRow["barcode"].ToString();
                 double dPrice = Program.MyDoubleParse(OldRow["price1"].ToString());
                 double d = Program.MyDoubleParse(OldRow["special_price"].ToString());

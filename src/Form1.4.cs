@@ -399,12 +399,19 @@ namespace RALVOLIX
                 
             }
 
-            // A split-bill slip, if one exists, is printed as a second job after the receipt. This
-            // call is outside the try block, so a printer error here is not caught.
+            // A split-bill slip, if one exists, is printed as a second job after the receipt. A
+            // printer error is reported as for the receipt.
             if (m_sBuffReceiptSlipt != "")
             {
                 m_sPrintBuffer = m_sBuffReceiptSlipt;
-                printDoc.Print();
+                try
+                {
+                    printDoc.Print();
+                }
+                catch (Exception Ex)
+                {
+                    MsgPrintError(printDoc, Ex);
+                }
             }
         }
 

@@ -20,9 +20,9 @@ namespace RALVOLIX
         private string orderItemKitchenlabel(string dept, string tblID)
         {
             // Builds the docket text for one department on one table and prints each cut item
-            // straight away as its own label. Returns an empty string when the query fails or
-            // finds no rows. Returns an empty string partway through if a cut item's department
-            // has no printer mapping, which throws away the text gathered so far.
+            // straight away as its own label. Returns null when the query fails and an empty
+            // string when it finds no rows. Returns an empty string partway through if a cut
+            // item's department has no printer mapping, which throws away the text gathered so far.
             int iResult = 0;
             if (dst.Tables["dept"] != null) dst.Tables["dept"].Clear();
 
@@ -47,9 +47,12 @@ namespace RALVOLIX
                 iResult = myAdapter.Fill(dst, "dept");
                 if (iResult <= 0) return "";
             }
-            catch (Exception)
+            catch (Exception E)
             {
-                return "";
+                // A failed query is shown and gives null, so the caller stops before print_qty
+                // is cleared and the items stay pending.
+                Program.ShowExp(SqlCmdStr1, E);
+                return null;
             }
             string buffer = "";
             for (int i = 0; i < iResult; ++i)
@@ -117,6 +120,7 @@ namespace RALVOLIX
 
 
                             printer.PrinterSettings.PrinterName = printername;
+                            printer.PrintPage -= printKitchen_PrintPage;
                             printer.PrintPage += printKitchen_PrintPage;
                             if (routeQty != 0)
                             {
@@ -243,9 +247,12 @@ namespace RALVOLIX
                 myAdapter.SelectCommand.Parameters.AddWithValue("@tableId", tblID);
                 if (myAdapter.Fill(dst, "dept") <= 0) return "";
             }
-            catch (Exception)
+            catch (Exception E)
             {
-                return "";
+                // A failed query is shown and gives null, so the caller stops before print_qty
+                // is cleared and the items stay pending.
+                Program.ShowExp(SqlCmdStr1, E);
+                return null;
             }
             string buffer = "";
             for (int i = 0; i < dst.Tables["dept"].Rows.Count; ++i)
@@ -301,6 +308,7 @@ namespace RALVOLIX
 
 
                             printer.PrinterSettings.PrinterName = printername;
+                            printer.PrintPage -= printKitchen_PrintPage;
                             printer.PrintPage += printKitchen_PrintPage;
                             if (routeQty != 0)
                             {
@@ -391,9 +399,12 @@ namespace RALVOLIX
                 myAdapter.SelectCommand.Parameters.AddWithValue("@tableId", tblID);
                 if (myAdapter.Fill(dst, "dept") <= 0) return "";
             }
-            catch (Exception)
+            catch (Exception E)
             {
-                return "";
+                // A failed query is shown and gives null, so the caller stops before print_qty
+                // is cleared and the items stay pending.
+                Program.ShowExp(SqlCmdStr1, E);
+                return null;
             }
             string buffer = "";
             for (int i = 0; i < dst.Tables["dept"].Rows.Count; ++i)
@@ -446,6 +457,7 @@ namespace RALVOLIX
 
 
                             printer.PrinterSettings.PrinterName = printername;
+                            printer.PrintPage -= printKitchen_PrintPage;
                             printer.PrintPage += printKitchen_PrintPage;
                             if (routeQty != 0)
                             {
@@ -609,6 +621,7 @@ namespace RALVOLIX
             catch (Exception E)
             {
                 Program.ShowExp(SqlCmdStr1, E);
+                myConnection.Close();
                 return false;
             }
 
@@ -664,6 +677,7 @@ namespace RALVOLIX
             catch (Exception E)
             {
                 Program.ShowExp(SqlCmdStr1, E);
+                myConnection.Close();
                 return false;
             }
 
@@ -746,7 +760,9 @@ namespace RALVOLIX
                             // Cut items are printed as separate labels inside
                             // orderItemKitchenlabel. Only the rest are returned here as docket
                             // text.
-                            buffer += orderItemKitchenlabel(nam, tID);
+                            string items = orderItemKitchenlabel(nam, tID);
+                            if (items == null) return false;
+                            buffer += items;
 
                             m_sPrintBuffer = buffer;
                             m_sPrintPickUp = kitchenPrintOnly;
@@ -777,8 +793,8 @@ namespace RALVOLIX
 
                                 return false;
                             }
-                            // This loop only points the printer at each mapped printer. In this
-                            // branch nothing is printed here.
+                            // The docket of the items that are not cut goes to each mapped printer,
+                            // qty copies each, as in the docket branch.
                             for (int k = 0; k < iPrinterCount; k++)
                             {
                                 DataRow rowMap = dst.Tables["printermapping"].Rows[k];
@@ -788,7 +804,12 @@ namespace RALVOLIX
 
 
                                 printer.PrinterSettings.PrinterName = printername;
+                                printer.PrintPage -= printKitchen_PrintPage;
                                 printer.PrintPage += printKitchen_PrintPage;
+                                for (int l = 0; l < routeQty; l++)
+                                {
+                                    printer.Print();
+                                }
                             }
                         }
                     }
@@ -813,6 +834,7 @@ namespace RALVOLIX
                 catch (Exception E)
                 {
                     Program.ShowExp(SqlCmdStr, E);
+                    myConnection.Close();
                     return false;
                 }
 
@@ -881,7 +903,9 @@ namespace RALVOLIX
                             kitchenPrintOnly = SalesOnKitchenPrint(tID);
                             // The docket is prepared before the mapping lookup. That way each
                             // printer and copy gets the same m_sPrintBuffer for this department.
-                            buffer += orderItem(nam, tID);
+                            string items = orderItem(nam, tID);
+                            if (items == null) return false;
+                            buffer += items;
 
                             m_sPrintBuffer = buffer;
                             m_sPrintPickUp = kitchenPrintOnly;
@@ -918,6 +942,7 @@ namespace RALVOLIX
 
 
                                 printer.PrinterSettings.PrinterName = printername;
+                                printer.PrintPage -= printKitchen_PrintPage;
                                 printer.PrintPage += printKitchen_PrintPage;
                                 // The qty column of a mapping sets how many copies that printer
                                 // gets. Zero or less prints nothing there.
@@ -954,6 +979,7 @@ namespace RALVOLIX
                 catch (Exception E)
                 {
                     Program.ShowExp(SqlCmdStr, E);
+                    myConnection.Close();
                     return false;
                 }
                 return true;

@@ -383,6 +383,7 @@ namespace RALVOLIX
                     description = mycart.Rows[i].Cells["myDescription"].Value.ToString();
                     discount = mycart.Rows[i].Cells["dis"].Value.ToString();
                     discountMark = Program.MyMoneyParse(discount);
+                    supplier = getCat("supplier_code", code);
 
                     getCat("name_cn", code);
                     getCat("price1", code);
@@ -748,10 +749,9 @@ namespace RALVOLIX
             m_sInsertOrderCmd = m_sInsertOrderCmd + ", N'" + Program.m_sStationID + "', N'" + Program.EncodeQuote(m_sTableName) + "', " + m_dDisApply + ") ";
 
 
-            // IDENT_CURRENT returns the last identity issued for the orders table in any session,
-            // so a concurrent insert from another station could return that station's id instead
-            // of this one.
-            m_sInsertOrderCmd += " SELECT IDENT_CURRENT('orders') AS id";
+            // SCOPE_IDENTITY returns the identity issued by this batch's insert, not another
+            // station's.
+            m_sInsertOrderCmd += " SELECT SCOPE_IDENTITY() AS id";
 
             m_sInsertOrderCmd += " COMMIT ";
 
@@ -820,8 +820,7 @@ namespace RALVOLIX
                         dv.SelectCommand.Parameters.AddWithValue("@code", code);
 
                         // Every item must have exactly one code_relations row. If it is missing,
-                        // the method stops with the order header already committed and only some
-                        // of the items inserted.
+                        // the method stops and takes the order it began out again.
                         if (dv.Fill(dSt, "sup") == 1)
                         {
                             supplier = dSt.Tables["sup"].Rows[0]["supplier"].ToString();
@@ -836,6 +835,7 @@ namespace RALVOLIX
                         {
                             MessageBox.Show("CreateOrder failed, error getting supplier data, code = " + code +
                                 ", name = " + name, "Error");
+                            DoDeleteOrder(m_nOrderId);
                             return false;
                         }
 
@@ -843,6 +843,7 @@ namespace RALVOLIX
                     catch (Exception exp)
                     {
                         Program.ShowExp(m_sSelectValid, exp);
+                        DoDeleteOrder(m_nOrderId);
                         return false;
                     }
 
@@ -892,6 +893,8 @@ namespace RALVOLIX
                     catch (Exception exp)
                     {
                         Program.ShowExp(m_sInsertOrderItemCmd, exp);
+                        myConnection.Close();
+                        DoDeleteOrder(m_nOrderId);
                         return false;
                     }
                 }
@@ -939,6 +942,8 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(m_sInsertOrderItemCmd, exp);
+                    myConnection.Close();
+                    DoDeleteOrder(m_nOrderId);
                     return false;
                 }
 
@@ -954,6 +959,28 @@ namespace RALVOLIX
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Takes out an order that could not be written whole: its order_item rows and its header.
+        /// </summary>
+        private void DoDeleteOrder(int nOrderId)
+        {
+            string sql = " DELETE FROM order_item WHERE id = @id DELETE FROM orders WHERE id = @id";
+            try
+            {
+                myCommand = new SqlCommand(sql);
+                myCommand.Parameters.AddWithValue("@id", nOrderId);
+                myCommand.Connection = myConnection;
+                myCommand.Connection.Open();
+                myCommand.ExecuteNonQuery();
+                myCommand.Connection.Close();
+            }
+            catch (Exception exp)
+            {
+                Program.ShowExp(sql, exp);
+                myConnection.Close();
+            }
         }
     }
 }

@@ -493,10 +493,9 @@ namespace RALVOLIX
             else
             { dToTime = "23:59"; }
 
-            // This is day/month/year text parsed with DateTime.Parse, so it depends on the culture
-            // in use. The times above, with no date, parse as today, so the window check compares
-            // time of day only.
-            string dCurrentDate = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+            // The current time of day, like the times above, parses as today in any culture, so
+            // the window check compares time of day only.
+            string dCurrentDate = DateTime.Now.ToString("HH:mm");
             bool isMandetory = Program.MyBooleanParse(row["mandetory"].ToString());
             bool bdayofweek = Program.MyBooleanParse(row["promo_day"].ToString());
 
@@ -632,7 +631,7 @@ namespace RALVOLIX
             else
             { dToTime = "23:59"; }
 
-            string dCurrentDate = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+            string dCurrentDate = DateTime.Now.ToString("HH:mm");
             bool isMandetory = Program.MyBooleanParse(row["mandetory"].ToString());
             bool bdayofweek = Program.MyBooleanParse(row["promo_day"].ToString());
 
@@ -724,6 +723,7 @@ namespace RALVOLIX
                     catch (Exception e1)
                     {
                         Program.ShowExp(sql, e1);
+                        myConnection.Close();
                         return false;
                     }
 
@@ -775,9 +775,8 @@ namespace RALVOLIX
             {
                 dst.Tables["addItem"].Clear();
             }
-            // The insert and IDENT_CURRENT run in one transaction batch so that the id returned
-            // belongs to this insert. IDENT_CURRENT is table-wide and can still pick up another
-            // session's row.
+            // The insert and SCOPE_IDENTITY run in one transaction batch, so the id returned
+            // belongs to this insert and not to another session's row.
             sql = " BEGIN TRANSACTION ";
             sql += " INSERT INTO table_item (table_id, code, name, name_org, seat, price, price_org, qty, supplier_code, dept, k_print, is_special) ";
             // The seat goes in as literal text through EncodeQuote, not as a parameter, with an N
@@ -785,7 +784,7 @@ namespace RALVOLIX
             sql += " VALUES (@table_id, @code, @name, @name_org, N'" + Program.EncodeQuote(seat) + "' ";
             sql += ", @price, @price_org, @qty, @supplier_code";
             sql += " , @dept,'0',@is_special)";
-            sql += " SELECT IDENT_CURRENT('table_item') AS id ";
+            sql += " SELECT SCOPE_IDENTITY() AS id ";
             sql += " COMMIT ";
 
             // getCat replaces myAdapter, so the department is read before the insert's adapter is made.
@@ -835,6 +834,7 @@ namespace RALVOLIX
             catch (Exception e1)
             {
                 Program.ShowExp(sql, e1);
+                myConnection.Close();
                 return false;
             }
 
@@ -878,6 +878,7 @@ namespace RALVOLIX
             catch (Exception e1)
             {
                 Program.ShowExp(sql, e1);
+                myConnection.Close();
                 return false;
             }
             return true;
@@ -924,6 +925,7 @@ namespace RALVOLIX
                     catch (Exception e1)
                     {
                         Program.ShowExp(sql, e1);
+                        myConnection.Close();
                         return false;
                     }
 
@@ -959,6 +961,7 @@ namespace RALVOLIX
             catch (Exception e1)
             {
                 Program.ShowExp(sql, e1);
+                myConnection.Close();
                 return false;
             }
             return true;

@@ -43,8 +43,10 @@ namespace RALVOLIX
 
             delExtraOption(nExtraOptionID);
 
-            // The buttons are rebuilt from the database instead of removing only the clicked one.
-            // This keeps the panel in step with what is stored, including quantities above one.
+            // The buttons are disposed and rebuilt from the database instead of removing only the
+            // clicked one. This keeps the panel in step with what is stored, including quantities
+            // above one.
+            for (int i = flpExtra.Controls.Count - 1; i >= 0; i--) flpExtra.Controls[i].Dispose();
             flpExtra.Controls.Clear();
 
             DataSet ds = new DataSet();
@@ -290,9 +292,8 @@ namespace RALVOLIX
                 myAdapter = new System.Data.SqlClient.SqlDataAdapter(SQLextra, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@option_id", nExtraOptionID);
                 extraprice = myAdapter.Fill(dsPrice, "extraprice");
-                // When no price row is found, Fill returns 0 and this check does not catch it, so
-                // Rows[0] below would throw.
-                if (extraprice < 0)
+                // When no price row is found for this item, nothing is added.
+                if (extraprice <= 0)
                 {
                     return;
                 }
@@ -300,9 +301,8 @@ namespace RALVOLIX
             }
             catch (System.Exception ex)
             {
-                // This catch shows the error but does not return, so the code goes on to read
-                // dsPrice.
                 Program.ShowExp(SQLextra, ex);
+                return;
             }
 
             double opprice = Program.MyDoubleParse(dsPrice.Tables["extraprice"].Rows[0]["price"].ToString());

@@ -81,6 +81,7 @@ namespace RALVOLIX
                 catch (Exception excep)
                 {
                     Program.ShowExp(sql, excep);
+                    return;
                 }
 
                 double dPrice = Program.MyDoubleParse(ds.Tables["extraprice"].Rows[0]["price"].ToString());
@@ -99,6 +100,7 @@ namespace RALVOLIX
                   sMenuName = sMenuName.Substring(0, sMenuName.IndexOf("("));
                 }
 
+                for (int i = flpExtra.Controls.Count - 1; i >= 0; i--) flpExtra.Controls[i].Dispose();
                 flpExtra.Controls.Clear();
                 addp = 0;
                                       

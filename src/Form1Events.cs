@@ -170,7 +170,7 @@ namespace RALVOLIX
                 myCommand.Connection = myConnection;
 
                 // The shared connection is opened and closed around this one batch. On an
-                // exception it is left as it is and false is returned.
+                // exception it is closed and false is returned.
                 myCommand.Connection.Open();
                 myCommand.ExecuteNonQuery();
                 myCommand.Connection.Close();
@@ -178,6 +178,7 @@ namespace RALVOLIX
             catch (Exception ex)
             {
                 Program.ShowExp(strSQL, ex);
+                myConnection.Close();
                 return false;
             }
 
@@ -681,6 +682,7 @@ namespace RALVOLIX
 
             bUpdateExtraCat(m_nCartCurrentRow, sItemName);
 
+            for (int i = flpExtra.Controls.Count - 1; i >= 0; i--) flpExtra.Controls[i].Dispose();
             flpExtra.Controls.Clear();
             DataSet dseo = new DataSet();
 

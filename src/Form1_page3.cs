@@ -183,10 +183,10 @@ namespace RALVOLIX
             sql = sql + ", GETDATE(), @special_shipto, @shipto, @freight, @cust_ponumber ";
             sql = sql + ", @shipping_method, @pick_up_time, @sales ";
             sql = sql + ", @sales_note, @agent) ";
-            // IDENT_CURRENT returns the last identity for the invoice table from any session, not
-            // only this insert; the returned id becomes m_invoiceNumber and is used for every
-            // later update in this method.
-            sql += " SELECT IDENT_CURRENT('invoice') AS id";
+            // SCOPE_IDENTITY returns the id of this insert only, not another session's; the
+            // returned id becomes m_invoiceNumber and is used for every later update in this
+            // method.
+            sql += " SELECT SCOPE_IDENTITY() AS id";
             sql += " COMMIT ";
             try
             {
@@ -242,6 +242,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sql, exp);
+                myConnection.Close();
                 return (false);
             }
 
@@ -264,6 +265,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sql, exp);
+                myConnection.Close();
                 return (false);
             }
             sql = "";
@@ -297,11 +299,9 @@ namespace RALVOLIX
                 }
                 double dlinetaxrate = Program.MyDoubleParse(dr["tax_rate"].ToString());
 
-                // System flag of the line
+                // System flag of the line; a null or 0/1 value parses as the kit flag below does.
                 is_system_value = "0";
-                // bool.Parse throws on anything other than "True"/"False" (for example an empty
-                // value from a null column), unlike the MyBooleanParse used elsewhere.
-                if (bool.Parse(dr["system"].ToString()))
+                if (Program.MyBooleanParse(dr["system"].ToString()))
                 {
                     is_system_value = "1";
                 }
@@ -362,6 +362,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sql, exp);
+                myConnection.Close();
                 return (false);
             }
             return (true);
@@ -398,6 +399,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sql, exp);
+                myConnection.Close();
                 return (false);
             }
             return (true);
@@ -427,20 +429,20 @@ namespace RALVOLIX
             sql = "";
             SqlCommand stockCommand = new SqlCommand();
             stockCommand.Parameters.AddWithValue("@branch_id", branch_id);
-            // The same sold quantity is taken from every component; the bom_item qty column is
-            // read but not used here.
-            stockCommand.Parameters.AddWithValue("@neg_qty", -dQty);
-            stockCommand.Parameters.AddWithValue("@qty", dQty);
+            // Each component loses the sold quantity times its bom_item qty.
             for (int i = 0; i < nCount; i++)
             {
                 DataRow dr = dst.Tables["bom"].Rows[i];
                 string code = dr["code"].ToString();
                 string codeParam = "@code" + i.ToString();
                 stockCommand.Parameters.AddWithValue(codeParam, code);
+                double dCompQty = dQty * Program.MyDoubleParse(dr["qty"].ToString());
+                stockCommand.Parameters.AddWithValue("@neg_qty" + i, -dCompQty);
+                stockCommand.Parameters.AddWithValue("@qty" + i, dCompQty);
 
                 sql = sql + " IF NOT EXISTS (SELECT code FROM stock_qty WHERE code = " + codeParam + " AND branch_id = @branch_id) ";
-                sql = sql + " INSERT INTO stock_qty (code, branch_id, qty) VALUES (" + codeParam + ", @branch_id, @neg_qty) ";
-                sql = sql + " ELSE UPDATE stock_qty SET qty = qty - @qty WHERE code = " + codeParam + " AND branch_id = @branch_id";
+                sql = sql + " INSERT INTO stock_qty (code, branch_id, qty) VALUES (" + codeParam + ", @branch_id, @neg_qty" + i + ") ";
+                sql = sql + " ELSE UPDATE stock_qty SET qty = qty - @qty" + i + " WHERE code = " + codeParam + " AND branch_id = @branch_id";
             }
 
             // A bill of materials with no component rows leaves sql empty, so nothing runs and the
@@ -462,6 +464,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sql, exp);
+                myConnection.Close();
                 return (false);
             }
             return (true);
@@ -471,13 +474,14 @@ namespace RALVOLIX
         {
             string sql = "";
             sql = sql + " UPDATE tran_invoice set invoice_number = '" + invoice_num + "'";
-            // Every tran_invoice row still holding invoice number 0 is given the new number,
-            // regardless of which till or table wrote it.
-            sql = sql + " WHERE invoice_number = 0";
+            // The rows of this till's payments still holding invoice number 0 are given the new
+            // number; another till's pending rows keep theirs.
+            sql = sql + " WHERE invoice_number = 0 AND tran_id IN (SELECT id FROM trans WHERE till_id = @till_id)";
 
             try
             {
                 myCommand = new SqlCommand(sql);
+                myCommand.Parameters.AddWithValue("@till_id", Program.MyIntParse(Program.m_sStationID));
                 myCommand.Connection = myConnection;
                 myCommand.Connection.Open();
                 myCommand.ExecuteNonQuery();
@@ -486,6 +490,7 @@ namespace RALVOLIX
             catch (Exception exp)
             {
                 Program.ShowExp(sql, exp);
+                myConnection.Close();
             }
         }
 
@@ -549,7 +554,7 @@ namespace RALVOLIX
             {
                 myConnection.Close();
                 System.Windows.Forms.MessageBox.Show("Payemnt Error, Please stop using this till for checkout. Report to Administrator or Duty Manager. Error Code : 10001");
-                return true;
+                return false;
             }
 
             string sql;
@@ -582,6 +587,7 @@ namespace RALVOLIX
                 catch (Exception exp)
                 {
                     Program.ShowExp(sql, exp);
+                    myConnection.Close();
                     return (true);
                 }
             }
@@ -636,7 +642,7 @@ namespace RALVOLIX
             {
                 myConnection.Close();
                 System.Windows.Forms.MessageBox.Show("Payemnt Error, Please stop using this till for checkout. Report to Administrator or Duty Manager. Error Code : 10001");
-                return true;
+                return false;
             }
 
             return (true);

@@ -312,8 +312,9 @@ namespace RALVOLIX
             string phone = x[0].SubItems[2].Text;
             string address = x[0].SubItems[3].Text;
             // The clicked cell's text picks the action. A click on any cell other than "del" or
-            // "edit" selects the customer.
-            string mySelect = x[0].GetSubItemAt(e.X, e.Y).Text;
+            // "edit", or right of the last column, selects the customer.
+            ListViewItem.ListViewSubItem cell = x[0].GetSubItemAt(e.X, e.Y);
+            string mySelect = cell == null ? "" : cell.Text;
             if (mySelect == "del")
             {
                 if (System.Windows.Forms.MessageBox.Show("Are you sure to delete this reservation? click Yes to delete", "Confirm deleting", MessageBoxButtons.YesNo)

@@ -785,8 +785,8 @@ namespace RALVOLIX
 
         /// <summary>
         /// Normalizes free-form price text to the "F" format. Spaces and '$' are removed first.
-        /// Then the dots are removed if the text still is not a valid number, and after that the
-        /// commas. So "$1,234.50" becomes "1234.50", while text that cannot be saved becomes
+        /// Then the commas are removed if the text still is not a valid number, and after that the
+        /// dots. So "$1,234.50" becomes "1234.50", while text that cannot be saved becomes
         /// "0.00".
         /// </summary>
         public static string CleanPrice(string sIn)
@@ -808,14 +808,13 @@ namespace RALVOLIX
 
             if (!IsTrueDouble(sIn))
             {
-                // Removing the dots before the commas means a text such as "1.234,5" loses its
-                // decimal point and becomes "12345".
-                sIn = sIn.Replace(".", "");
+                // The thousands commas go first, so "1,234.50" keeps its decimal point.
+                sIn = sIn.Replace(",", "");
             }
 
             if (!IsTrueDouble(sIn))
             {
-                sIn = sIn.Replace(",", "");
+                sIn = sIn.Replace(".", "");
             }
 
             if (IsTrueDouble(sIn))
@@ -849,6 +848,7 @@ namespace RALVOLIX
                 SqlTransaction myTrans;
 
                 myTrans = myConnection.BeginTransaction();
+                myCommand.Transaction = myTrans;
 
                 // TRUNCATE runs inside the transaction, so a failure rolls back and leaves the
                 // datatable rows in place.
