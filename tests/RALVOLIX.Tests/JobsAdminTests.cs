@@ -55,7 +55,8 @@ namespace RALVOLIX.Tests
         public void Job23_BookTableElevenClearOldReservationsAndShowRed()
         {
             // A dialog opened from an answered one is answered once the first answer has returned.
-            Answer<Booking>(b => { foreach (string k in new[] { "S", "M", "I", "T", "H" }) Press(b, k); Press(b, "ENTER"); });
+            // Cancel Booking first, then the note typed and saved.
+            Answer<Booking>(b => { Press(b, "Cancel Booking"); foreach (string k in new[] { "S", "M", "I", "T", "H" }) Press(b, k); Press(b, "ENTER"); });
             Answer<FormResvList>(f => f.BeginInvoke(new Action(() =>
             {
                 Press(Get<Control>(f, "flowTables"), "11");

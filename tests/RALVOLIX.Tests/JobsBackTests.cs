@@ -83,6 +83,7 @@ namespace RALVOLIX.Tests
         [Fact]
         public void Job18_AccountAddCustomerChargeSearchStatementPayBillAndCredit()
         {
+            Supervisors(); // staff cards, which no customer search lists
             // At checkout, Account -> New / Edit adds the customer and charges the sale to the account.
             Order(9, "101");
             if (Scalar("SELECT COUNT(*) FROM card WHERE type IN (1, 6)") == "0")
@@ -111,6 +112,9 @@ namespace RALVOLIX.Tests
             Run(() =>
             {
                 Assert.Equal("acme", Get<TextBox>(Pos, "txtsearchbox").Text);
+                // All matches the text against ids, names and phones of customers only.
+                Click(Pos, "searchall");
+                Assert.Equal(new[] { "Acme Pty" }, Get<ListView>(Pos, "lvsearch").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
                 Click(Pos, "btnsearchname");
                 var found = Customers("Acme Pty").Items.Cast<ListViewItem>().Single();
                 Assert.Equal("$12.50", found.SubItems[5].Text);
@@ -251,19 +255,6 @@ namespace RALVOLIX.Tests
                 Thread.Sleep(200);
             Assert.True(LastRawJob() > job);
             Done();
-        }
-
-        // Answers the next MessageBox (under Mono a modal form of its own) with the button of that caption.
-        static void AnswerBox(string caption)
-        {
-            Type box = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
-            object a = typeof(JobsBackTests).GetMethod("Pressing", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(box).Invoke(null, new object[] { caption });
-            typeof(Till).GetMethod("Answer").MakeGenericMethod(box).Invoke(null, new[] { a });
-        }
-
-        static Action<T> Pressing<T>(string caption) where T : Form
-        {
-            return f => Press(f, caption);
         }
 
         [Fact]

@@ -144,6 +144,19 @@ namespace RALVOLIX.Tests
             Assert.Contains("1X Fried Rice", pda);
             Assert.DoesNotContain("Beef Noodle", pda);
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM print_pda"));
+
+            // With kitchen labels on, the docket of the items that are not cut prints too.
+            Run(() => All<Button>(Get<Control>(Pos, "flwpanelmain")).First(b => b.Name == "102").PerformClick());
+            job = LastJob();
+            Program.m_bEnableKitchenLabel = true;
+            try { Run(() => Click(Pos, "btnleft7")); }
+            finally { Program.m_bEnableKitchenLabel = false; }
+            Assert.Contains("1X Fried Rice", Docket("kitchen", job));
+            // After all these sends and calls the kitchen printer draws each page once.
+            var printer = Run(() => Get<System.Drawing.Printing.PrintDocument>(Pos, "printer"));
+            var pages = typeof(System.Drawing.Printing.PrintDocument).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .First(x => x.FieldType == typeof(System.Drawing.Printing.PrintPageEventHandler));
+            Assert.Single(((System.Delegate)pages.GetValue(printer)).GetInvocationList());
             ShowPicker();
             Assert.Empty(Errors);
         }
@@ -152,10 +165,19 @@ namespace RALVOLIX.Tests
         public void Job10_PickupAndDeliveryCustomerOnDocketBillAndReceipt()
         {
             Fresh("5", "102");
+            // Ann Lee is a known customer, picked from the list by a click right of its last column.
+            Exec("IF NOT EXISTS (SELECT * FROM card WHERE name = 'Ann Lee') INSERT INTO card (type, name, phone) VALUES (1, 'Ann Lee', '0400111222')");
+            Answer<FormCustomer>(f =>
+            {
+                var lv = Get<ListView>(f, "lv");
+                var item = lv.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "Ann Lee");
+                item.Selected = true;
+                try { Call(f, "lv_MouseClick", lv, new MouseEventArgs(MouseButtons.Left, 1, lv.Columns.Cast<ColumnHeader>().Sum(c => c.Width) + 5, item.Bounds.Y + 2, 0)); }
+                catch (System.Exception e) { Errors.Add("FormCustomer: " + e.Message); f.Close(); }
+            });
             Answer<FormBook>(f =>
             {
-                Get<TextBox>(f, "txtName").Text = "Ann Lee";
-                Get<TextBox>(f, "txtPhone").Text = "0400111222";
+                Press(f, "Customer");
                 Get<TextBox>(f, "txtTime").Text = "18:30";
                 Press(f, "Save");
             });
@@ -166,7 +188,7 @@ namespace RALVOLIX.Tests
                 Click(Pos, "btndelivery");
                 Assert.False(Get<Control>(Pos, "pnlOrderAway").Visible);
             });
-            Assert.Equal("Ann Lee|18:30", Scalar("SELECT customer + '|' + pickup_time FROM tables WHERE id = 5"));
+            Assert.Equal("Ann Lee|0400111222|18:30", Scalar("SELECT customer + '|' + phone + '|' + pickup_time FROM tables WHERE id = 5"));
 
             int job = LastJob();
             Run(() => Click(Pos, "btn_bill"));
@@ -222,6 +244,11 @@ namespace RALVOLIX.Tests
         public void Job12_PayWritesSalePrintsReceiptKicksDrawerClearsTable()
         {
             Fresh("6", "101", "201");
+            // Coke is made of one can and two ice cubes (bom 12); till 99 has a payment waiting
+            // for its own invoice.
+            Exec("UPDATE code_relations SET bom_id = 12 WHERE code = 201 DELETE FROM bom_item WHERE bom_id = 12 DELETE FROM stock_qty WHERE code IN (8801, 8802) "
+                + "INSERT INTO bom_item (bom_id, code, qty) VALUES (12, 8801, 1), (12, 8802, 2) "
+                + "INSERT INTO trans (amount, till_id, table_id) VALUES (9.99, 99, 12) INSERT INTO tran_invoice (tran_id, invoice_number, amount) SELECT MAX(id), 0, 9.99 FROM trans");
             int job = LastJob();
             Run(() =>
             {
@@ -256,6 +283,10 @@ namespace RALVOLIX.Tests
             Assert.Equal("2", Scalar("SELECT COUNT(*) FROM order_item WHERE id = (SELECT id FROM orders WHERE invoice_number = @i)", "@i", inv));
             Assert.Equal(15.5, double.Parse(Scalar("SELECT t.amount FROM trans t JOIN tran_invoice ti ON ti.tran_id = t.id WHERE ti.invoice_number = @i AND t.table_id = 6", "@i", inv)));
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM table_item WHERE table_id = 6"));
+            // The Coke sold takes one can and two ice cubes; till 99's payment still waits.
+            Assert.Equal("-1 -2", string.Join(" ", Query("SELECT qty FROM stock_qty WHERE code IN (8801, 8802) ORDER BY code").Rows.Cast<System.Data.DataRow>().Select(r => System.Convert.ToDouble(r[0]))));
+            Assert.Equal("0", Scalar("SELECT invoice_number FROM tran_invoice WHERE amount = 9.99"));
+            Exec("UPDATE code_relations SET bom_id = NULL WHERE code = 201");
 
             string receipt = Docket("receipt", job, 3);
             Assert.Contains("TAX INVOICE", receipt);
@@ -316,6 +347,25 @@ namespace RALVOLIX.Tests
             });
             Assert.Equal("23.5 1|-0.03 5", string.Join("|", Query("SELECT amount, payment_method FROM trans WHERE id > @id ORDER BY id", "@id", int.Parse(tran)).Rows.Cast<System.Data.DataRow>().Select(r => System.Convert.ToDouble(r[0]) + " " + r[1])));
             Assert.Equal(23.47, double.Parse(Scalar("SELECT total FROM invoice WHERE invoice_number = (SELECT MAX(invoice_number) FROM invoice)")));
+
+            // An item taken off the menu while it is on the table stops the order with a message,
+            // and the order begun is taken out again: no order is left without its items.
+            Fresh("5", "201");
+            tran = Scalar("SELECT MAX(id) FROM trans");
+            string order = Scalar("SELECT MAX(id) FROM orders");
+            Exec("UPDATE code_relations SET code = -201 WHERE code = 201");
+            try
+            {
+                AnswerBox("OK");
+                Run(() => { Click(Pos, "btnPay"); Click(Pos, "btnCashP"); Click(Pos, "btn_penter"); });
+                Idle();
+                Assert.Equal(order, Scalar("SELECT MAX(id) FROM orders"));
+            }
+            finally
+            {
+                Exec("UPDATE code_relations SET code = 201 WHERE code = -201 DELETE FROM tran_invoice WHERE tran_id > @t DELETE FROM tran_detail WHERE id > @t DELETE FROM trans WHERE id > @t", "@t", int.Parse(tran));
+                Run(() => Click(Pos, "btnClose"));
+            }
             Assert.Empty(Errors);
         }
     }

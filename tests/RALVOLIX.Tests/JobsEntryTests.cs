@@ -129,15 +129,22 @@ namespace RALVOLIX.Tests
             Table("3");
             Run(() =>
             {
-                // Category bar, then the item's button.
+                // Category bar, then the item's button: the noodle is on special at this branch,
+                // and a till set to a month/day culture adds it too.
                 Press(Get<Control>(Pos, "flpLeftCat"), "Food");
                 Assert.Equal("", Covering("flncurrentcat"));
-                Tap(All<Button>(Get<Control>(Pos, "flncurrentcat")).First(b => b.Name == "101"));
+                var noodle = All<Button>(Get<Control>(Pos, "flncurrentcat")).First(b => b.Name == "101");
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Exec("UPDATE code_branch SET special = 1 WHERE code = 101");
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                try { Tap(noodle); }
+                finally { Thread.CurrentThread.CurrentCulture = culture; Exec("UPDATE code_branch SET special = 0 WHERE code = 101"); }
                 Assert.Equal("Beef Noodle", Cell(0, "cc_name"));
                 Assert.Equal("Beef Noodle", Get<FormAD>(Pos, "m_fmad").cart.Rows[0].Cells[0].Value);
 
-                // btnCat2 (setting cat2 = Drinks) lists the drinks.
+                // btnCat2 (setting cat2 = Drinks) lists the drinks; the Food buttons go with their list.
                 Click(Pos, "btnCat2");
+                Assert.True(noodle.IsDisposed);
                 Tap(All<Button>(Get<Control>(Pos, "flncurrentcat")).First(b => b.Name == "201"));
                 Assert.Equal("Coke", Cell(0, "cc_name"));
 
@@ -166,7 +173,10 @@ namespace RALVOLIX.Tests
             Table("3");
             Run(() =>
             {
-                // A scanned barcode, then "price*code" for the misc item.
+                // Return on an empty box scans nothing; a scanned barcode, then "price*code" for
+                // the misc item.
+                Key("");
+                Assert.Equal(0, Cart.Rows.Count);
                 Key("2001");
                 Assert.Equal("Coke", Cell(0, "cc_name"));
                 Key("4.40*9002");

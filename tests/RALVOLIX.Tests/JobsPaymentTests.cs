@@ -158,8 +158,8 @@ namespace RALVOLIX.Tests
             Assert.Equal(e0, Errors.Count);
         }
 
-        // Marks the split-by-item row of that item (a click on the row) and pays it in cash.
-        static void PayItem(string name)
+        // Marks the split-by-item row of that item (a click on the row).
+        static void Tick(string name)
         {
             Run(() =>
             {
@@ -168,6 +168,12 @@ namespace RALVOLIX.Tests
                 Call(Pos, "mycart_CellClick", grid, new DataGridViewCellEventArgs(1, row));
                 Call(Pos, "mycart_MouseUp", grid, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
             });
+        }
+
+        // Marks the item's row and pays it in cash.
+        static void PayItem(string name)
+        {
+            Tick(name);
             Cash();
         }
 
@@ -205,6 +211,28 @@ namespace RALVOLIX.Tests
             // Then the rice: a second invoice, and the table is clear.
             PayItem("Fried Rice");
             Assert.Equal(new[] { 12.5, 10.0 }, Col(invoices, "@o0", int.Parse(o0)));
+            Assert.Equal(0, Run(() => Get<DataGridView>(Pos, "cart").Rows.Count));
+            Run(() => Click(Pos, "btnClose"));
+
+            // Pay Marked prints the marked rows; the text item scanned by its code is no priced line.
+            Run(() =>
+            {
+                Table("8");
+                Add("101");
+                Get<TextBox>(Pos, "barcode").Text = "9003";
+                Call(Pos, "OnFormKeyDown", Get<TextBox>(Pos, "barcode"), new KeyEventArgs(Keys.Return));
+                Click(Pos, "btnPay");
+                Click(Pos, "btnpayaa");
+                Click(Pos, "SplitByMenu");
+            });
+            Tick("Beef Noodle");
+            Tick("Text");
+            mark = Mark();
+            Run(() => Click(Pos, "button9"));
+            printed = PrintedWith(mark, "TOTAL:");
+            Assert.Contains("1X Beef Noodle", printed);
+            Assert.DoesNotContain("1X Text", printed);
+            Cash();
             Assert.Equal(0, Run(() => Get<DataGridView>(Pos, "cart").Rows.Count));
             Run(() => Click(Pos, "btnClose"));
             Assert.Equal(e0, Errors.Count);

@@ -108,6 +108,19 @@ namespace RALVOLIX.Tests
                 s_answers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => a((T)f)));
         }
 
+        /// <summary>Answers the next MessageBox (under Mono a modal form of its own) with the button of that caption.</summary>
+        public static void AnswerBox(string caption)
+        {
+            Type box = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+            object a = typeof(Till).GetMethod("Pressing", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(box).Invoke(null, new object[] { caption });
+            typeof(Till).GetMethod("Answer").MakeGenericMethod(box).Invoke(null, new[] { a });
+        }
+
+        static Action<T> Pressing<T>(string caption) where T : Form
+        {
+            return f => Press(f, caption);
+        }
+
         static readonly HashSet<Form> s_seen = new HashSet<Form>();
         static readonly Dictionary<Form, DateTime> s_waiting = new Dictionary<Form, DateTime>();
 
