@@ -877,8 +877,8 @@ namespace RALVOLIX
                 string icode = OldRow["code"].ToString();
                 string supplier_code = OldRow["supplier_code"].ToString();
                 string realPrice = OldRow["cbprice"].ToString();
-                // has_scale comes back as True or False; the branch special flag may also be 0/1
-                // or null, which parses as not special.
+                // has_scale comes back as True or False; the branch special flag is read with
+                // MyBooleanParse, so a 0/1 or null value is taken too.
                 bool hasScale = bool.Parse(OldRow["has_scale"].ToString());
                 Boolean p_IsSpecial = Program.MyBooleanParse(OldRow["special"].ToString());
                 Boolean is_Special = Program.MyBooleanParse(OldRow["special"].ToString());
