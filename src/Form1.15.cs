@@ -175,8 +175,9 @@ namespace RALVOLIX
 
         /// <summary>
         /// Turns a manually paid table into an order and an invoice, prints the receipt, sends
-        /// kitchen split tickets, then clears the paid items and reloads the held order. A false
-        /// return at any step leaves the steps already done in place.
+        /// kitchen split tickets, then clears the paid items and reloads the held order. A failed
+        /// item insert takes the order out again; a false return at a later step leaves the steps
+        /// already done in place.
         /// </summary>
         private bool DoBuildManualPayInv(int tbid)
         {
