@@ -1021,12 +1021,12 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
                 buildKithcenOrderForDisplay((dst.Tables["tables"].Rows[m_nCurrentCart]["id"]).ToString());     
             }
 
-            if (m_sKicthenDockit == "")
+            if (m_sKitchenDocket == "")
             {
                 return;
             }
 
-            m_sPrintBuffer = m_sKicthenDockit;
+            m_sPrintBuffer = m_sKitchenDocket;
             try
             {
                 printDoc.Print();

@@ -404,7 +404,7 @@ namespace RALVOLIX
             }
 
 			// Docket info and takeaway flags are reset only when a kitchen docket was produced.
-			if(m_sKicthenDockit != "")
+			if(m_sKitchenDocket != "")
 			{
                 SetForegroundWindow(this.Handle); 
                 this.updateDocketInfo(dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString());

@@ -405,17 +405,17 @@ namespace RALVOLIX
                 AddExtraButton(100, 60, soId, soName, bSpecialExtra);
             }
 
-            Label xxxseprator = new Label();
-            xxxseprator.AutoSize = false;
-            xxxseprator.Text = " ";
-            xxxseprator.BackColor = Color.Transparent;
-            xxxseprator.Width =650;
+            Label lblSeparator = new Label();
+            lblSeparator.AutoSize = false;
+            lblSeparator.Text = " ";
+            lblSeparator.BackColor = Color.Transparent;
+            lblSeparator.Width =650;
 
-            Label xxxseprator1 = new Label();
-            xxxseprator1.AutoSize = false;
-            xxxseprator1.Text = " ";
-            xxxseprator1.BackColor = Color.Transparent;
-            xxxseprator1.Width = 650;
+            Label lblSeparator1 = new Label();
+            lblSeparator1.AutoSize = false;
+            lblSeparator1.Text = " ";
+            lblSeparator1.BackColor = Color.Transparent;
+            lblSeparator1.Width = 650;
 
             Button btnCancel = new Button();
             btnCancel.Text = "Cancel";
@@ -446,10 +446,10 @@ namespace RALVOLIX
             btnCancel.ForeColor = Color.White;
             btnCancel.Name = "contRightInsertOKButton";
             btnCancel.Click += new EventHandler(contRightInsertOKButton_Click);
-            xxxseprator = new Label();
-            xxxseprator.BackColor = Color.Transparent;
-            xxxseprator.Width = 400;
-            xxxseprator.Text = "";
+            lblSeparator = new Label();
+            lblSeparator.BackColor = Color.Transparent;
+            lblSeparator.Width = 400;
+            lblSeparator.Text = "";
 
             Label lblItemName = new Label();
             lblItemName.Name = "ItemName";
@@ -607,7 +607,7 @@ namespace RALVOLIX
         /// Returns false as soon as any category linked to this line's extras is special. It
         /// returns true when there is none, and false if the query fails.
         /// </summary>
-        private bool bCheckSpecailExtra(int nItemRowID, int nOptionItemID)
+        private bool bCheckSpecialExtra(int nItemRowID, int nOptionItemID)
         {
             int intRow = 0;
             DataSet checktype = new DataSet();
@@ -842,12 +842,12 @@ namespace RALVOLIX
                 flnextraitem.Controls.Add(Btn1);
             }
 
-            Label xxxseprator = new Label();
-            xxxseprator.AutoSize = false;
-            xxxseprator.Text = " ";
-            xxxseprator.BackColor = Color.Transparent;
-            xxxseprator.Width = 410;
-            flpExtra.Controls.Add(xxxseprator);
+            Label lblSeparator = new Label();
+            lblSeparator.AutoSize = false;
+            lblSeparator.Text = " ";
+            lblSeparator.BackColor = Color.Transparent;
+            lblSeparator.Width = 410;
+            flpExtra.Controls.Add(lblSeparator);
 
             Button btnCancel = new Button();
             btnCancel.Text = "Cancel";

@@ -261,9 +261,9 @@ namespace RALVOLIX
             }
             string strExtaID = dscheck.Tables["checkitem"].Rows[0]["extra_id"].ToString();
 
-            // bCheckSpecailExtra decides whether this group may be added to the current line. If
+            // bCheckSpecialExtra decides whether this group may be added to the current line. If
             // it returns false, a message is shown and nothing is stored.
-            if (!bCheckSpecailExtra(n_RID, Program.MyIntParse(strExtaID)))
+            if (!bCheckSpecialExtra(n_RID, Program.MyIntParse(strExtaID)))
             {
                 FormMSG fmsg = new FormMSG();
                 fmsg.m_sMsg = "No Extra Add";

@@ -50,7 +50,7 @@ namespace RALVOLIX
 
             string sSpecial = ds1.Tables["checkitem"].Rows[0]["extra_id"].ToString();
             
-            if (!bCheckSpecailExtra(n_RID, Program.MyIntParse(sSpecial)))
+            if (!bCheckSpecialExtra(n_RID, Program.MyIntParse(sSpecial)))
             {
                 FormMSG F1 = new FormMSG();
                 F1.m_sMsg = "No Extra Add";

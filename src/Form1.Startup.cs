@@ -50,7 +50,7 @@ namespace RALVOLIX
         string m_sCardBarcode = "";
         int m_nBranchId = 1;
         string m_invoiceNumber = "";
-        string m_sKicthenDockit = "";
+        string m_sKitchenDocket = "";
         string m_cashIn = "0";
         string m_info = "";
         string m_info2 = "";
