@@ -550,11 +550,11 @@ namespace RALVOLIX
             }
             else
             {
-                string a;
-                a = dst.Tables["tables"].Rows[nTableIndex]["id"].ToString();
+                string tableId;
+                tableId = dst.Tables["tables"].Rows[nTableIndex]["id"].ToString();
                 m_sBooking = dst.Tables["tables"].Rows[nTableIndex]["reservation"].ToString();
 
-                string name = "Table" + a;
+                string name = "Table" + tableId;
 
 
                 // Find(...)[0] throws when no button is found, so the null check below never
@@ -884,7 +884,7 @@ namespace RALVOLIX
                 Boolean is_Special = Program.MyBooleanParse(OldRow["special"].ToString());
                 string itemBarcode = OldRow["barcode"].ToString();
                 double dPrice = Program.MyDoubleParse(OldRow["price1"].ToString());
-                double d = Program.MyDoubleParse(OldRow["special_price"].ToString());
+                double dSpecialPrice = Program.MyDoubleParse(OldRow["special_price"].ToString());
                 string sp_time = "";
                 string ep_time = "";
                 if (OldRow["special_price_begin_date"].ToString() != null && OldRow["special_price_begin_date"].ToString() != "")
@@ -930,7 +930,7 @@ namespace RALVOLIX
                 // Times are compared as HH:mm on today's date.
                 if (p_IsSpecial && (DateTime.Compare(DateTime.Parse(sp_time), DateTime.Parse(now_time)) < 0) && (DateTime.Compare(DateTime.Parse(ep_time), DateTime.Parse(now_time)) > 0) && (IsPromoDay != false))
                 {
-                    dMiscPrice = d;
+                    dMiscPrice = dSpecialPrice;
                 }
                 else
                 {

@@ -359,14 +359,14 @@ namespace RALVOLIX
             string sExtra = "";
             // The base name is the text before the first "(" and drops the extras already added.
             // For example, "Noodle(Egg)" gives "Noodle". With no "(", the whole name is used.
-            int iputempty = sItemName.Length;
+            int nNameLen = sItemName.Length;
 
             if (sItemName.IndexOf("(").ToString() != "-1")
             {
-                iputempty = sItemName.IndexOf("(");
+                nNameLen = sItemName.IndexOf("(");
             }
 
-            string sNewitem = sItemName.Substring(0, iputempty);
+            string sNewitem = sItemName.Substring(0, nNameLen);
 
             int extrainitemcol = 0;
             for (int i = 0; i < intRow; i++)

@@ -57,23 +57,23 @@ namespace RALVOLIX
             {
                 DataRow drRow = dst.Tables["maincat"].Rows[catRow];
                 string catname = drRow["cat"].ToString();
-                Button buttonxul = new Button();
-                buttonxul.BackColor = System.Drawing.Color.AliceBlue;
-                buttonxul.BackgroundImage = global::RALVOLIX.Properties.Resources.perple;
-                buttonxul.AutoSize = false;
-                buttonxul.Size = new System.Drawing.Size(85, 52);
-                buttonxul.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                buttonxul.FlatAppearance.BorderSize = 0;
-                buttonxul.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                buttonxul.ForeColor = System.Drawing.Color.Gainsboro;
-                buttonxul.Text = catname;
-                buttonxul.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+                Button catButton = new Button();
+                catButton.BackColor = System.Drawing.Color.AliceBlue;
+                catButton.BackgroundImage = global::RALVOLIX.Properties.Resources.perple;
+                catButton.AutoSize = false;
+                catButton.Size = new System.Drawing.Size(85, 52);
+                catButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+                catButton.FlatAppearance.BorderSize = 0;
+                catButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                catButton.ForeColor = System.Drawing.Color.Gainsboro;
+                catButton.Text = catname;
+                catButton.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
                 // Category buttons are named by position, not by category. The handler is expected
                 // to read the category from the button text.
-                buttonxul.Name = "Menu" + catRow ;
-                buttonxul.UseVisualStyleBackColor = false;
-                buttonxul.Click += new System.EventHandler(this.NewMenuButton_Click);
-                flpLeftCat.Controls.Add(buttonxul);
+                catButton.Name = "Menu" + catRow ;
+                catButton.UseVisualStyleBackColor = false;
+                catButton.Click += new System.EventHandler(this.NewMenuButton_Click);
+                flpLeftCat.Controls.Add(catButton);
 
 
             }
@@ -571,32 +571,32 @@ namespace RALVOLIX
                 }
 
 
-                Button buttonxulPic = new Button();
-                buttonxulPic.BackColor = System.Drawing.Color.Transparent;
+                Button extraButton = new Button();
+                extraButton.BackColor = System.Drawing.Color.Transparent;
                 // Special extras get the sp image and the others get the green image, so both
                 // kinds can be told apart in the chosen list.
                 if (isSpecial)
                 {
-                    buttonxulPic.BackgroundImage = global::RALVOLIX.Properties.Resources.sp;
+                    extraButton.BackgroundImage = global::RALVOLIX.Properties.Resources.sp;
                 }
                 else
                 {
-                    buttonxulPic.BackgroundImage = global::RALVOLIX.Properties.Resources.btn_green;
+                    extraButton.BackgroundImage = global::RALVOLIX.Properties.Resources.btn_green;
                 }
-                buttonxulPic.AutoSize = false;
-                buttonxulPic.Size = new System.Drawing.Size(93, 60);
-                buttonxulPic.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                buttonxulPic.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                buttonxulPic.FlatAppearance.BorderSize = 1;
-                buttonxulPic.ForeColor = System.Drawing.Color.Gainsboro;
-                buttonxulPic.Text = strName;
-                buttonxulPic.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+                extraButton.AutoSize = false;
+                extraButton.Size = new System.Drawing.Size(93, 60);
+                extraButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                extraButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+                extraButton.FlatAppearance.BorderSize = 1;
+                extraButton.ForeColor = System.Drawing.Color.Gainsboro;
+                extraButton.Text = strName;
+                extraButton.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
                 // The button carries the extra_option row id, which the click handler uses to find
                 // the chosen extra.
-                buttonxulPic.Name = strId;
-                buttonxulPic.UseVisualStyleBackColor = false;
-                buttonxulPic.Click += new System.EventHandler(this.contRightInsertButtonMinus_Click);
-                flnextraitem.Controls.Add(buttonxulPic);
+                extraButton.Name = strId;
+                extraButton.UseVisualStyleBackColor = false;
+                extraButton.Click += new System.EventHandler(this.contRightInsertButtonMinus_Click);
+                flnextraitem.Controls.Add(extraButton);
             }
 
 
@@ -1073,28 +1073,28 @@ namespace RALVOLIX
 
                 }
 
-                Button buttonxulPic = new Button();
-                buttonxulPic.BackColor = System.Drawing.Color.Transparent;
+                Button extraButton = new Button();
+                extraButton.BackColor = System.Drawing.Color.Transparent;
                 if (isSpecial)
                 {
-                    buttonxulPic.BackgroundImage = global::RALVOLIX.Properties.Resources.sp;
+                    extraButton.BackgroundImage = global::RALVOLIX.Properties.Resources.sp;
                 }
                 else
                 {
-                    buttonxulPic.BackgroundImage = global::RALVOLIX.Properties.Resources.btn_green;
+                    extraButton.BackgroundImage = global::RALVOLIX.Properties.Resources.btn_green;
                 }
-                buttonxulPic.AutoSize = false;
-                buttonxulPic.Size = new System.Drawing.Size(93, 60);
-                buttonxulPic.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                buttonxulPic.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                buttonxulPic.FlatAppearance.BorderSize = 1;
-                buttonxulPic.ForeColor = System.Drawing.Color.Gainsboro;
-                buttonxulPic.Text = strName;
-                buttonxulPic.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-                buttonxulPic.Name = strId;
-                buttonxulPic.UseVisualStyleBackColor = false;
-                buttonxulPic.Click += new System.EventHandler(this.contRightInsertButtonMinus_Click);
-                flnextraitem.Controls.Add(buttonxulPic);
+                extraButton.AutoSize = false;
+                extraButton.Size = new System.Drawing.Size(93, 60);
+                extraButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                extraButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+                extraButton.FlatAppearance.BorderSize = 1;
+                extraButton.ForeColor = System.Drawing.Color.Gainsboro;
+                extraButton.Text = strName;
+                extraButton.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+                extraButton.Name = strId;
+                extraButton.UseVisualStyleBackColor = false;
+                extraButton.Click += new System.EventHandler(this.contRightInsertButtonMinus_Click);
+                flnextraitem.Controls.Add(extraButton);
             }
 
             return true;

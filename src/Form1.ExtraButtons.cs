@@ -274,7 +274,7 @@ namespace RALVOLIX
 
 
             DataSet dsPrice = new DataSet();
-            int extraprice = 0;
+            int nPriceRows = 0;
             if (dsPrice.Tables["extraprice"] != null) { dsPrice.Tables["extraprice"].Clear(); }
             // Reads the option price for this item code. The ISNULL calls give 0 when the price,
             // group or special flag is missing.
@@ -291,9 +291,9 @@ namespace RALVOLIX
             {
                 myAdapter = new System.Data.SqlClient.SqlDataAdapter(SQLextra, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@option_id", nExtraOptionID);
-                extraprice = myAdapter.Fill(dsPrice, "extraprice");
+                nPriceRows = myAdapter.Fill(dsPrice, "extraprice");
                 // When no price row is found for this item, nothing is added.
-                if (extraprice <= 0)
+                if (nPriceRows <= 0)
                 {
                     return;
                 }
@@ -307,11 +307,11 @@ namespace RALVOLIX
 
             double opprice = Program.MyDoubleParse(dsPrice.Tables["extraprice"].Rows[0]["price"].ToString());
             int oextraID = Program.MyIntParse(dsPrice.Tables["extraprice"].Rows[0]["extra_id"].ToString());
-            bool h = Program.MyBooleanParse(dsPrice.Tables["extraprice"].Rows[0]["is_special"].ToString());
+            bool bIsSpecial = Program.MyBooleanParse(dsPrice.Tables["extraprice"].Rows[0]["is_special"].ToString());
             
             // The extra is stored with qty 1 under cart number m_nCurrentCart + 1. Whether a
             // repeat raises the quantity is decided inside addExtraOption.
-            addExtraOption(Program.MyIntParse(nExtraOptionID), n_RID, (m_nCurrentCart + 1), strOption, 1, opprice, oextraID, h);
+            addExtraOption(Program.MyIntParse(nExtraOptionID), n_RID, (m_nCurrentCart + 1), strOption, 1, opprice, oextraID, bIsSpecial);
 
             if (strItemColumnName.IndexOf("(").ToString() != "-1")
             {

@@ -280,22 +280,22 @@ namespace RALVOLIX
                     // total is 26.00.
                     dOrgPrice += addp;
 
-                    double myq =Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_qty"].Value.ToString());
-                    double myt = (double)System.Math.Round(dOrgPrice * myq, 2);
+                    double dQty =Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_qty"].Value.ToString());
+                    double dItemTotal = (double)System.Math.Round(dOrgPrice * dQty, 2);
                 
                     // The three carts are kept in step at the same row index, so m_fmad.cart and
                     // m_fmads.cart must have as many rows as cart.
                     cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value = sMenuName + sExtraNameFull;
                     cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = System.Math.Round(dOrgPrice, 2).ToString();
-                    cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = myt.ToString();
+                    cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = dItemTotal.ToString();
 
                     m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value = sMenuName + sExtraNameFull;
                     m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = System.Math.Round(dOrgPrice, 2).ToString();
-                    m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = myt.ToString();
+                    m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = dItemTotal.ToString();
 
                     m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value = sMenuName + sExtraNameFull;
                     m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = System.Math.Round(dOrgPrice, 2).ToString();
-                    m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = myt.ToString();
+                    m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = dItemTotal.ToString();
 
                     m_fmad.citem2.Text = (sMenuName);
                     CalcCartTotal();
@@ -472,9 +472,9 @@ namespace RALVOLIX
             contCheckoutInsert.Location = new Point(0, 0);
             contCheckoutInsert.BringToFront();
 
-            string nItem7 = dst.Tables["tables"].Rows[this.m_nCurrentCart]["id"].ToString();
+            string tableId = dst.Tables["tables"].Rows[this.m_nCurrentCart]["id"].ToString();
             // Clear any earlier manual payments for this table before the panel totals are reset.
-            DoClearManualPayment(int.Parse(nItem7));
+            DoClearManualPayment(int.Parse(tableId));
             InitPaymentPanel();
             btnRelease.Visible = false;
             txtCash.Focus();

@@ -733,7 +733,7 @@ namespace RALVOLIX
 
                     if (Program.m_bScreenShow && addBarcode != m_sCustomerPaidItemBarcode)
                     {
-                        addToKitchen1(Int32.Parse(sSID), addCode, addName, addNameOrg, addQty);
+                        addOrMergeToKitchen(Int32.Parse(sSID), addCode, addName, addNameOrg, addQty);
                     }
 
                     for (int i = 0; i < cart.Rows.Count; i++)
@@ -888,7 +888,7 @@ namespace RALVOLIX
         /// Adds to an open kitchen line of the same code (one not yet ordered, not yet paid and
         /// with no "(" in the name) when there is one. Otherwise it inserts a new line.
         /// </summary>
-        private bool addToKitchen1(int kid, string addCode, string addName, string addNameOrg, string addQty)
+        private bool addOrMergeToKitchen(int kid, string addCode, string addName, string addNameOrg, string addQty)
         {
             string sTableID = dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString();
             string sSID = "";

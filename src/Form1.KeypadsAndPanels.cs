@@ -22,7 +22,7 @@ namespace RALVOLIX
         {
             Button btn = (Button)sender;
             String bname = btn.Name;
-            String s1 = btn.Text;
+            String sKeyText = btn.Text;
 
             if (bname == "btnPay")
             {
@@ -58,18 +58,18 @@ namespace RALVOLIX
             if (m_lastFocused != null)
                 control = m_lastFocused;
 
-            int di = 256; int cc = 48;
+            int WM_KEYDOWN = 256; int nKeyCode = 48;
 
             if (bname == "btnBack" || bname == "btnnumdel")
-                cc = 8;
+                nKeyCode = 8;
             else if (bname == "btnnument")
-                cc = 17;
+                nKeyCode = 17;
             else if (bname == "btnDot" || bname == "btnnumdoc")
-                cc = 0x6E;
+                nKeyCode = 0x6E;
             else if (bname == "btnkeyspace")
-                cc = 0x20;
+                nKeyCode = 0x20;
             else if (bname == "btnkeystar")
-                cc = 0x6A;
+                nKeyCode = 0x6A;
             else if (bname == "btnkeyclear")
             {
                 control.Text = "";
@@ -83,23 +83,23 @@ namespace RALVOLIX
             else
             {
                 int i;
-                if (int.TryParse(s1, out i))
+                if (int.TryParse(sKeyText, out i))
                 {
                     // "00" posts one key per digit; a digit's key code is its value plus 48.
-                    for (int jj = 0; jj < s1.Length; jj++)
+                    for (int jj = 0; jj < sKeyText.Length; jj++)
                     {
-                        Message msg1 = Message.Create(control.Handle, di, new IntPtr(s1[jj]), new IntPtr(0));
+                        Message msg1 = Message.Create(control.Handle, WM_KEYDOWN, new IntPtr(sKeyText[jj]), new IntPtr(0));
                         PostMessage(msg1.HWnd, msg1.Msg, msg1.WParam, msg1.LParam);
                     }
                     return;
                 }
                 // A letter key's virtual-key code is its upper-case character, e.g. 'M' gives 77.
-                if (s1 == "")
+                if (sKeyText == "")
                     return;
-                cc = char.ToUpper(s1[0]);
+                nKeyCode = char.ToUpper(sKeyText[0]);
             }
 
-            Message msg = Message.Create(control.Handle, di, new IntPtr(cc), new IntPtr(0));
+            Message msg = Message.Create(control.Handle, WM_KEYDOWN, new IntPtr(nKeyCode), new IntPtr(0));
             PostMessage(msg.HWnd, msg.Msg, msg.WParam, msg.LParam);
         }
 

@@ -258,8 +258,8 @@ namespace RALVOLIX
 
                     // 0x0010 is WM_CLOSE. Posting it closes the form after Load returns, because
                     // closing during Load is not done directly.
-                    int m = 0x0010;
-                    Message msg = Message.Create(this.Handle, m, IntPtr.Zero, IntPtr.Zero);
+                    int WM_CLOSE = 0x0010;
+                    Message msg = Message.Create(this.Handle, WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
                     PostMessage(msg.HWnd, msg.Msg, msg.WParam, msg.LParam);
                     return;
                 }
