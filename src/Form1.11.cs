@@ -685,8 +685,8 @@ namespace RALVOLIX
 		{
 			// The next reference is the current one plus one, so 41 is stored as "42" in
 			// settings.pos_ref.
-			m_sPosRefLastest = Program.MyDoubleParse(currentRef.ToString())+1;
-			int newPosRef = Program.MyIntParse(m_sPosRefLastest.ToString());
+			m_dPosRefLatest = Program.MyDoubleParse(currentRef.ToString())+1;
+			int newPosRef = Program.MyIntParse(m_dPosRefLatest.ToString());
 			SQLString = " UPDATE settings set value = '" + newPosRef.ToString() + "' WHERE name ='pos_ref'"; 
 
 			try

@@ -243,7 +243,7 @@ namespace RALVOLIX
         /// </summary>
         private bool UpdateDtCart(int nIndex)
         {
-            double nQtyTotal = 0;
+            double dQtyTotal = 0;
             string tableId = dst.Tables["tables"].Rows[nIndex]["id"].ToString();
 
             if (dst.Tables["update"] != null)
@@ -309,7 +309,7 @@ namespace RALVOLIX
                 newRow["last"] = cc_last;
                 newRow["total"] = Program.MyMoneyParse(cart.Rows[i].Cells["cc_total"].Value.ToString()).ToString();
 
-                nQtyTotal += Program.MyDoubleParse(q);
+                dQtyTotal += Program.MyDoubleParse(q);
 
                 // Table-level fields such as the table, subtotal and member card are stored only
                 // on the first row that is kept.
@@ -375,7 +375,7 @@ namespace RALVOLIX
                 }
             }
             lblTotalOrder.Text = cart.Rows.Count.ToString();
-            lblOrderQtyF.Text = nQtyTotal.ToString();
+            lblOrderQtyF.Text = dQtyTotal.ToString();
             return true;
         }
         /// <summary>

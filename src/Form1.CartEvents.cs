@@ -222,7 +222,7 @@ namespace RALVOLIX
         /// Shows the keypad seeded with the current seat. Whatever the keypad returns is stored as
         /// the new seat, and the cart totals and saved cart are refreshed.
         /// </summary>
-        private void DoChangeSeat(int nCurrentRowIndex, string sOldQty)
+        private void DoChangeSeat(int nCurrentRowIndex, string sOldSeat)
         {
             numericpad.Visible = false;
             pinpad fm = new pinpad();
@@ -256,13 +256,13 @@ namespace RALVOLIX
             this.m_fmad.cart.Rows[nCurrentRowIndex].Cells["cc_qty"].Value = fm.m_sAdmount;
             this.m_fmads.cart.Rows[nCurrentRowIndex].Cells["cc_qty"].Value = fm.m_sAdmount;
 
-            double nPrice = Program.MyDoubleParse(cart.Rows[nCurrentRowIndex].Cells["cc_price"].Value.ToString());
+            double dPrice = Program.MyDoubleParse(cart.Rows[nCurrentRowIndex].Cells["cc_price"].Value.ToString());
             // The line total is unit price times the new quantity. For example, 4.50 x 3 = 13.50,
             // shown with two decimals and group separators.
-            double nTotal = nPrice * Program.MyDoubleParse(fm.m_sAdmount);
-            cart.Rows[nCurrentRowIndex].Cells["cc_total"].Value = nTotal.ToString("N2");
-            this.m_fmad.cart.Rows[nCurrentRowIndex].Cells["cc_total"].Value = nTotal.ToString("N2");
-            this.m_fmads.cart.Rows[nCurrentRowIndex].Cells["cc_total"].Value = nTotal.ToString("N2");
+            double dTotal = dPrice * Program.MyDoubleParse(fm.m_sAdmount);
+            cart.Rows[nCurrentRowIndex].Cells["cc_total"].Value = dTotal.ToString("N2");
+            this.m_fmad.cart.Rows[nCurrentRowIndex].Cells["cc_total"].Value = dTotal.ToString("N2");
+            this.m_fmads.cart.Rows[nCurrentRowIndex].Cells["cc_total"].Value = dTotal.ToString("N2");
 
             // The cart total is recalculated before the cart is saved, so the saved cart holds the
             // new sum.
@@ -379,7 +379,7 @@ namespace RALVOLIX
                 string soId = ws["oid"].ToString();
                 string sExtraName = ws["extra_name"].ToString();
                 string soName = ws["option_name"].ToString();
-                double sOptionPrice = Program.MyDoubleParse(ws["price"].ToString());
+                double dOptionPrice = Program.MyDoubleParse(ws["price"].ToString());
                 bool bSpecialExtra = Program.MyBooleanParse(ws["is_special"].ToString());
 
 
@@ -660,10 +660,10 @@ namespace RALVOLIX
 
             // The button Name is the extra_option row id set when the button was made.
             Button BtnSender = (Button)sender;
-            int tabrow = Program.MyIntParse(BtnSender.Name);
+            int nExtraOptionID = Program.MyIntParse(BtnSender.Name);
 
-            double nExtraOptionAmount = 0.0;
-            double nOrgPrice = Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_price_org"].Value.ToString());
+            double dExtraOptionAmount = 0.0;
+            double dOrgPrice = Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_price_org"].Value.ToString());
             string sItemName = cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value.ToString();
             string sOption = "";
 
@@ -676,8 +676,8 @@ namespace RALVOLIX
 
             // The update runs before the delete, and the category refresh comes after both. The
             // reload below must see the row already gone.
-            UpdateExtraOption(tabrow);
-            delExtraOption(tabrow);
+            UpdateExtraOption(nExtraOptionID);
+            delExtraOption(nExtraOptionID);
 
 
             bUpdateExtraCat(m_nCartCurrentRow, sItemName);
@@ -729,7 +729,7 @@ namespace RALVOLIX
 
                  // Each extra adds price x qty. For example, Egg 1.50 x 2 plus Onion 0.50 x 1 =
                  // 3.50.
-                 nExtraOptionAmount += Program.MyDoubleParse(sKPrice) * Program.MyDoubleParse(sKeyQty);
+                 dExtraOptionAmount += Program.MyDoubleParse(sKPrice) * Program.MyDoubleParse(sKeyQty);
                
 
                 if (sKName.Length >= 20)
@@ -883,34 +883,34 @@ namespace RALVOLIX
 
             // The unit price is the original price plus the extras. For example, 8.00 + 3.50 =
             // 11.50. With qty 2, the total is 23.00.
-            nExtraOptionAmount = nExtraOptionAmount + nOrgPrice;
+            dExtraOptionAmount = dExtraOptionAmount + dOrgPrice;
 
             // With no extras left, the unit price goes back to the stored original price.
             if (intRow1 == 0)
             {
-                nExtraOptionAmount = Program.MyDoubleParse(cart.Rows[m_nCartCurrentRow].Cells["cc_price_org"].Value.ToString());
+                dExtraOptionAmount = Program.MyDoubleParse(cart.Rows[m_nCartCurrentRow].Cells["cc_price_org"].Value.ToString());
             }
 
 
-            double nQTY = Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_qty"].Value.ToString());
-            double nTotal = Math.Round(nExtraOptionAmount * nQTY,2);
+            double dQty = Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_qty"].Value.ToString());
+            double dTotal = Math.Round(dExtraOptionAmount * dQty,2);
 
             //item with option
             cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value = sItemName + sOption;
             // The price and total are stored as rounded plain strings, not "N2", unlike
             // DoChangeQty.
-            cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = Math.Round(nExtraOptionAmount,2).ToString();
-            cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = nTotal.ToString();
+            cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = Math.Round(dExtraOptionAmount,2).ToString();
+            cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = dTotal.ToString();
 
             //cash item with option
             m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value = sItemName + sOption;
-            m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = nTotal.ToString();
-            m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = Math.Round(nExtraOptionAmount,2).ToString();
+            m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = dTotal.ToString();
+            m_fmad.cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = Math.Round(dExtraOptionAmount,2).ToString();
 
             //qmenu item with option
             m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value = sItemName + sOption;
-            m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = Math.Round(nExtraOptionAmount,2).ToString();
-            m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = nTotal.ToString();
+            m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_price"].Value = Math.Round(dExtraOptionAmount,2).ToString();
+            m_fmads.cart.Rows[m_nCartCurrentRow].Cells["cc_total"].Value = dTotal.ToString();
 
             // The cash display's item caption shows the base name without options.
             m_fmad.citem2.Text = sItemName;

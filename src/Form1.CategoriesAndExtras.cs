@@ -486,7 +486,7 @@ namespace RALVOLIX
 
                 String strExtraName = drRow["extra_name"].ToString();
                 String strName = drRow["option_name"].ToString();
-                Double strPrice = Program.MyDoubleParse(drRow["price"].ToString());
+                Double dPrice = Program.MyDoubleParse(drRow["price"].ToString());
                 Boolean isSpecial = Program.MyBooleanParse(drRow["is_special"].ToString());
 
                 // A group header is emitted when extra_name changes. The ordering here is by seq
@@ -1176,7 +1176,7 @@ namespace RALVOLIX
 
                 String strExtraName = drRow["extra_name"].ToString();
                 String strName = drRow["option_name"].ToString();
-                Double strPrice = Program.MyDoubleParse(drRow["price"].ToString());
+                Double dPrice = Program.MyDoubleParse(drRow["price"].ToString());
                 Boolean isSpecial = Program.MyBooleanParse(drRow["is_special"].ToString());
 
                 // A group's options are shown only when doCheckExtraCatUpdate accepts the extra

@@ -227,7 +227,7 @@ namespace RALVOLIX
         private void contRightInsertButtonExtra_Click(object sender, EventArgs e)
         {
             Button t = (Button)sender;
-            string nExtraOptionID = t.Name;
+            string sExtraOptionID = t.Name;
             double dExtraTotal = 0;
             double dPrice = Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_price_org"].Value.ToString()) - Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_dis"].Value.ToString());
             string strItemColumnName = cart.Rows[m_nCartCurrentRow].Cells["cc_name"].Value.ToString();
@@ -247,7 +247,7 @@ namespace RALVOLIX
             try
             {
                 myAdapter = new System.Data.SqlClient.SqlDataAdapter(SQLcheck, myConnection);
-                myAdapter.SelectCommand.Parameters.AddWithValue("@option_id", nExtraOptionID);
+                myAdapter.SelectCommand.Parameters.AddWithValue("@option_id", sExtraOptionID);
                 rowcheck = myAdapter.Fill(dscheck, "checkitem");
                 if (rowcheck <= 0)
                 {
@@ -290,7 +290,7 @@ namespace RALVOLIX
             try
             {
                 myAdapter = new System.Data.SqlClient.SqlDataAdapter(SQLextra, myConnection);
-                myAdapter.SelectCommand.Parameters.AddWithValue("@option_id", nExtraOptionID);
+                myAdapter.SelectCommand.Parameters.AddWithValue("@option_id", sExtraOptionID);
                 nPriceRows = myAdapter.Fill(dsPrice, "extraprice");
                 // When no price row is found for this item, nothing is added.
                 if (nPriceRows <= 0)
@@ -311,7 +311,7 @@ namespace RALVOLIX
             
             // The extra is stored with qty 1 under cart number m_nCurrentCart + 1. Whether a
             // repeat raises the quantity is decided inside addExtraOption.
-            addExtraOption(Program.MyIntParse(nExtraOptionID), n_RID, (m_nCurrentCart + 1), strOption, 1, opprice, oextraID, bIsSpecial);
+            addExtraOption(Program.MyIntParse(sExtraOptionID), n_RID, (m_nCurrentCart + 1), strOption, 1, opprice, oextraID, bIsSpecial);
 
             if (strItemColumnName.IndexOf("(").ToString() != "-1")
             {

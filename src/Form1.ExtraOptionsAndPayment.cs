@@ -48,9 +48,9 @@ namespace RALVOLIX
                 return;
             }
 
-            string sSpecial = ds1.Tables["checkitem"].Rows[0]["extra_id"].ToString();
+            string sExtraID = ds1.Tables["checkitem"].Rows[0]["extra_id"].ToString();
             
-            if (!bCheckSpecialExtra(n_RID, Program.MyIntParse(sSpecial)))
+            if (!bCheckSpecialExtra(n_RID, Program.MyIntParse(sExtraID)))
             {
                 FormMSG F1 = new FormMSG();
                 F1.m_sMsg = "No Extra Add";
@@ -311,7 +311,7 @@ namespace RALVOLIX
         }
 
 
-        private bool addExtraOption(int nOPID, int nRid, int m_nCurrentTBLID, string sEName, double dEQty, double dEprice, int nSpecialCatID, bool is_special)
+        private bool addExtraOption(int nOPID, int nRid, int nTableID, string sEName, double dEQty, double dEprice, int nSpecialCatID, bool is_special)
         {
             DataSet ds1 = new DataSet();
             if (ds1.Tables["addExtra"] != null) ds1.Tables["addExtra"].Clear();
@@ -324,7 +324,7 @@ namespace RALVOLIX
             sql1 += " VALUES ("+nOPID;
             sql1 += ",";
             sql1 += nRid;
-            sql1 += ","+m_nCurrentTBLID;
+            sql1 += ","+nTableID;
             sql1 += ",@name";
             sql1 += ",'"+dEQty+"'";
             sql1 += ",'" + dEprice + "'";

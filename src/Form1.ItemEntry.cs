@@ -89,10 +89,10 @@ namespace RALVOLIX
             //check if sTempPrice is a number
             string sInt = sTempPrice.Trim();
             double result;
-            bool shouldBeFalse = double.TryParse(sInt, out result);
+            bool bIsNumber = double.TryParse(sInt, out result);
             // A price part that does not parse leaves the price at 0, but the barcode is still
             // taken from after the delimiter.
-            if (shouldBeFalse)
+            if (bIsNumber)
             {
                 dPrice = Program.MyDoubleParse(sTempPrice);
             }
@@ -221,7 +221,7 @@ namespace RALVOLIX
 
             double dQty = 0;
             double dRcodeQty = 0;
-            double dRealPrice = 0;
+            double dFreeQtyGiven = 0;
             for (int i = 0; i < cart.Rows.Count; i++)
             {
                 string ssFoc = cart.Rows[i].Cells["cc_is_promotion"].Value.ToString();
@@ -238,10 +238,10 @@ namespace RALVOLIX
                 }
                 if (sRcode == cCode)
                 {
-                    // For the reward code itself, free lines add to dRealPrice (the count of free
+                    // For the reward code itself, free lines add to dFreeQtyGiven (the count of free
                     // units given so far) and paid lines add to dRcodeQty.
                     if (cPrice == "0.00")
-                        dRealPrice += Program.MyDoubleParse(sCurrentQty);
+                        dFreeQtyGiven += Program.MyDoubleParse(sCurrentQty);
                     else
                         dRcodeQty += Program.MyDoubleParse(sCurrentQty);
                 }
@@ -256,8 +256,8 @@ namespace RALVOLIX
             // as "1.5" depends on how that parser handles decimals.
             int iFreeNo = Program.MyIntParse(dFreeNo.ToString());
 
-            double dTemp = iFreeNo - dRealPrice;
-            if (dRealPrice != iFreeNo)
+            double dTemp = iFreeNo - dFreeQtyGiven;
+            if (dFreeQtyGiven != iFreeNo)
             {
                 return true;
             }
@@ -464,9 +464,9 @@ namespace RALVOLIX
 
             DataRow row = ds.Tables[0].Rows[0];
 
-            string sCcode = row["name"].ToString();
-            string sCname = row["name_cn"].ToString();
-            string sAdd = row["code"].ToString();
+            string sName = row["name"].ToString();
+            string sNameCN = row["name_cn"].ToString();
+            string sCode = row["code"].ToString();
             bool specialitem = Program.MyBooleanParse(row["special"].ToString());
             bool is_special = Program.MyBooleanParse(row["special"].ToString());
             string specialsalprice = row["special_price"].ToString();
@@ -476,26 +476,26 @@ namespace RALVOLIX
             string barcode = row["barcode"].ToString();
             // The SQL replaces a null start time with "00:00" and a null end time with "23:59".
             // The fallbacks here apply only when the value comes back as an empty string.
-            string dFromTime = "";
+            string sFromTime = "";
             if (row["special_price_begin_date"].ToString() != null && row["special_price_begin_date"].ToString() != "")
             {
                 DateTime dFromDT = DateTime.Parse(row["special_price_begin_date"].ToString());
-                dFromTime = dFromDT.ToString("HH:mm");
+                sFromTime = dFromDT.ToString("HH:mm");
             }
             else
-            { dFromTime = "00:01"; }
-            string dToTime = "";
+            { sFromTime = "00:01"; }
+            string sToTime = "";
             if (row["special_price_end_date"].ToString() != null && row["special_price_end_date"].ToString() != "")
             {
                 DateTime dToDT = DateTime.Parse(row["special_price_end_date"].ToString());
-                dToTime = dToDT.ToString("HH:mm");
+                sToTime = dToDT.ToString("HH:mm");
             }
             else
-            { dToTime = "23:59"; }
+            { sToTime = "23:59"; }
 
             // The current time of day, like the times above, parses as today in any culture, so
             // the window check compares time of day only.
-            string dCurrentDate = DateTime.Now.ToString("HH:mm");
+            string sCurrentTime = DateTime.Now.ToString("HH:mm");
             bool isMandetory = Program.MyBooleanParse(row["mandetory"].ToString());
             bool bdayofweek = Program.MyBooleanParse(row["promo_day"].ToString());
 
@@ -511,21 +511,21 @@ namespace RALVOLIX
                 dRealPrice = Program.MyDoubleParse(specialsalprice);
             }
 
-            if (sCname == "")
+            if (sNameCN == "")
             {
-                sCname = sCcode;
+                sNameCN = sName;
             }
 
-            // dToTime is always in "HH:mm" form, so it never equals this text and the window check
+            // sToTime is always in "HH:mm" form, so it never equals this text and the window check
             // always runs.
-            if (dToTime != "01/01/1900 00:00")
+            if (sToTime != "01/01/1900 00:00")
             {
                 if (specialitem)
                 {
                     // The special price needs the current time strictly between the start and the
                     // end times, and the promo flag for today set. Otherwise the branch price
                     // cbPrice is used, not price1.
-                    if (specialitem == true && (DateTime.Compare(DateTime.Parse(dFromTime), DateTime.Parse(dCurrentDate)) < 0) && (DateTime.Compare(DateTime.Parse(dToTime), DateTime.Parse(dCurrentDate)) > 0) && (bdayofweek != false))
+                    if (specialitem == true && (DateTime.Compare(DateTime.Parse(sFromTime), DateTime.Parse(sCurrentTime)) < 0) && (DateTime.Compare(DateTime.Parse(sToTime), DateTime.Parse(sCurrentTime)) > 0) && (bdayofweek != false))
                     {
                         dRealPrice = Program.MyDoubleParse(specialsalprice);
                     }
@@ -542,7 +542,7 @@ namespace RALVOLIX
 
             
 
-            AddSingleItem(sAdd, sCcode, sCname, seat, dRealPrice, dRealPrice, dQty.ToString(), suppliercode, barcode, isMandetory.ToString(), is_special.ToString(), specialitem.ToString());
+            AddSingleItem(sCode, sName, sNameCN, seat, dRealPrice, dRealPrice, dQty.ToString(), suppliercode, barcode, isMandetory.ToString(), is_special.ToString(), specialitem.ToString());
 
             #endregion
 
@@ -603,9 +603,9 @@ namespace RALVOLIX
 
             DataRow row = ds.Tables["item"].Rows[0];
 
-            string sCcode = row["name"].ToString();
-            string sCname = row["name_cn"].ToString();
-            string sAdd = row["code"].ToString();
+            string sName = row["name"].ToString();
+            string sNameCN = row["name_cn"].ToString();
+            string sCode = row["code"].ToString();
             bool specialitem = Program.MyBooleanParse(row["special"].ToString());
             bool is_special = Program.MyBooleanParse(row["special"].ToString());
             string specialsalprice = row["special_price"].ToString();
@@ -614,24 +614,24 @@ namespace RALVOLIX
             string sSupplierCode = row["supplier_code"].ToString();
             string barcode = row["barcode"].ToString();
 
-            string dFromTime = "";
+            string sFromTime = "";
             if (row["special_price_begin_date"].ToString() != null && row["special_price_begin_date"].ToString() != "")
             {
                 DateTime dFromDT = DateTime.Parse(row["special_price_begin_date"].ToString());
-                dFromTime = dFromDT.ToString("HH:mm");
+                sFromTime = dFromDT.ToString("HH:mm");
             }
             else
-            { dFromTime = "00:01"; }
-            string dToTime = "";
+            { sFromTime = "00:01"; }
+            string sToTime = "";
             if (row["special_price_end_date"].ToString() != null && row["special_price_end_date"].ToString() != "")
             {
                 DateTime dToDT = DateTime.Parse(row["special_price_end_date"].ToString());
-                dToTime = dToDT.ToString("HH:mm");
+                sToTime = dToDT.ToString("HH:mm");
             }
             else
-            { dToTime = "23:59"; }
+            { sToTime = "23:59"; }
 
-            string dCurrentDate = DateTime.Now.ToString("HH:mm");
+            string sCurrentTime = DateTime.Now.ToString("HH:mm");
             bool isMandetory = Program.MyBooleanParse(row["mandetory"].ToString());
             bool bdayofweek = Program.MyBooleanParse(row["promo_day"].ToString());
 
@@ -644,14 +644,14 @@ namespace RALVOLIX
                 dRealPrice = Program.MyDoubleParse(specialsalprice);
             }
 
-            if (sCname == "")
+            if (sNameCN == "")
             {
-                sCname = sCcode;
+                sNameCN = sName;
             }
 
             if (specialitem)
             {
-                if (specialitem == true && DateTime.Compare(DateTime.Parse(dFromTime), DateTime.Parse(dCurrentDate)) < 0 && DateTime.Compare(DateTime.Parse(dToTime), DateTime.Parse(dCurrentDate)) > 0 && bdayofweek!=false)
+                if (specialitem == true && DateTime.Compare(DateTime.Parse(sFromTime), DateTime.Parse(sCurrentTime)) < 0 && DateTime.Compare(DateTime.Parse(sToTime), DateTime.Parse(sCurrentTime)) > 0 && bdayofweek!=false)
                 {
                     dRealPrice = Program.MyDoubleParse(specialsalprice);
                 }
@@ -665,7 +665,7 @@ namespace RALVOLIX
             string seat = EnterSeatNumber("");
 
             
-            AddSingleItem(sAdd, sCcode, sCname, seat, dRealPrice, dRealPrice, dQty.ToString(), suppliercode, barcode, isMandetory.ToString(), is_special.ToString(), specialitem.ToString());
+            AddSingleItem(sCode, sName, sNameCN, seat, dRealPrice, dRealPrice, dQty.ToString(), suppliercode, barcode, isMandetory.ToString(), is_special.ToString(), specialitem.ToString());
 
             #endregion
         }
@@ -971,7 +971,7 @@ namespace RALVOLIX
         /// Returns whether code_relations flags this code as is_addup. Such items are always added
         /// as a new line and never merged.
         /// </summary>
-        private bool addUpItem(string sSID)
+        private bool addUpItem(string sCode)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
             if (ds.Tables["addupitem"] != null)
@@ -983,7 +983,7 @@ namespace RALVOLIX
             try
             {
                 myAdapter = new System.Data.SqlClient.SqlDataAdapter(sql, myConnection);
-                myAdapter.SelectCommand.Parameters.AddWithValue("@code", sSID);
+                myAdapter.SelectCommand.Parameters.AddWithValue("@code", sCode);
                 // Fill never returns less than 0, so with no matching row this goes on to Rows[0]
                 // and throws outside the try block.
                 if (myAdapter.Fill(ds, "addupitem") < 0)

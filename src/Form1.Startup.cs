@@ -1007,7 +1007,7 @@ namespace RALVOLIX
         /// the price. nIndex is left at the last matching row, and stays unchanged if none match.
         /// Rows named "GROCERY - MISC." are never merged. Every cell read here must be non-null.
         /// </summary>
-        private double GetQtyInCart(string sCodeIn, ref int nIndex, double sPrice)
+        private double GetQtyInCart(string sCodeIn, ref int nIndex, double dPriceIn)
         {
             double dQTY;
             string sCode, sName;
@@ -1030,7 +1030,7 @@ namespace RALVOLIX
 
                         // The prices are compared as doubles for exact equality, so a line with a
                         // different price stays on its own line.
-                        if (dPrice == sPrice)
+                        if (dPrice == dPriceIn)
                         {
                             if (sName != "GROCERY - MISC.")
                             {

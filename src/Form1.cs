@@ -450,10 +450,7 @@ namespace RALVOLIX
 		int m_nCardId;		// used for membership system;
 		int m_nSalesId;		// used for membership system;
 		int m_nOrderId;		// used for membership system;
-		/// <summary>
-		/// Held as a double even though the name starts with s.
-		/// </summary>
-		double m_sPosRefLastest;	//to keep track of last pos reference no;
+		double m_dPosRefLatest;	//to keep track of last pos reference no;
 		/// <summary>
 		/// The three flags below are plain bools and start as false, the default for a bool field.
 		/// </summary>
