@@ -77,7 +77,7 @@ namespace RALVOLIX
                 // For a package line, dPrice holds the whole package price and is spread over
                 // dQty. For example, 10.00 over 3 gives a unit price of 3.3333, and the line total
                 // comes back to 10.00.
-                double d = (double)dPrice / (double)dQty;
+                double d = dPrice / dQty;
                 string sPrice = Math.Round(d, 4).ToString();
                 string sTotal = Math.Round(d * dQty, 2).ToString("N2");
 
@@ -223,9 +223,7 @@ namespace RALVOLIX
             m_dGstTotal = 0;
             for (int i = 0; i < cart.Rows.Count; i++)
             {
-                double d = 0;
-                d = Program.MyMoneyParse(cart.Rows[i].Cells["cc_total"].Value.ToString());
-                m_dTotal += d;
+                m_dTotal += Program.MyMoneyParse(cart.Rows[i].Cells["cc_total"].Value.ToString());
             }
             if (m_dVolumnSumPrice > 0)
             {
@@ -254,12 +252,10 @@ namespace RALVOLIX
             DataTable dt = dsCart.Tables[nIndex];
             dt.Rows.Clear();
 
-            int s = cart.Rows.Count;
-
             string sql = " ";
             SqlCommand cmd = new SqlCommand();
 
-            for (int i = 0; i < s; i++)
+            for (int i = 0; i < nCnt; i++)
             {
                 DataRow newRow = dt.NewRow();
                 string c = cart.Rows[i].Cells["cc_code"].Value.ToString();
@@ -751,8 +747,7 @@ namespace RALVOLIX
                         div.ShowDialog();
                         if (div.m_sChangeQty == "")
                             return;
-                        string nn = div.m_sChangeQty;
-                        bChangeTable(nn);
+                        bChangeTable(div.m_sChangeQty);
                         break;
                     case "discount":
                         if (m_bDiscPW)
@@ -800,8 +795,7 @@ namespace RALVOLIX
             // A loyalty card scan is handled on its own and never looks up a product.
             if (CheckLoyalty(barcode_text)) return;
 
-            DateTime d_today = DateTime.Now;
-            int i_today = (int)d_today.DayOfWeek;
+            int i_today = (int)DateTime.Now.DayOfWeek;
 
             double icobDisc = 0; //icob discount
 
@@ -906,7 +900,7 @@ namespace RALVOLIX
                 {
                     ep_time = "23:59";
                 }
-                string now_time = DateTime.Now.ToShortTimeString().ToString();
+                string now_time = DateTime.Now.ToShortTimeString();
 
 
                 string itemCode = OldRow["code"].ToString();

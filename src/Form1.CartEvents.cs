@@ -297,7 +297,7 @@ namespace RALVOLIX
             Btn.FlatAppearance.BorderSize = 0;
             Btn.ForeColor = Color.Gainsboro;
 
-            Btn.Text = sName.ToString();
+            Btn.Text = sName;
             Btn.Font = new Font("Arial", 10, FontStyle.Bold);
 
             Btn.Name = soid;
@@ -545,7 +545,7 @@ namespace RALVOLIX
                 Btn.FlatAppearance.BorderSize = 0;
                 Btn.ForeColor = Color.Gainsboro;
 
-                Btn.Text = sKName.ToString();
+                Btn.Text = sKName;
                 Btn.Font = new Font("Arial", 15, FontStyle.Bold);
                 
                 Btn.Name = keoId;
@@ -776,7 +776,7 @@ namespace RALVOLIX
                 Btn.FlatAppearance.BorderSize = 0;
                 Btn.ForeColor = Color.White;
 
-                Btn.Text = sKName.ToString();
+                Btn.Text = sKName;
                 Btn.Font = new Font("Arial", 15, FontStyle.Bold);
                 Btn.Name = keoId;
                 Btn.UseVisualStyleBackColor = false;
@@ -832,7 +832,7 @@ namespace RALVOLIX
                 Btn1.FlatAppearance.BorderSize = 0;
                 Btn1.ForeColor = Color.Gainsboro;
 
-                Btn1.Text = sKName.ToString();
+                Btn1.Text = sKName;
                 Btn1.Font = new Font("Arial", 9, FontStyle.Bold);
 
                 Btn1.Name = keoId;

@@ -821,7 +821,7 @@ namespace RALVOLIX
                 return true;
             }
 
-            return false; ;
+            return false;
         }
 
         /// <summary>

@@ -281,7 +281,7 @@ namespace RALVOLIX
                     dOrgPrice += addp;
 
                     double dQty =Program.MyMoneyParse(cart.Rows[m_nCartCurrentRow].Cells["cc_qty"].Value.ToString());
-                    double dItemTotal = (double)System.Math.Round(dOrgPrice * dQty, 2);
+                    double dItemTotal = System.Math.Round(dOrgPrice * dQty, 2);
                 
                     // The three carts are kept in step at the same row index, so m_fmad.cart and
                     // m_fmads.cart must have as many rows as cart.
@@ -767,8 +767,7 @@ namespace RALVOLIX
 
         private double GetTotalBalance()
         {
-            double dBalance = m_dTotal - m_dTotalPaid;
-            return dBalance;
+            return m_dTotal - m_dTotalPaid;
         }
 
         private double GetBalance()
@@ -802,7 +801,7 @@ namespace RALVOLIX
                 result = m_dSplitTotal - dTotalPayment - m_dSplitDivideOK;
             }
 
-            m_dTips = Program.MyDoubleParse(txtTips.Text.ToString());
+            m_dTips = Program.MyDoubleParse(txtTips.Text);
             
             // Only an overpayment of more than 0.05 counts as change; anything smaller is left to
             // rounding.
@@ -916,7 +915,7 @@ namespace RALVOLIX
             // rounding.
             if (dResult < 0.06 && dResult >= 0 )
             {
-                m_dRounding = (double)System.Math.Round(dResult, 2);
+                m_dRounding = System.Math.Round(dResult, 2);
             }
             else if (dResult < 0)
             {
@@ -927,7 +926,7 @@ namespace RALVOLIX
                 double dNewTotal = Program.RoundCents(result, m_sRoundingNum2);
                 m_dRounding = dNewTotal - result;
                
-                m_dRounding = (double)System.Math.Round(m_dRounding, 2);
+                m_dRounding = System.Math.Round(m_dRounding, 2);
             }
         }
 

@@ -138,7 +138,7 @@ namespace RALVOLIX
             for (int i = 0; i < cart.Rows.Count; i++)
             {
                 String sqty = cart.Rows[i].Cells["cc_qty"].Value.ToString();
-                double dqty = Program.MyDoubleParse(sqty.ToString());
+                double dqty = Program.MyDoubleParse(sqty);
                 dqty = 0 - dqty;
                 double dPrice = Program.MyDoubleParse(cart.Rows[i].Cells["cc_price"].Value.ToString());
                 // The total is rounded to cents after negation. For example, price 3.35 and
@@ -294,10 +294,7 @@ namespace RALVOLIX
                 totalDiscount = totalDiscount + dValue;
             }
 
-            double d = totalDiscount;
-
-
-            return d;
+            return totalDiscount;
 
         }
 
@@ -377,11 +374,9 @@ namespace RALVOLIX
         private void DisAbleButton(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             
-            System.Windows.Forms.Button addButton = (System.Windows.Forms.Button)sender;
+            Button addButton = (Button)sender;
 
-            System.Windows.Forms.MouseEventArgs m = (System.Windows.Forms.MouseEventArgs)e;
-
-            if (m.Button == System.Windows.Forms.MouseButtons.Right) //make the stupid picture or button invalid
+            if (e.Button == System.Windows.Forms.MouseButtons.Right) //make the stupid picture or button invalid
             {
                
                 if (!addButton.AllowDrop)
@@ -425,7 +420,7 @@ namespace RALVOLIX
 
             #region NormalMenu
 
-            System.Windows.Forms.Button addButton = (System.Windows.Forms.Button)sender;
+            Button addButton = (Button)sender;
 
             // A button marked not available adds nothing.
             if (addButton.AllowDrop == true)
@@ -572,7 +567,7 @@ namespace RALVOLIX
 
             #region NormalMenu
 
-            System.Windows.Forms.PictureBox addButton = (System.Windows.Forms.PictureBox)sender;
+            PictureBox addButton = (PictureBox)sender;
 
             System.Data.DataSet ds = new System.Data.DataSet();
             string strsql = " SELECT DISTINCT c.code, c.name, c.name_cn, c.s_cat, c.supplier_code,  c.price1 as price,  RTRIM(LTRIM(c.barcode)) AS barcode, ISNULL(cb.special,'0') as special, ISNULL(cb.special_price,'0') AS special_price , cb.price1 as cbPrice ";
