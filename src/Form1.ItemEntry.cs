@@ -567,7 +567,7 @@ namespace RALVOLIX
 
             #region NormalMenu
 
-            PictureBox addButton = (PictureBox)sender;
+            PictureBox addPicture = (PictureBox)sender;
 
             System.Data.DataSet ds = new System.Data.DataSet();
             string strsql = " SELECT DISTINCT c.code, c.name, c.name_cn, c.s_cat, c.supplier_code,  c.price1 as price,  RTRIM(LTRIM(c.barcode)) AS barcode, ISNULL(cb.special,'0') as special, ISNULL(cb.special_price,'0') AS special_price , cb.price1 as cbPrice ";
@@ -582,7 +582,7 @@ namespace RALVOLIX
             try
             {
                 myAdapter = new System.Data.SqlClient.SqlDataAdapter(strsql, myConnection);
-                myAdapter.SelectCommand.Parameters.AddWithValue("@code", addButton.Name);
+                myAdapter.SelectCommand.Parameters.AddWithValue("@code", addPicture.Name);
                 myAdapter.Fill(ds, "item");
             }
             catch (Exception e1)
