@@ -632,7 +632,7 @@ namespace RALVOLIX
         {
             // Key value 17 is the Control key. It adds pending text, or scans the barcode when the
             // numeric pad is shown.
-            if (e.KeyValue == 17)
+            if (e.KeyValue == (int)Keys.ControlKey)
             {
                 if (m_bText)
                 {

@@ -15,8 +15,9 @@ namespace RALVOLIX
         #region Keypads
         /// <summary>
         /// Shared by the on-screen keyboard, the payment keypad and the quick amounts. A key is
-        /// posted as WM_KEYDOWN to the box that last had the focus; 17 is the Enter key that
-        /// OnFormKeyDown acts on. The buttons that are not keys do what their names say.
+        /// posted as WM_KEYDOWN to the box that last had the focus; Keys.ControlKey (17) is the
+        /// Enter key that OnFormKeyDown acts on. The buttons that are not keys do what their
+        /// names say.
         /// </summary>
         private void btnPinpad_Click(object sender, EventArgs e)
         {
@@ -61,15 +62,15 @@ namespace RALVOLIX
             int WM_KEYDOWN = 256; int nKeyCode = 48;
 
             if (bname == "btnBack" || bname == "btnnumdel")
-                nKeyCode = 8;
+                nKeyCode = (int)Keys.Back;
             else if (bname == "btnnument")
-                nKeyCode = 17;
+                nKeyCode = (int)Keys.ControlKey;
             else if (bname == "btnDot" || bname == "btnnumdoc")
-                nKeyCode = 0x6E;
+                nKeyCode = (int)Keys.Decimal;
             else if (bname == "btnkeyspace")
-                nKeyCode = 0x20;
+                nKeyCode = (int)Keys.Space;
             else if (bname == "btnkeystar")
-                nKeyCode = 0x6A;
+                nKeyCode = (int)Keys.Multiply;
             else if (bname == "btnkeyclear")
             {
                 control.Text = "";
