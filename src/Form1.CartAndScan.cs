@@ -1,5 +1,3 @@
-#region Using directives
-
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -9,8 +7,6 @@ using System.IO;
 using System.Net.Mail;
 using System.Net.Sockets;
 using System.Windows.Forms;
-
-#endregion
 
 namespace RALVOLIX
 {

@@ -465,7 +465,7 @@ namespace RALVOLIX
             flpExtra.BringToFront();
 
 
-            //-------------------------------------- Add exxsiting option to panel -------------------------------------
+            // Add existing options to the panel
 
             DataSet dseo = new DataSet();
 

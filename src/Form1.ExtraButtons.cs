@@ -221,9 +221,7 @@ namespace RALVOLIX
             UpdateDtCart(m_nCurrentCart);
         }
 
-        /*************************** Extra Option ***************************/
-
-        //--- Extra
+        // Extra options
         private void contRightInsertButtonExtra_Click(object sender, EventArgs e)
         {
             Button t = (Button)sender;
@@ -234,7 +232,7 @@ namespace RALVOLIX
             string strOption = t.Text;
             string strExtraColumnName = "";
 
-            //----- check extra
+            // check extra
             DataSet dscheck = new DataSet();
             Int32 rowcheck = 0;
             if (dscheck.Tables["checkitem"] != null)

@@ -7,8 +7,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Management;
 
-using RALVOLIX;
-
 using Microsoft.Win32;
 
 using System.Drawing.Imaging;

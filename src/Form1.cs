@@ -14,11 +14,6 @@ using System.Management;
 
 namespace RALVOLIX
 {
-/// <summary>	///
-/// Contains the user interface and handles user interaction.	///
-
-/// </summary>	///
-
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components;
