@@ -233,8 +233,8 @@ namespace RALVOLIX
             // stays up with no tables or menu built.
             if (Program.m_bDBReady == false)
             {
-                FormConfig m_cfg = new FormConfig();
-                m_cfg.ShowDialog();
+                FormConfig frmConfig = new FormConfig();
+                frmConfig.ShowDialog();
                 myConnection = new SqlConnection("Initial Catalog=" + Program.m_sCompanyName + Program.m_sDataSource + Program.m_sSecurityString);
                 return;
             }
@@ -246,11 +246,11 @@ namespace RALVOLIX
 
             if (m_bAccessPW == true)
             {
-                FormLogin m_login = new FormLogin();
+                FormLogin frmLogin = new FormLogin();
 
-                m_login.ShowDialog();
+                frmLogin.ShowDialog();
 
-                if (m_login.m_bLoggedin == false)
+                if (frmLogin.m_bLoggedin == false)
                 {
                     this.Hide();
 
@@ -263,8 +263,8 @@ namespace RALVOLIX
                 }
                 else
                 {
-                    SalesName.Text = m_login.m_sSalesName;
-                    m_nSalesId = Program.MyIntParse(m_login.m_sSalesId);
+                    SalesName.Text = frmLogin.m_sSalesName;
+                    m_nSalesId = Program.MyIntParse(frmLogin.m_sSalesId);
                 }
             }
             else
@@ -297,7 +297,7 @@ namespace RALVOLIX
             this.Width = 1024;
             this.Height = 768;
 
-            string m_sDailSumPW = GetSiteSettings("Daily_Sum_PW_Ctrl");
+            string sDailSumPW = GetSiteSettings("Daily_Sum_PW_Ctrl");
             // Set again below from the lowercase key into m_NumReceipt. The two values come from
             // differently cased setting names.
             m_iReceiptQTY = Program.MyIntParse(GetSiteSettings("Total_no_of_receipt_printout"));
@@ -311,8 +311,8 @@ namespace RALVOLIX
 
             m_sBarcodeItem = FindBarcodeItem();
 
-            string m_sOpenCashDrawPW = GetSiteSettings("Open_Cash_Draw_PW_Ctrl");
-            string m_sDiscPW = GetSiteSettings("Disc_PW_Ctrl");
+            string sOpenCashDrawPW = GetSiteSettings("Open_Cash_Draw_PW_Ctrl");
+            string sDiscPW = GetSiteSettings("Disc_PW_Ctrl");
 
             m_NumReceipt = Program.MyIntParse(GetSiteSettings("total_no_of_receipt_printout"));
             m_sRoundingNum = GetSiteSettings("round_price_no_cent");
@@ -344,15 +344,15 @@ namespace RALVOLIX
 
             // These password controls are off only for the exact value "0". Any other value,
             // including empty, leaves them on.
-            if (m_sDailSumPW == "0")
+            if (sDailSumPW == "0")
             {
                 m_bDailSumPW = false;
             }
-            if (m_sOpenCashDrawPW == "0")
+            if (sOpenCashDrawPW == "0")
             {
                 m_bOpenCashDrawPW = false;
             }
-            if (m_sDiscPW == "0")
+            if (sDiscPW == "0")
             {
                 m_bDiscPW = false;
             }
@@ -362,12 +362,12 @@ namespace RALVOLIX
                 dst.Tables["tables"].Clear();
             }
 
-            string m_sChangePricePW = GetSiteSettings("Change_price_PW_Ctrl");
+            string sChangePricePW = GetSiteSettings("Change_price_PW_Ctrl");
             // An empty setting keeps the default of true, so a price change still needs a
             // password.
-            if (m_sChangePricePW.Trim() != "")
+            if (sChangePricePW.Trim() != "")
             {
-                m_bChangePricePW = Program.MyBooleanParse(m_sChangePricePW);
+                m_bChangePricePW = Program.MyBooleanParse(sChangePricePW);
             }
             m_bDiscountPW = Program.MyBooleanParse(GetSiteSettings("discount_pw_ctrl"));
 
@@ -643,8 +643,8 @@ namespace RALVOLIX
 
             private void DoDebug()
             {
-                btncompanyok m_form = new btncompanyok();
-                m_form.ShowDialog();
+                btncompanyok frmDebug = new btncompanyok();
+                frmDebug.ShowDialog();
             }
         #endregion
 
