@@ -207,7 +207,7 @@ public bool DoCheckout()
                     string table_id = dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString();
                     if (Program.MyBooleanParse(Program.m_billkithen))
                     {
-                        buildKithcenOrder(table_id);
+                        buildKitchenOrder(table_id);
                     }
                     menuCart.Rows.Clear();
 
@@ -1014,11 +1014,11 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             {
                 // The printer docket and the screen display are built separately, depending on
                 // each setting; only the built docket text is printed.
-                buildKithcenOrder((dst.Tables["tables"].Rows[m_nCurrentCart]["id"]).ToString());
+                buildKitchenOrder((dst.Tables["tables"].Rows[m_nCurrentCart]["id"]).ToString());
             }
             if (Program.m_bScreenShow == true)
             {
-                buildKithcenOrderForDisplay((dst.Tables["tables"].Rows[m_nCurrentCart]["id"]).ToString());     
+                buildKitchenOrderForDisplay((dst.Tables["tables"].Rows[m_nCurrentCart]["id"]).ToString());     
             }
 
             if (m_sKitchenDocket == "")

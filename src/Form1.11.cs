@@ -294,12 +294,12 @@ namespace RALVOLIX
                 {
                     // On the first build failure the method stops. Rows not yet deleted stay in
                     // print_pda and are tried again on a later pass.
-                    if(!buildKithcenOrder(tid)) return false;
+                    if(!buildKitchenOrder(tid)) return false;
                 }
 
                 if(Program.m_bScreenShow == true)
                 {
-                    if(!buildKithcenOrderForDisplay(tid)) return false;
+                    if(!buildKitchenOrderForDisplay(tid)) return false;
                 }
 
                 // A print_pda row is deleted only after its docket is built, so an entry that
@@ -396,11 +396,11 @@ namespace RALVOLIX
 
             if (Program.m_bPrinterShow)
             {
-                this.buildKithcenOrder(TableID);
+                this.buildKitchenOrder(TableID);
             }
             if(Program.m_bScreenShow)
             {
-                this.buildKithcenOrderForDisplay(TableID);
+                this.buildKitchenOrderForDisplay(TableID);
             }
 
 			// Docket info and takeaway flags are reset only when a kitchen docket was produced.

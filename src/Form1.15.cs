@@ -277,7 +277,7 @@ namespace RALVOLIX
             DoBuildManualPayReceipt(tbid);
 
             printDoc.Print();
-            buildSplitKithcenOrder(tbid.ToString());
+            buildSplitKitchenOrder(tbid.ToString());
             // The paid items are cleaned up only after printing, since the receipt and kitchen
             // tickets still read them.
             DoCleanUpPaidItem(tbid);

@@ -16,7 +16,7 @@ namespace RALVOLIX
     public partial class Form1 : Form
     {
         //############################################################################kitchen##############################################################################
-         #region Kikchen Printing
+         #region Kitchen Printing
         private string orderItemKitchenlabel(string dept, string tblID)
         {
             // Builds the docket text for one department on one table and prints each cut item
@@ -568,7 +568,7 @@ namespace RALVOLIX
         /// It then zeroes the pending print quantity of every item on the table. Returns true when
         /// there is nothing to send, after telling the user.
         /// </summary>
-        private bool buildKithcenOrderForDisplay(string tID)
+        private bool buildKitchenOrderForDisplay(string tID)
         {
             int iResult = 0;
             if (dst.Tables["k_print"] != null) dst.Tables["k_print"].Clear();
@@ -691,7 +691,7 @@ namespace RALVOLIX
         /// clears the pending print quantities and stamps the order number on every row of the
         /// table. The label branch uses orderItemKitchenlabel and the docket branch uses orderItem.
         /// </summary>
-        private bool buildKithcenOrder(String tID)
+        private bool buildKitchenOrder(String tID)
         {
             if (Program.m_bEnableKitchenLabel)
             {

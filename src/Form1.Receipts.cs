@@ -617,7 +617,7 @@ namespace RALVOLIX
             }
         }
 
-        private bool buildSplitKithcenOrder(string tID)
+        private bool buildSplitKitchenOrder(string tID)
         {
             int cart_result = 0;
             if (dst.Tables["k_print"] != null)
