@@ -26,22 +26,22 @@ namespace RALVOLIX
             int iResult = 0;
             if (dst.Tables["dept"] != null) dst.Tables["dept"].Clear();
 
-            string SqlCmdStr1 = " SELECT t.*, p.print_qty AS qty_to_print, ISNULL(c.is_cut_sp, 0) AS is_cut ";
-            SqlCmdStr1 += " FROM table_item t ";
-            SqlCmdStr1 += " JOIN  printting p ON p.print_table_item_id = t.id ";
-            SqlCmdStr1 += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
-            SqlCmdStr1 += " WHERE 1 = 1 ";
-            SqlCmdStr1 += " AND t.dept = @dept ";
-            SqlCmdStr1 += " AND t.table_id = @tableId ";
+            string SqlCmdStr = " SELECT t.*, p.print_qty AS qty_to_print, ISNULL(c.is_cut_sp, 0) AS is_cut ";
+            SqlCmdStr += " FROM table_item t ";
+            SqlCmdStr += " JOIN  printting p ON p.print_table_item_id = t.id ";
+            SqlCmdStr += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
+            SqlCmdStr += " WHERE 1 = 1 ";
+            SqlCmdStr += " AND t.dept = @dept ";
+            SqlCmdStr += " AND t.table_id = @tableId ";
             // Only rows not yet marked k_print and still holding a positive pending quantity are
             // printed. Clearing print_qty elsewhere is what stops a reprint.
-            SqlCmdStr1 += " AND t.k_print = 0 AND p.print_qty > 0";
+            SqlCmdStr += " AND t.k_print = 0 AND p.print_qty > 0";
             // Newest items come first on the docket.
-            SqlCmdStr1 += " ORDER BY t.id DESC ";
+            SqlCmdStr += " ORDER BY t.id DESC ";
 
             try
             {
-                myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@dept", dept);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@tableId", tblID);
                 iResult = myAdapter.Fill(dst, "dept");
@@ -51,7 +51,7 @@ namespace RALVOLIX
             {
                 // A failed query is shown and gives null, so the caller stops before print_qty
                 // is cleared and the items stay pending.
-                Program.ShowExp(SqlCmdStr1, E);
+                Program.ShowExp(SqlCmdStr, E);
                 return null;
             }
             string buffer = "";
@@ -62,8 +62,8 @@ namespace RALVOLIX
                 // kitchen total.
                 if (row["name"].ToString() != m_sBarcodeItem)
                 {
-                    string nam = row["name"].ToString();
-                    string org = row["name_org"].ToString();
+                    string name = row["name"].ToString();
+                    string nameOrg = row["name_org"].ToString();
                     string code = row["code"].ToString();
                     string qty = row["qty_to_print"].ToString();
                     // This counts how many pending rows share this code in the same department and
@@ -89,16 +89,16 @@ namespace RALVOLIX
                         int iPrinterCount = 0;
                         if (dst.Tables["printermapping"] != null) dst.Tables["printermapping"].Clear();
 
-                        SqlCmdStr1 = " SELECT printer, id, qty FROM printer_mapping WHERE  LOWER(depart) = @depart";
+                        SqlCmdStr = " SELECT printer, id, qty FROM printer_mapping WHERE  LOWER(depart) = @depart";
                         try
                         {
-                            myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                            myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                             myAdapter.SelectCommand.Parameters.AddWithValue("@depart", dept.ToLower());
                             iPrinterCount = myAdapter.Fill(dst, "printermapping");
                         }
                         catch (Exception E)
                         {
-                            Program.ShowExp(SqlCmdStr1, E);
+                            Program.ShowExp(SqlCmdStr, E);
                             myConnection.Close();
                             return "";
                         }
@@ -126,7 +126,7 @@ namespace RALVOLIX
                             {
                                 for (int l = 0; l < routeQty; l++)
                                 {
-                                    PrintBuffer = org;
+                                    PrintBuffer = nameOrg;
                                     // The repeat count is only shown when more than one pending
                                     // row has this code.
                                     if (Program.MyDoubleParse(Existingqty) > 1)
@@ -165,8 +165,8 @@ namespace RALVOLIX
                         }
                         else
                         {
-                            org = org + "\r\n" + extraItem(Program.MyIntParse(myid));
-                            buffer += qty + "X " + org + "\r\n";
+                            nameOrg = nameOrg + "\r\n" + extraItem(Program.MyIntParse(myid));
+                            buffer += qty + "X " + nameOrg + "\r\n";
                         }
                     }
                 }
@@ -189,19 +189,19 @@ namespace RALVOLIX
             string qty = "0";
             if (dst.Tables["getItemQty"] != null) dst.Tables["getItemQty"].Clear();
 
-            string SqlCmdStr1 = " SELECT count(*) as qty ";
-            SqlCmdStr1 += " FROM table_item t ";
-            SqlCmdStr1 += " JOIN  printting p ON p.print_table_item_id = t.id ";
-            SqlCmdStr1 += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
-            SqlCmdStr1 += " WHERE 1 = 1 ";
-            SqlCmdStr1 += " AND t.dept = @dept ";
-            SqlCmdStr1 += " AND t.table_id = @tableId ";
-            SqlCmdStr1 += " AND t.k_print = 0 AND p.print_qty > 0";
-            SqlCmdStr1 += " AND t.code = @code";
+            string SqlCmdStr = " SELECT count(*) as qty ";
+            SqlCmdStr += " FROM table_item t ";
+            SqlCmdStr += " JOIN  printting p ON p.print_table_item_id = t.id ";
+            SqlCmdStr += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
+            SqlCmdStr += " WHERE 1 = 1 ";
+            SqlCmdStr += " AND t.dept = @dept ";
+            SqlCmdStr += " AND t.table_id = @tableId ";
+            SqlCmdStr += " AND t.k_print = 0 AND p.print_qty > 0";
+            SqlCmdStr += " AND t.code = @code";
 
             try
             {
-                myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@dept", dept);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@tableId", tblID);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@code", code);
@@ -230,19 +230,19 @@ namespace RALVOLIX
 
             // c.cat comes from a LEFT JOIN, so it is empty for codes with no code_relations row,
             // and the category shows as "()".
-            string SqlCmdStr1 = " SELECT t.*, p.print_qty AS qty_to_print, ISNULL(c.is_cut_sp, 0) AS is_cut, c.cat ";
-            SqlCmdStr1 += " FROM table_item t ";
-            SqlCmdStr1 += " JOIN  printting p ON p.print_table_item_id = t.id ";
-            SqlCmdStr1 += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
-            SqlCmdStr1 += " WHERE 1 = 1 ";
-            SqlCmdStr1 += " AND t.dept = @dept ";
-            SqlCmdStr1 += " AND t.table_id = @tableId ";
-            SqlCmdStr1 += " AND t.k_print = 0 AND p.print_qty > 0";
-            SqlCmdStr1 += " ORDER BY t.id DESC ";
+            string SqlCmdStr = " SELECT t.*, p.print_qty AS qty_to_print, ISNULL(c.is_cut_sp, 0) AS is_cut, c.cat ";
+            SqlCmdStr += " FROM table_item t ";
+            SqlCmdStr += " JOIN  printting p ON p.print_table_item_id = t.id ";
+            SqlCmdStr += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
+            SqlCmdStr += " WHERE 1 = 1 ";
+            SqlCmdStr += " AND t.dept = @dept ";
+            SqlCmdStr += " AND t.table_id = @tableId ";
+            SqlCmdStr += " AND t.k_print = 0 AND p.print_qty > 0";
+            SqlCmdStr += " ORDER BY t.id DESC ";
 
             try
             {
-                myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@dept", dept);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@tableId", tblID);
                 if (myAdapter.Fill(dst, "dept") <= 0) return "";
@@ -251,7 +251,7 @@ namespace RALVOLIX
             {
                 // A failed query is shown and gives null, so the caller stops before print_qty
                 // is cleared and the items stay pending.
-                Program.ShowExp(SqlCmdStr1, E);
+                Program.ShowExp(SqlCmdStr, E);
                 return null;
             }
             string buffer = "";
@@ -260,9 +260,9 @@ namespace RALVOLIX
                 DataRow row = dst.Tables["dept"].Rows[i];
                 if (row["name"].ToString() != m_sBarcodeItem)
                 {
-                    string nam = row["name"].ToString();
+                    string name = row["name"].ToString();
                     string cat = row["cat"].ToString();
-                    string org = row["name_org"].ToString();
+                    string nameOrg = row["name_org"].ToString();
                     string seat = row["seat"].ToString();
                     string qty = row["qty_to_print"].ToString();
                     bool kcut = Program.MyBooleanParse(row["is_cut"].ToString());
@@ -279,16 +279,16 @@ namespace RALVOLIX
                         int iPrinterCount = 0;
                         if (dst.Tables["printermapping"] != null) dst.Tables["printermapping"].Clear();
 
-                        SqlCmdStr1 = " SELECT printer, id, qty FROM printer_mapping WHERE  LOWER(depart) = @depart";
+                        SqlCmdStr = " SELECT printer, id, qty FROM printer_mapping WHERE  LOWER(depart) = @depart";
                         try
                         {
-                            myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                            myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                             myAdapter.SelectCommand.Parameters.AddWithValue("@depart", dept.ToLower());
                             iPrinterCount = myAdapter.Fill(dst, "printermapping");
                         }
                         catch (Exception E)
                         {
-                            Program.ShowExp(SqlCmdStr1, E);
+                            Program.ShowExp(SqlCmdStr, E);
                             myConnection.Close();
                             return "";
                         }
@@ -318,7 +318,7 @@ namespace RALVOLIX
 
                                     if (Program.m_bEnableCat)
                                         PrintBuffer = PrintBuffer + "(" + cat + ")";
-                                    PrintBuffer += org;
+                                    PrintBuffer += nameOrg;
                                     PrintBuffer += "\r\n\r\n";
                                     
                                     if (sCode == m_sTextItem)
@@ -347,17 +347,17 @@ namespace RALVOLIX
                             {
                                 // With seats on, each line starts with "S" and the seat, for
                                 // example "S2 Steak".
-                                nam = "S" + seat + " " + org+ "\r\n" + extraItem(Program.MyIntParse(myid));
+                                name = "S" + seat + " " + nameOrg+ "\r\n" + extraItem(Program.MyIntParse(myid));
                             }
                             else
                             {
-                                nam = org + "\r\n" + extraItem(Program.MyIntParse(myid));
+                                name = nameOrg + "\r\n" + extraItem(Program.MyIntParse(myid));
                             }
 
                             buffer = buffer + qty + "X ";
                             if (Program.m_bEnableCat)
                                 buffer = buffer + "(" + cat + ")";
-                            buffer = buffer + nam + "\r\n";
+                            buffer = buffer + name + "\r\n";
                         }
                     }
                 }
@@ -377,24 +377,24 @@ namespace RALVOLIX
         {
             if (dst.Tables["dept"] != null) dst.Tables["dept"].Clear();
 
-            string SqlCmdStr1 = " SELECT t.* ";
+            string SqlCmdStr = " SELECT t.* ";
             // A fixed quantity of 1 is used in place of print_qty, so each paid row prints as a
             // single item.
-            SqlCmdStr1 += ", 1 AS qty_to_print ";
-            SqlCmdStr1 += ", ISNULL(c.is_cut_sp, 0) AS is_cut ";
-            SqlCmdStr1 += " FROM table_item t ";
-            SqlCmdStr1 += " JOIN  printting p ON p.print_table_item_id = t.id ";
+            SqlCmdStr += ", 1 AS qty_to_print ";
+            SqlCmdStr += ", ISNULL(c.is_cut_sp, 0) AS is_cut ";
+            SqlCmdStr += " FROM table_item t ";
+            SqlCmdStr += " JOIN  printting p ON p.print_table_item_id = t.id ";
             // The inner join leaves out any table item that has no manual payment row.
-            SqlCmdStr1 += " JOIN manual_payment_paid_item mp on mp.id = t.id ";
-            SqlCmdStr1 += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
-            SqlCmdStr1 += " WHERE 1 = 1 ";
-            SqlCmdStr1 += " AND t.dept = @dept ";
-            SqlCmdStr1 += " AND t.table_id = @tableId ";
-            SqlCmdStr1 += " AND t.k_print = 0 AND p.print_qty > 0";
-            SqlCmdStr1 += " ORDER BY t.id DESC ";
+            SqlCmdStr += " JOIN manual_payment_paid_item mp on mp.id = t.id ";
+            SqlCmdStr += " LEFT OUTER JOIN  code_relations c ON c.code = t.code ";
+            SqlCmdStr += " WHERE 1 = 1 ";
+            SqlCmdStr += " AND t.dept = @dept ";
+            SqlCmdStr += " AND t.table_id = @tableId ";
+            SqlCmdStr += " AND t.k_print = 0 AND p.print_qty > 0";
+            SqlCmdStr += " ORDER BY t.id DESC ";
             try
             {
-                myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@dept", dept);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@tableId", tblID);
                 if (myAdapter.Fill(dst, "dept") <= 0) return "";
@@ -403,7 +403,7 @@ namespace RALVOLIX
             {
                 // A failed query is shown and gives null, so the caller stops before print_qty
                 // is cleared and the items stay pending.
-                Program.ShowExp(SqlCmdStr1, E);
+                Program.ShowExp(SqlCmdStr, E);
                 return null;
             }
             string buffer = "";
@@ -412,10 +412,10 @@ namespace RALVOLIX
                 DataRow row = dst.Tables["dept"].Rows[i];
                 if (row["name"].ToString() != m_sBarcodeItem)
                 {
-                    // org is overwritten with name_org before use. The name column only serves the
+                    // name is overwritten with name_org before use. The name column only serves the
                     // barcode check.
-                    string org = row["name"].ToString();
-                    string org1 = row["name_org"].ToString();
+                    string name = row["name"].ToString();
+                    string nameOrg = row["name_org"].ToString();
                     string qty = row["qty_to_print"].ToString();
                     bool kcut = Program.MyBooleanParse(row["is_cut"].ToString());
 
@@ -428,16 +428,16 @@ namespace RALVOLIX
                         int iPrinterCount = 0;
                         if (dst.Tables["printermapping"] != null) dst.Tables["printermapping"].Clear();
 
-                        SqlCmdStr1 = " SELECT printer, id, qty FROM printer_mapping WHERE  LOWER(depart) = @depart";
+                        SqlCmdStr = " SELECT printer, id, qty FROM printer_mapping WHERE  LOWER(depart) = @depart";
                         try
                         {
-                            myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                            myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                             myAdapter.SelectCommand.Parameters.AddWithValue("@depart", dept.ToLower());
                             iPrinterCount = myAdapter.Fill(dst, "printermapping");
                         }
                         catch (Exception E)
                         {
-                            Program.ShowExp(SqlCmdStr1, E);
+                            Program.ShowExp(SqlCmdStr, E);
                             myConnection.Close();
                             return "";
                         }
@@ -463,7 +463,7 @@ namespace RALVOLIX
                             {
                                 for (int l = 0; l < routeQty; l++)
                                 {
-                                    PrintBuffer = qty + " X " + org1;
+                                    PrintBuffer = qty + " X " + nameOrg;
 
                                     PrintBuffer += "\r\n\r\n";
 
@@ -489,9 +489,9 @@ namespace RALVOLIX
                         }
                         else
                         {
-                            org = org1 + "\r\n" + extraItem(Program.MyIntParse(myid));
+                            name = nameOrg + "\r\n" + extraItem(Program.MyIntParse(myid));
 
-                            buffer = buffer + qty + "X " + org + "\r\n";
+                            buffer = buffer + qty + "X " + name + "\r\n";
                         }
                     }
                 }
@@ -573,18 +573,18 @@ namespace RALVOLIX
             int iResult = 0;
             if (dst.Tables["k_print"] != null) dst.Tables["k_print"].Clear();
 
-            string SqlCmdStr1 = " SELECT dept ";
-            SqlCmdStr1 += " FROM kitchen_item ";
-            SqlCmdStr1 += " WHERE table_id = @tableId";
+            string SqlCmdStr = " SELECT dept ";
+            SqlCmdStr += " FROM kitchen_item ";
+            SqlCmdStr += " WHERE table_id = @tableId";
             // Only rows with no order number and no payment count. Rows already numbered, or paid,
             // are never renumbered.
-            SqlCmdStr1 += " AND kitchen_order_id IS NULL";
-            SqlCmdStr1 += " AND is_paid IS NULL";
-            SqlCmdStr1 += " GROUP BY dept";
+            SqlCmdStr += " AND kitchen_order_id IS NULL";
+            SqlCmdStr += " AND is_paid IS NULL";
+            SqlCmdStr += " GROUP BY dept";
 
             try
             {
-                myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@tableId", tID);
 
                 iResult = myAdapter.Fill(dst, "k_print");
@@ -606,12 +606,12 @@ namespace RALVOLIX
 
             // This clears print_qty for every item on the table. Any query that filters on
             // print_qty > 0 will then skip these items until they are ordered again.
-            SqlCmdStr1 = " UPDATE printting SET print_qty = 0 ";
-            SqlCmdStr1 += " WHERE print_table_item_id IN(SELECT id FROM table_item WHERE table_id = @tableId) ";
+            SqlCmdStr = " UPDATE printting SET print_qty = 0 ";
+            SqlCmdStr += " WHERE print_table_item_id IN(SELECT id FROM table_item WHERE table_id = @tableId) ";
 
             try
             {
-                myCommand = new SqlCommand(SqlCmdStr1);
+                myCommand = new SqlCommand(SqlCmdStr);
                 myCommand.Parameters.AddWithValue("@tableId", tID);
                 myCommand.Connection = myConnection;
                 myCommand.Connection.Open();
@@ -620,7 +620,7 @@ namespace RALVOLIX
             }
             catch (Exception E)
             {
-                Program.ShowExp(SqlCmdStr1, E);
+                Program.ShowExp(SqlCmdStr, E);
                 myConnection.Close();
                 return false;
             }
@@ -637,20 +637,20 @@ namespace RALVOLIX
         {
             int iCount = 0;
             if (dst.Tables["kitchenID"] != null) dst.Tables["kitchenID"].Clear();
-            string SqlCmdStr1 = " SELECT kitchen_order_id ";
-            SqlCmdStr1 += " FROM kitchen_item";
-            SqlCmdStr1 += " GROUP BY kitchen_order_id";
+            string SqlCmdStr = " SELECT kitchen_order_id ";
+            SqlCmdStr += " FROM kitchen_item";
+            SqlCmdStr += " GROUP BY kitchen_order_id";
             // In SQL Server, NULL sorts last in a DESC order, so row 0 holds the highest number
             // whenever any row is numbered.
-            SqlCmdStr1 += " ORDER BY kitchen_order_id DESC";
+            SqlCmdStr += " ORDER BY kitchen_order_id DESC";
             try
             {
-                myAdapter = new SqlDataAdapter(SqlCmdStr1, myConnection);
+                myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
                 iCount = myAdapter.Fill(dst, "kitchenID");
             }
             catch (Exception E)
             {
-                Program.ShowExp(SqlCmdStr1, E);
+                Program.ShowExp(SqlCmdStr, E);
                 return false;
             }
 
@@ -660,14 +660,14 @@ namespace RALVOLIX
 
             // The number is an int added straight into the SQL text. Only the table id is passed
             // as a parameter.
-            SqlCmdStr1 = " UPDATE kitchen_item SET kitchen_order_id =" + (max + 1);
-            SqlCmdStr1 += " , order_time = GETDATE()";
-            SqlCmdStr1 += " WHERE kitchen_order_id IS NULL AND table_id  = @tableId";
-            SqlCmdStr1 += " AND is_paid IS NULL";
+            SqlCmdStr = " UPDATE kitchen_item SET kitchen_order_id =" + (max + 1);
+            SqlCmdStr += " , order_time = GETDATE()";
+            SqlCmdStr += " WHERE kitchen_order_id IS NULL AND table_id  = @tableId";
+            SqlCmdStr += " AND is_paid IS NULL";
 
             try
             {
-                myCommand = new SqlCommand(SqlCmdStr1);
+                myCommand = new SqlCommand(SqlCmdStr);
                 myCommand.Parameters.AddWithValue("@tableId", tID);
                 myCommand.Connection = myConnection;
                 myCommand.Connection.Open();
@@ -676,7 +676,7 @@ namespace RALVOLIX
             }
             catch (Exception E)
             {
-                Program.ShowExp(SqlCmdStr1, E);
+                Program.ShowExp(SqlCmdStr, E);
                 myConnection.Close();
                 return false;
             }
@@ -744,10 +744,10 @@ namespace RALVOLIX
                     for (int i = 0; i < dst.Tables["k_print"].Rows.Count; ++i)
                     {
                         DataRow row = dst.Tables["k_print"].Rows[i];
-                        string nam = row["dept"].ToString();
+                        string dept = row["dept"].ToString();
                         // Departments named "serviceitem", in any letter case, are never sent to a
                         // kitchen printer.
-                        if (nam.ToLower() != "serviceitem")
+                        if (dept.ToLower() != "serviceitem")
                         {
                             date = DateTime.Now.ToString("dd-MM-yyyy");
                             time = "Time: " + DateTime.Now.ToString("HH:mm") + "\r\n";
@@ -760,7 +760,7 @@ namespace RALVOLIX
                             // Cut items are printed as separate labels inside
                             // orderItemKitchenlabel. Only the rest are returned here as docket
                             // text.
-                            string items = orderItemKitchenlabel(nam, tID);
+                            string items = orderItemKitchenlabel(dept, tID);
                             if (items == null) return false;
                             buffer += items;
 
@@ -774,7 +774,7 @@ namespace RALVOLIX
                             try
                             {
                                 myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
-                                myAdapter.SelectCommand.Parameters.AddWithValue("@depart", nam.ToLower());
+                                myAdapter.SelectCommand.Parameters.AddWithValue("@depart", dept.ToLower());
                                 iPrinterCount = myAdapter.Fill(dst, "printermapping");
                             }
                             catch (Exception E)
@@ -886,8 +886,8 @@ namespace RALVOLIX
                     for (int i = 0; i < dst.Tables["k_print"].Rows.Count; ++i)
                     {
                         DataRow row = dst.Tables["k_print"].Rows[i];
-                        string nam = row["dept"].ToString();
-                        if (nam.ToLower() != "serviceitem")
+                        string dept = row["dept"].ToString();
+                        if (dept.ToLower() != "serviceitem")
                         {
                             // This date line is overwritten a few lines below by the time header,
                             // so the docket starts with the time.
@@ -903,7 +903,7 @@ namespace RALVOLIX
                             kitchenPrintOnly = SalesOnKitchenPrint(tID);
                             // The docket is prepared before the mapping lookup. That way each
                             // printer and copy gets the same m_sPrintBuffer for this department.
-                            string items = orderItem(nam, tID);
+                            string items = orderItem(dept, tID);
                             if (items == null) return false;
                             buffer += items;
 
@@ -917,7 +917,7 @@ namespace RALVOLIX
                             try
                             {
                                 myAdapter = new SqlDataAdapter(SqlCmdStr, myConnection);
-                                myAdapter.SelectCommand.Parameters.AddWithValue("@depart", nam.ToLower());
+                                myAdapter.SelectCommand.Parameters.AddWithValue("@depart", dept.ToLower());
                                 iPrinterCount = myAdapter.Fill(dst, "printermapping");
                             }
                             catch (Exception E)
@@ -1018,29 +1018,29 @@ namespace RALVOLIX
             for (int i = 0; i < iResult; ++i)
             {
                 DataRow row = dst.Tables["custCopy"].Rows[i];
-                string nam = row["name"].ToString();
+                string name = row["name"].ToString();
                 string qty = row["print_qty"].ToString();
 
                 // Names with a '[' are broken onto a new line at the first bracket. Other names of
                 // 30 or more characters are broken after character 30. For example, a 45-character
                 // name prints as 30 characters, then 15.
-                if (nam.IndexOf("[") >= 0)
+                if (name.IndexOf("[") >= 0)
                 {
-                    int num = nam.IndexOf("[");
-                    string sBuff1 = nam.Substring(0, num) + "\r\n";
-                    string sBuff2 = nam.Substring(num);
-                    nam = sBuff1 + sBuff2;
+                    int num = name.IndexOf("[");
+                    string sBuff1 = name.Substring(0, num) + "\r\n";
+                    string sBuff2 = name.Substring(num);
+                    name = sBuff1 + sBuff2;
                 }
-                else if (nam.Length >= 30)
+                else if (name.Length >= 30)
                 {
-                    string sBuff1 = nam.Substring(0, 30) + "\r\n";
-                    string sBuff2 = nam.Substring(30);
-                    nam = sBuff1 + sBuff2;
+                    string sBuff1 = name.Substring(0, 30) + "\r\n";
+                    string sBuff2 = name.Substring(30);
+                    name = sBuff1 + sBuff2;
                 }
 
                 // Lines are numbered from 1 and show the pending quantity, not the ordered
                 // quantity.
-                buffer += (i + 1) + "  " + nam + " X " + qty + "\r\n";
+                buffer += (i + 1) + "  " + name + " X " + qty + "\r\n";
             }
 
             m_sPrintBuffer = buffer;
@@ -1096,8 +1096,8 @@ namespace RALVOLIX
             {
                 string buffer = "";
                 DataRow row = dst.Tables["dept"].Rows[i];
-                string nam = row["name"].ToString();
-                nam = nam.Trim();
+                string name = row["name"].ToString();
+                name = name.Trim();
 
                 string qty = row["qty_to_print"].ToString();
                 qty = qty.Trim();
@@ -1118,18 +1118,18 @@ namespace RALVOLIX
                     if (departkitchen == "") departkitchen = Program.m_sPrinterName1;
 
                     string sCode = row["supplier_code"].ToString();
-                    if (nam.IndexOf("[") >= 0)
+                    if (name.IndexOf("[") >= 0)
                     {
-                        int num = nam.IndexOf("[");
-                        string sBuff1 = nam.Substring(0, num) + "\r\n";
-                        string sBuff2 = nam.Substring(num);
-                        nam = sBuff1 + sBuff2;
+                        int num = name.IndexOf("[");
+                        string sBuff1 = name.Substring(0, num) + "\r\n";
+                        string sBuff2 = name.Substring(num);
+                        name = sBuff1 + sBuff2;
                     }
-                    else if (nam.Length >= 30)
+                    else if (name.Length >= 30)
                     {
-                        string sBuff1 = nam.Substring(0, 30) + "\r\n";
-                        string sBuff2 = nam.Substring(30);
-                        nam = sBuff1 + sBuff2;
+                        string sBuff1 = name.Substring(0, 30) + "\r\n";
+                        string sBuff2 = name.Substring(30);
+                        name = sBuff1 + sBuff2;
                     }
 
                     // A mapping qty of 1 prints one line with the full quantity. Any other value
@@ -1137,7 +1137,7 @@ namespace RALVOLIX
                     int routeQty = Program.GetPrintMapping(dept, pPrinter.PrinterSettings.PrinterName.ToString(), id);
                     if (routeQty == 1)
                     {
-                        buffer = tblID + " " + nam + "x" + qty + " " + DateTime.Now.ToString("HH:mm") + "\r\n";
+                        buffer = tblID + " " + name + "x" + qty + " " + DateTime.Now.ToString("HH:mm") + "\r\n";
                         m_sPrintBuffer = buffer;
                         try
                         {
@@ -1154,7 +1154,7 @@ namespace RALVOLIX
                    
                             for (int x = 1; x <= routeQty; ++x)
                             {   
-                                buffer = tblID + " " + nam + "x1 " + DateTime.Now.ToString("HH:mm") + "\r\n";
+                                buffer = tblID + " " + name + "x1 " + DateTime.Now.ToString("HH:mm") + "\r\n";
                                 m_sPrintBuffer = buffer;
                                 try
                                 {
