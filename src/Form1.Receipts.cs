@@ -67,7 +67,7 @@ namespace RALVOLIX
             {
                 text += this.buildReceiptDocketPickup(dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString());
             }
-            double receiptSlipAmt = ShowTotalDiscount();
+            double discountShow = ShowTotalDiscount();
             string cc_code = "";
             string cc_supplier_code = "";
             string cc_name = "";
@@ -81,7 +81,7 @@ namespace RALVOLIX
             double totalcost = (double) 0;
             string strCnItem = "";
             string strCnItemTotal = "";
-            double holdAmt = (double) 0;
+            double holidayAmt = (double) 0;
             int ReceiptLength = Program.MyIntParse(Program.m_sReceiptLength);
             string print_content = "";
             print_content += text;
@@ -101,7 +101,7 @@ namespace RALVOLIX
                         strCnItem = this.cart.Rows[i].Cells["cc_name_cn"].Value.ToString();
                         double holidayPrice = Program.MyMoneyParse(this.cart.Rows[i].Cells["cc_price"].Value.ToString());
                         strCnItemTotal = holidayPrice.ToString("c");
-                        holdAmt = Program.MyDoubleParse(this.cart.Rows[i].Cells["cc_price"].Value.ToString());
+                        holidayAmt = Program.MyDoubleParse(this.cart.Rows[i].Cells["cc_price"].Value.ToString());
                     }
                     else if (!(cc_supplier_code == this.m_sTextItem) && !(cc_code == this.m_sTakeAwayItem))
                     {
@@ -163,14 +163,14 @@ namespace RALVOLIX
             }
             else
             {
-                print_content = print_content + Program.PrintPadding("TOTAL:", (totalcost + holdAmt).ToString("c"), " ") + "\r\n";
+                print_content = print_content + Program.PrintPadding("TOTAL:", (totalcost + holidayAmt).ToString("c"), " ") + "\r\n";
             }
             if (!this.m_bSplitByPerson && !this.m_bBarcode && !this.m_bSplitByMenu)
             {
                 if (this.m_dDiscountTotal > 0.05)
                 {
                     print_content = print_content + Program.PrintPadding("DISCOUNT:", this.m_dDiscountTotal.ToString("c"), " ") + "\r\n";
-                    print_content = print_content + Program.PrintPadding("TOTAL PAY:", (totalcost + holdAmt - this.m_dDiscountTotal).ToString("c"), " ") + "\r\n";
+                    print_content = print_content + Program.PrintPadding("TOTAL PAY:", (totalcost + holidayAmt - this.m_dDiscountTotal).ToString("c"), " ") + "\r\n";
                 }
                 this.m_dCash = Program.MyDoubleParse(this.m_cashIn);
                 if (this.m_dEftposTotal == 0.0 && (this.labelChange.Text != "" || this.m_dTips != 0.0 || this.m_dCash != this.m_dCashTotal)
@@ -649,8 +649,8 @@ namespace RALVOLIX
             this.GetOrderNumber(tID);
             string kitchenPrint = "";
             string PickUpstr = "";
-            string PickUpstrFron = "";
-            string PickUpstrRear = "";
+            string printDate = "";
+            string printTime = "";
             for (int i = 0; i < dst.Tables["k_print"].Rows.Count; i++)
             {
                 DataRow dr = dst.Tables["k_print"].Rows[i];
@@ -659,11 +659,11 @@ namespace RALVOLIX
                 {
                     kitchenPrint = DateTime.Now.ToString("dd-MM-yyyy") + " " + DateTime.Now.ToString("HH:mm") + "\r\n";
                     kitchenPrint += "==============================\r\n";
-                    PickUpstrFron = DateTime.Now.ToString("dd-MM-yyyy");
-                    PickUpstrRear = "Time: " + DateTime.Now.ToString("HH:mm") + "\r\n";
-                    PickUpstrRear += "==============================\r\n";
-                    this.m_sPrintDate = PickUpstrFron;
-                    this.m_sPrintTime = PickUpstrRear;
+                    printDate = DateTime.Now.ToString("dd-MM-yyyy");
+                    printTime = "Time: " + DateTime.Now.ToString("HH:mm") + "\r\n";
+                    printTime += "==============================\r\n";
+                    this.m_sPrintDate = printDate;
+                    this.m_sPrintTime = printTime;
                     PickUpstr = this.SalesOnKitchenPrint(tID);
                     string items = this.splitorderItem(dept, tID);
                     if (items == null) return false;
