@@ -494,23 +494,23 @@ namespace RALVOLIX
         /// </summary>
         private void printDoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            float linesPerPage = (float)Program.MyDoubleParse(Program.m_sFontSize);
+            float fontSize = (float)Program.MyDoubleParse(Program.m_sFontSize);
 
-            if (linesPerPage == 0)
-                linesPerPage = 10;
+            if (fontSize == 0)
+                fontSize = 10;
 
-            Font front = new System.Drawing.Font(Program.m_sFontName, linesPerPage, Program.m_tFontStyle);
+            Font font = new System.Drawing.Font(Program.m_sFontName, fontSize, Program.m_tFontStyle);
 
             // The caption font is 6 pt larger than the body, for example 16 pt when the body is 10
             // pt.
-            Font captionFont = new Font(Program.m_sFontName, linesPerPage + 6, Program.m_tFontStyle);
+            Font captionFont = new Font(Program.m_sFontName, fontSize + 6, Program.m_tFontStyle);
            
           Font tagFont = new Font("Times New Roman", 45);
 
             Font tagFont2 = new Font("Verdana", 25, FontStyle.Bold);
 
             int yPos = 0;
-            int count = 20; //Set this to your font's interline spacing.
+            int lineSpacing = 20; //Set this to your font's interline spacing.
 
             string toPrintBufferText = "1";
 
@@ -523,10 +523,10 @@ namespace RALVOLIX
             }
 
             int iCaptionPos = m_sPrintBuffer.IndexOf("[b]");
-            int i2pos = m_sPrintBuffer.IndexOf("==== Kitchen Copy ======");
+            int iKitchenCopyPos = m_sPrintBuffer.IndexOf("==== Kitchen Copy ======");
             // The plain layout applies when there is no [b] caption marker and no kitchen-copy
             // banner.
-            if (iCaptionPos < 0 && i2pos < 0) //regular case
+            if (iCaptionPos < 0 && iKitchenCopyPos < 0) //regular case
             {
                 toPrintBufferText = m_sPrintBuffer;
 
@@ -540,7 +540,7 @@ namespace RALVOLIX
                     e.Graphics.DrawString("Takeaway", tagFont2,
                             Brushes.Black, 0, yPos);
 
-                    e.Graphics.DrawString(m_sPrintBuffer, front,
+                    e.Graphics.DrawString(m_sPrintBuffer, font,
                             Brushes.Black, 0, yPos + 45);
 
 
@@ -550,7 +550,7 @@ namespace RALVOLIX
                     e.Graphics.DrawString("Delivery", tagFont2,
                              Brushes.Black, 0, yPos);
 
-                    e.Graphics.DrawString(m_sPrintBuffer, front,
+                    e.Graphics.DrawString(m_sPrintBuffer, font,
                             Brushes.Black, 0, yPos + 45);
                 }
 
@@ -559,11 +559,11 @@ namespace RALVOLIX
                     e.Graphics.DrawString("Pick up", tagFont2,
                              Brushes.Black, 0, yPos);
 
-                    e.Graphics.DrawString(m_sPrintBuffer, front,
+                    e.Graphics.DrawString(m_sPrintBuffer, font,
                             Brushes.Black, 0, yPos + 45);
                 }
                 else
-                    e.Graphics.DrawString(m_sPrintBuffer, front,
+                    e.Graphics.DrawString(m_sPrintBuffer, font,
                        Brushes.Black, 0, yPos);
                 return;
             }
@@ -572,7 +572,7 @@ namespace RALVOLIX
             
                 // Searching from iCaptionPos + 3 skips the characters of "[b]" itself. When there
                 // is no [b] (the kitchen-copy case), the search starts at index 2.
-                int sp2pos = m_sPrintBuffer.IndexOf("[/b]", iCaptionPos + 3);
+                int iCaptionEndPos = m_sPrintBuffer.IndexOf("[/b]", iCaptionPos + 3);
 
                 // Text before [b] is printed only when [b] is not at the very start. For a
                 // takeaway, delivery or pickup table, that text moves down 45 units to make room
@@ -593,29 +593,29 @@ namespace RALVOLIX
                         e.Graphics.DrawString(toPrintBufferText, captionFont,
                                Brushes.Black, 0, yPos);
 
-                    yPos += count;
+                    yPos += lineSpacing;
                 }
 
-                if (sp2pos > 0)
+                if (iCaptionEndPos > 0)
                 {
                     // Takes the text between the markers: it starts 3 characters after "[b]" and
                     // ends at "[/b]". For "[b]Hi[/b]" at position 0, this is Substring(3, 2),
                     // which gives "Hi".
-                    toPrintBufferText = m_sPrintBuffer.Substring(iCaptionPos + 3, sp2pos - iCaptionPos - 3);
+                    toPrintBufferText = m_sPrintBuffer.Substring(iCaptionPos + 3, iCaptionEndPos - iCaptionPos - 3);
                     e.Graphics.DrawString(toPrintBufferText, captionFont,
                       Brushes.Black, 0, yPos + 40);
 
-                    yPos += count;
+                    yPos += lineSpacing;
 
                     // The rest of the buffer after the 4-character "[/b]" is drawn in the body
                     // font.
-                    toPrintBufferText = m_sPrintBuffer.Substring(sp2pos + 4, m_sPrintBuffer.Length - sp2pos - 4);
-                    e.Graphics.DrawString(toPrintBufferText, front,
+                    toPrintBufferText = m_sPrintBuffer.Substring(iCaptionEndPos + 4, m_sPrintBuffer.Length - iCaptionEndPos - 4);
+                    e.Graphics.DrawString(toPrintBufferText, font,
                      Brushes.Black, 0, yPos + 40);
                 }
                 else
                 {
-                    toPrintBufferText = m_sPrintBuffer.Substring(sp2pos + 4, m_sPrintBuffer.Length - sp2pos - 4);
+                    toPrintBufferText = m_sPrintBuffer.Substring(iCaptionEndPos + 4, m_sPrintBuffer.Length - iCaptionEndPos - 4);
                     e.Graphics.DrawString(m_sPrintBuffer, captionFont,
                            Brushes.Black, 0, yPos);
                 }
@@ -631,13 +631,13 @@ namespace RALVOLIX
         private void printKitchenLabel_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
 
-            float linesPerPage = (float) 8;
+            float fontSize = (float) 8;
 
-            if (linesPerPage == 0)
-                linesPerPage = 8;
+            if (fontSize == 0)
+                fontSize = 8;
 
-            Font front = new System.Drawing.Font(Program.m_sFontName, linesPerPage, Program.m_tFontStyle);
-            Font front2 = new System.Drawing.Font(Program.m_sFontName, linesPerPage, Program.m_tFontStyle);
+            Font font = new System.Drawing.Font(Program.m_sFontName, fontSize, Program.m_tFontStyle);
+            Font font2 = new System.Drawing.Font(Program.m_sFontName, fontSize, Program.m_tFontStyle);
 
             Font captionFont = new Font("Verdana", 10, FontStyle.Bold);
 
@@ -648,7 +648,7 @@ namespace RALVOLIX
             e.Graphics.DrawString(m_sTableNameRceipt + " - " + m_sOrderNumber,
                   captionFont, Brushes.Black, 23, 0);
 
-            e.Graphics.DrawString(m_sPrintBuffer, front2, Brushes.Black, 0, yPos + 22);
+            e.Graphics.DrawString(m_sPrintBuffer, font2, Brushes.Black, 0, yPos + 22);
 
         }
 
@@ -660,13 +660,13 @@ namespace RALVOLIX
         {
             if (Program.m_bEnableKitchenLabel == true)
             {
-                float linesPerPage = (float)8;
+                float fontSize = (float)8;
 
-                if (linesPerPage == 0)
-                    linesPerPage = 8;
+                if (fontSize == 0)
+                    fontSize = 8;
 
-                Font front = new System.Drawing.Font(Program.m_sFontName, linesPerPage, Program.m_tFontStyle);
-                Font front2 = new System.Drawing.Font(Program.m_sFontName, linesPerPage, Program.m_tFontStyle);
+                Font font = new System.Drawing.Font(Program.m_sFontName, fontSize, Program.m_tFontStyle);
+                Font font2 = new System.Drawing.Font(Program.m_sFontName, fontSize, Program.m_tFontStyle);
 
                 Font captionFont = new Font("Verdana", 10, FontStyle.Bold);
 
@@ -678,19 +678,19 @@ namespace RALVOLIX
                 e.Graphics.DrawString(m_sTableNameRceipt + " - " + m_sOrderNumber,
                       captionFont, Brushes.Black, 50, 0);
 
-                e.Graphics.DrawString(m_sPrintBuffer, front2, Brushes.Black, 15, yPos + 22);
+                e.Graphics.DrawString(m_sPrintBuffer, font2, Brushes.Black, 15, yPos + 22);
                 return;
             }
 
             // A kitchen size that parses to 0 falls back to 10 pt.
-            float linesPerPage1 = (float) Program.MyDoubleParse(Program.m_sKitchenSize);
+            float kitchenFontSize = (float) Program.MyDoubleParse(Program.m_sKitchenSize);
 
-            if (linesPerPage1 == 0)
-                linesPerPage1 = 10;
+            if (kitchenFontSize == 0)
+                kitchenFontSize = 10;
 
-            Font front1 = new System.Drawing.Font(Program.m_sFontName, linesPerPage1, Program.m_tFontStyle);
+            Font font1 = new System.Drawing.Font(Program.m_sFontName, kitchenFontSize, Program.m_tFontStyle);
 
-            Font front11 = new System.Drawing.Font(Program.m_sFontName, linesPerPage1, Program.m_tFontStyle);
+            Font font11 = new System.Drawing.Font(Program.m_sFontName, kitchenFontSize, Program.m_tFontStyle);
 
             Font totalFont1 = new Font(Program.m_sFontName, 18, FontStyle.Bold);
 
@@ -703,10 +703,10 @@ namespace RALVOLIX
             int yPos1 = 0;
 
             e.Graphics.DrawString(m_sPrintDate,
-                front11, Brushes.Black, 0, yPos1);
+                font11, Brushes.Black, 0, yPos1);
 
             e.Graphics.DrawString("Table: ",
-            front11, Brushes.Black, 0, yPos1 + 40);
+            font11, Brushes.Black, 0, yPos1 + 40);
 
             // The table name is drawn in large type to the right of "Table: ". The offset of 140
             // leaves room for that prefix.
@@ -714,9 +714,9 @@ namespace RALVOLIX
                   captionFont1, Brushes.Black, 140, yPos1 + 30);
 
             e.Graphics.DrawString("Order: " + m_sOrderNumber,
-                  front11, Brushes.Black, 0, yPos1+20);
+                  font11, Brushes.Black, 0, yPos1+20);
             e.Graphics.DrawString(m_sPrintPickUp,
-                 front11, Brushes.Black, 0, yPos1 + 65);
+                 font11, Brushes.Black, 0, yPos1 + 65);
 
             // Only one heading is printed. Takeaway is checked first, then delivery, then pickup,
             // and each branch returns after drawing.
@@ -725,7 +725,7 @@ namespace RALVOLIX
                 e.Graphics.DrawString("     TAKEAWAY \r\n", totalFont1, Brushes.Black,
                      0, yPos1 + 85);
 
-                e.Graphics.DrawString(m_sPrintBuffer, front1,
+                e.Graphics.DrawString(m_sPrintBuffer, font1,
                      Brushes.Black, 0, yPos1 + 130);
 
                 return;
@@ -739,10 +739,10 @@ namespace RALVOLIX
 
                 // Delivery and pickup tickets also print m_sPrintOrder, so the item list is pushed
                 // down to 220 instead of 130.
-                e.Graphics.DrawString(m_sPrintOrder, front11,
+                e.Graphics.DrawString(m_sPrintOrder, font11,
                      Brushes.Black, 0, yPos1 + 120);
 
-                 e.Graphics.DrawString(m_sPrintBuffer, front1,
+                 e.Graphics.DrawString(m_sPrintBuffer, font1,
                      Brushes.Black, 0, yPos1 + 220);
 
                 return;
@@ -753,34 +753,34 @@ namespace RALVOLIX
                 e.Graphics.DrawString("     PICKUP \r\n", totalFont1, Brushes.Black,
                       0, yPos1 + 85);
 
-                e.Graphics.DrawString(m_sPrintOrder, front11,
+                e.Graphics.DrawString(m_sPrintOrder, font11,
                      Brushes.Black, 0, yPos1 + 120);
 
-                e.Graphics.DrawString(m_sPrintBuffer, front1,
+                e.Graphics.DrawString(m_sPrintBuffer, font1,
                      Brushes.Black, 0, yPos1 + 220);
 
                 return;
             }
 
-                e.Graphics.DrawString(m_sPrintBuffer, front11,
+                e.Graphics.DrawString(m_sPrintBuffer, font11,
                        Brushes.Black, 0, yPos1 + 130);
                 
-            e.Graphics.DrawString("", front11, Brushes.Black, 0, 0);
+            e.Graphics.DrawString("", font11, Brushes.Black, 0, 0);
         }
 
         private void printBill_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            float linesPerPage = (float)Program.MyDoubleParse(Program.m_sBillSize);
+            float fontSize = (float)Program.MyDoubleParse(Program.m_sBillSize);
 
-            if (linesPerPage == 0)
-                linesPerPage = 10;
+            if (fontSize == 0)
+                fontSize = 10;
 
-            Font front = new System.Drawing.Font(Program.m_sFontName, linesPerPage, Program.m_tFontStyle);
-            Font front2 = new System.Drawing.Font(Program.m_sFontName, linesPerPage, Program.m_tFontStyle);
+            Font font = new System.Drawing.Font(Program.m_sFontName, fontSize, Program.m_tFontStyle);
+            Font font2 = new System.Drawing.Font(Program.m_sFontName, fontSize, Program.m_tFontStyle);
 
             int yPos = 0;
 
-            e.Graphics.DrawString(m_sPrintBuffer, front2,
+            e.Graphics.DrawString(m_sPrintBuffer, font2,
                Brushes.Black, 0, yPos);
         }
 
@@ -792,8 +792,8 @@ namespace RALVOLIX
         {
           //  <ESC> p <m> <t1> <t2> 
             byte[] unitEsciposdrwOpen = new byte[] { 27, 112, 48, 0x7F};
-            System.Text.ASCIIEncoding encodingasscii = new System.Text.ASCIIEncoding();
-            string kick = encodingasscii.GetString(unitEsciposdrwOpen);
+            System.Text.ASCIIEncoding encodingAscii = new System.Text.ASCIIEncoding();
+            string kick = encodingAscii.GetString(unitEsciposdrwOpen);
 
             RawPrinterHelper.SendStringToPrinter(kick);
         }
@@ -804,8 +804,8 @@ namespace RALVOLIX
         private void KickCashdraw()
         {
            byte[] unitEsciposdrwOpen = new byte[] { 27, 112, 48, 0xFF, 10, 00 };
-            System.Text.ASCIIEncoding encodingasscii = new System.Text.ASCIIEncoding();
-            string kick = encodingasscii.GetString(unitEsciposdrwOpen);
+            System.Text.ASCIIEncoding encodingAscii = new System.Text.ASCIIEncoding();
+            string kick = encodingAscii.GetString(unitEsciposdrwOpen);
             RawPrinterHelper.SendStringToPrinter(kick);
         }
             
@@ -815,9 +815,9 @@ namespace RALVOLIX
         /// </summary>
         private void CutPrintOut()
         {
-            byte[] unitEsciposdrwOpen = new byte[] { 0x1D, 86, 1,0 };
-            System.Text.ASCIIEncoding encodingasscii = new System.Text.ASCIIEncoding();
-            string kick = encodingasscii.GetString(unitEsciposdrwOpen);
+            byte[] cutPaper = new byte[] { 0x1D, 86, 1,0 };
+            System.Text.ASCIIEncoding encodingAscii = new System.Text.ASCIIEncoding();
+            string kick = encodingAscii.GetString(cutPaper);
 
             RawPrinterHelper.SendStringToPrinter(kick);
         }
