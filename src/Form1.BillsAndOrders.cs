@@ -51,9 +51,9 @@ namespace RALVOLIX
             for (int i = 0; i < nTotalCount; i++)
             {
                 DataRow row = dst.Tables["kmsg"].Rows[i];
-                string f1 = row["name"].ToString();
+                string name = row["name"].ToString();
                 // Each note prints on its own line with a "**" prefix.
-                sz = sz + "**" + f1 + "\r\n";
+                sz = sz + "**" + name + "\r\n";
             }
 
             return sz;
@@ -93,46 +93,46 @@ namespace RALVOLIX
                 return "";
             }
             string sz = "";
-            string sz0 = "";
+            string sTakeaway = "";
             int nMyLen = Program.MyIntParse(Program.m_sKitchenLength);
 
             for (int i = 0; i < nTotalCount; i++)
             {
                 DataRow row = dst2.Tables["extraitemprint"].Rows[i];
-                string f1 = row["name"].ToString();
-                string f2 = row["qty"].ToString();
+                string name = row["name"].ToString();
+                string qty = row["qty"].ToString();
 
                 // A name that equals "takeaway" after trimming is also moved to the front of the
                 // result below. It still prints in the list unless it is exactly "\r\ntakeaway".
-                if (f1.Trim() == "takeaway")
+                if (name.Trim() == "takeaway")
                 {
-                    sz0 = f1;
+                    sTakeaway = name;
                 }
 
                 
                 
-                if (f1.ToLower() == "\r\ntakeaway")
+                if (name.ToLower() == "\r\ntakeaway")
                     continue;
 
                 // Long names are broken into chunks of the kitchen line length. For example, a
                 // length of 10 and a 23-character name give 10 + 10 + 3 on three lines. A length
                 // of 0 would divide by zero.
-                if (f1.Length >= nMyLen)
+                if (name.Length >= nMyLen)
                 {
                     string sMyLenText = "";
-                    int nTotalMyLen = f1.Length / nMyLen;
+                    int nTotalMyLen = name.Length / nMyLen;
                     for (int j = 0; j < nTotalMyLen; j++)
                     {
-                        sMyLenText = sMyLenText + f1.Substring(j * nMyLen, nMyLen) + "\r\n";
+                        sMyLenText = sMyLenText + name.Substring(j * nMyLen, nMyLen) + "\r\n";
                     }
-                    sMyLenText += f1.Substring(nTotalMyLen * nMyLen);
-                    f1 = sMyLenText;
+                    sMyLenText += name.Substring(nTotalMyLen * nMyLen);
+                    name = sMyLenText;
                 }
 
                 if (i == 0)
-                    sz = sz + "  " + f1 + "(" + f2 + ")";
+                    sz = sz + "  " + name + "(" + qty + ")";
                 else
-                    sz = sz + f1 + "(" + f2 + ")";
+                    sz = sz + name + "(" + qty + ")";
 
                 // The options set how many extras go on each line: one, two or three, with a break
                 // after each group.
@@ -153,7 +153,7 @@ namespace RALVOLIX
                 }
             }
 
-            sz = sz0 + sz;
+            sz = sTakeaway + sz;
 
             return sz;
         }
@@ -198,20 +198,20 @@ namespace RALVOLIX
             for (int i = 0; i < nTotalCount; i++)
             {
                 DataRow row = dst2.Tables["extraitemprint"].Rows[i];
-                string f1 = row["name"].ToString();
-                string f2 = row["qty"].ToString();
-                string f3 = row["price"].ToString();
+                string name = row["name"].ToString();
+                string qty = row["qty"].ToString();
+                string price = row["price"].ToString();
 
                 // Only one split is made, at the line length. Everything after it follows on the
                 // same string after two spaces.
-                if (f1.Length >= nMyLen)
+                if (name.Length >= nMyLen)
                 {
-                    string sMyLenText1 = f1.Substring(0, nMyLen);
-                    string sMyLenText2 = f1.Substring(nMyLen);
-                    f1 = sMyLenText1 + "  " + sMyLenText2;
+                    string sMyLenText1 = name.Substring(0, nMyLen);
+                    string sMyLenText2 = name.Substring(nMyLen);
+                    name = sMyLenText1 + "  " + sMyLenText2;
                 }
 
-                sz += Program.PrintPadding("  " + f2 + "X" + f1, Program.MyDoubleParse(f3).ToString("c"), " ");
+                sz += Program.PrintPadding("  " + qty + "X" + name, Program.MyDoubleParse(price).ToString("c"), " ");
                 sz += "\r\n";
             }
 
@@ -326,12 +326,12 @@ namespace RALVOLIX
         {
             byte[] INIT = new byte[] { 0x1b, 0x21, 0x20, 0x00 };
             byte[] MENU = new byte[] { 0x1b, 0x21, 0x02, 0x00 };
-            byte[] HAIRCUT = new byte[] { 0x1d, 0x56, 0x01, 0x00 };
+            byte[] CUT = new byte[] { 0x1d, 0x56, 0x01, 0x00 };
             byte[] cashdrawer = new byte[] { 27, 0x70, 48, (byte)127 };
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
             string text_init = encoding.GetString(INIT);
             string text_menu = encoding.GetString(MENU);
-            string text_cut = encoding.GetString(HAIRCUT);
+            string text_cut = encoding.GetString(CUT);
             string text_openraw = encoding.GetString(cashdrawer);
 
             string m_sCommand = ReadSitePage("pos_bill_header");
@@ -449,12 +449,12 @@ namespace RALVOLIX
         {
             byte[] INIT = new byte[] { 0x1b, 0x21, 0x20, 0x00 };
             byte[] MENU = new byte[] { 0x1b, 0x21, 0x02, 0x00 };
-            byte[] HAIRCUT = new byte[] { 0x1d, 0x56, 0x01, 0x00 };
+            byte[] CUT = new byte[] { 0x1d, 0x56, 0x01, 0x00 };
             byte[] cashdrawer = new byte[] { 27, 0x70, 48, (byte)127 };
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
             string text_init = encoding.GetString(INIT);
             string text_menu = encoding.GetString(MENU);
-            string text_cut = encoding.GetString(HAIRCUT);
+            string text_cut = encoding.GetString(CUT);
             string text_openraw = encoding.GetString(cashdrawer);
             string m_sCommand = ReadSitePage("pos_bill_header");
             m_sCommand = m_sCommand.Replace("@@sales", SalesName.Text);
