@@ -288,8 +288,7 @@ namespace RALVOLIX
                 return "1";
             }
             DataRow drPrint = dst.Tables["printqty"].Rows[0];
-            string sPrintQty = drPrint["print_qty"].ToString();
-            return sPrintQty;
+            return drPrint["print_qty"].ToString();
         }
 
 
@@ -327,7 +326,7 @@ namespace RALVOLIX
             byte[] INIT = new byte[] { 0x1b, 0x21, 0x20, 0x00 };
             byte[] MENU = new byte[] { 0x1b, 0x21, 0x02, 0x00 };
             byte[] CUT = new byte[] { 0x1d, 0x56, 0x01, 0x00 };
-            byte[] cashdrawer = new byte[] { 27, 0x70, 48, (byte)127 };
+            byte[] cashdrawer = new byte[] { 27, 0x70, 48, 127 };
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
             string text_init = encoding.GetString(INIT);
             string text_menu = encoding.GetString(MENU);
@@ -450,7 +449,7 @@ namespace RALVOLIX
             byte[] INIT = new byte[] { 0x1b, 0x21, 0x20, 0x00 };
             byte[] MENU = new byte[] { 0x1b, 0x21, 0x02, 0x00 };
             byte[] CUT = new byte[] { 0x1d, 0x56, 0x01, 0x00 };
-            byte[] cashdrawer = new byte[] { 27, 0x70, 48, (byte)127 };
+            byte[] cashdrawer = new byte[] { 27, 0x70, 48, 127 };
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
             string text_init = encoding.GetString(INIT);
             string text_menu = encoding.GetString(MENU);

@@ -75,18 +75,18 @@ namespace RALVOLIX
             string item_qty = "";
             string item_discount = "";
             string nameCn = "";
-            double subtotal = (double) 0;
-            double total = (double) 0;
-            double cost = (double) 0;
-            double totalcost = (double) 0;
+            double subtotal = 0.0;
+            double total = 0.0;
+            double cost = 0.0;
+            double totalcost = 0.0;
             string strCnItem = "";
             string strCnItemTotal = "";
-            double holidayAmt = (double) 0;
+            double holidayAmt = 0.0;
             int ReceiptLength = Program.MyIntParse(Program.m_sReceiptLength);
             string print_content = "";
             print_content += text;
             print_content = print_content + Program.PrintPadding("", "", "=") + "\r\n";
-            double gst = (double) 0;
+            double gst = 0.0;
             for (int i = 0; i < this.cart.Rows.Count; i++)
             {
                 if (this.cart.Rows[i].Cells["cc_name"].Value.ToString() != this.m_sBarcodeItem)
@@ -138,7 +138,7 @@ namespace RALVOLIX
                         }
                         print_content += this.extraItemInv(Program.MyIntParse(lastId));
                         print_content = print_content + Program.PrintPadding(" ", "-------", " ") + "\r\n";
-                        if (subtotal > (double) 0)
+                        if (subtotal > 0.0)
                         {
                             print_content = print_content + Program.PrintPadding(" ", (subtotal + total).ToString("c"), " ") + "\r\n";
                             print_content = print_content + Program.PrintPadding("Discount: ", subtotal.ToString("c"), " ") + "\r\n";
@@ -321,10 +321,10 @@ namespace RALVOLIX
             string cc_price = "";
             string item_qty = "";
             string item_discount = "";
-            double spe_cost = (double) 0;
-            double total = (double) 0;
-            double cost = (double) 0;
-            double totalcost = (double) 0;
+            double spe_cost = 0.0;
+            double total = 0.0;
+            double cost = 0.0;
+            double totalcost = 0.0;
             string strCnItem = "";
             string strCnItemTotal = "";
             int ReceiptLength = Program.MyIntParse(Program.m_sReceiptLength);

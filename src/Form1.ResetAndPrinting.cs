@@ -51,8 +51,7 @@ namespace RALVOLIX
                 MemberShipName.Text = r["name"].ToString();
                 // The card stores the discount as a fraction and the box shows a percent, so 0.15
                 // is shown as 15.
-                double ml = Program.MyDoubleParse(r["discount"].ToString()) * 100;
-                txtDiscountPercent.Text = ml.ToString();
+                txtDiscountPercent.Text = (Program.MyDoubleParse(r["discount"].ToString()) * 100).ToString();
 
                 // The card fields and m_bMemberOk are set before UpdateDtCart, so the cart is
                 // recalculated with this member already in place.
@@ -631,7 +630,7 @@ namespace RALVOLIX
         private void printKitchenLabel_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
 
-            float fontSize = (float) 8;
+            float fontSize = 8;
 
             if (fontSize == 0)
                 fontSize = 8;
@@ -660,7 +659,7 @@ namespace RALVOLIX
         {
             if (Program.m_bEnableKitchenLabel == true)
             {
-                float fontSize = (float)8;
+                float fontSize = 8;
 
                 if (fontSize == 0)
                     fontSize = 8;
@@ -793,9 +792,8 @@ namespace RALVOLIX
           //  <ESC> p <m> <t1> <t2> 
             byte[] unitEsciposdrwOpen = new byte[] { 27, 112, 48, 0x7F};
             System.Text.ASCIIEncoding encodingAscii = new System.Text.ASCIIEncoding();
-            string kick = encodingAscii.GetString(unitEsciposdrwOpen);
 
-            RawPrinterHelper.SendStringToPrinter(kick);
+            RawPrinterHelper.SendStringToPrinter(encodingAscii.GetString(unitEsciposdrwOpen));
         }
 
         /// <summary>
@@ -805,8 +803,7 @@ namespace RALVOLIX
         {
            byte[] unitEsciposdrwOpen = new byte[] { 27, 112, 48, 0xFF, 10, 00 };
             System.Text.ASCIIEncoding encodingAscii = new System.Text.ASCIIEncoding();
-            string kick = encodingAscii.GetString(unitEsciposdrwOpen);
-            RawPrinterHelper.SendStringToPrinter(kick);
+            RawPrinterHelper.SendStringToPrinter(encodingAscii.GetString(unitEsciposdrwOpen));
         }
             
         /// <summary>
@@ -817,9 +814,8 @@ namespace RALVOLIX
         {
             byte[] cutPaper = new byte[] { 0x1D, 86, 1,0 };
             System.Text.ASCIIEncoding encodingAscii = new System.Text.ASCIIEncoding();
-            string kick = encodingAscii.GetString(cutPaper);
 
-            RawPrinterHelper.SendStringToPrinter(kick);
+            RawPrinterHelper.SendStringToPrinter(encodingAscii.GetString(cutPaper));
         }
     }
 
