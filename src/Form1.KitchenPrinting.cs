@@ -107,7 +107,7 @@ namespace RALVOLIX
                         {
                             new FormMSG { m_sMsg = "Error, Printer has not been mapping " }.ShowDialog();
 
-                            return ""; ;
+                            return "";
                         }
                         // Each mapping row sends routeQty copies of the label to its printer. A
                         // qty of 0 skips that printer.
@@ -297,7 +297,7 @@ namespace RALVOLIX
                         {
                             new FormMSG { m_sMsg = "Error, Printer has not been mapping " }.ShowDialog();
 
-                            return ""; ;
+                            return "";
                         }
                         for (int k = 0; k < iPrinterCount; k++)
                         {
@@ -446,7 +446,7 @@ namespace RALVOLIX
                         {
                             new FormMSG { m_sMsg = "Error, Printer has not been mapping " }.ShowDialog();
 
-                            return ""; ;
+                            return "";
                         }
                         for (int k = 0; k < iPrinterCount; k++)
                         {

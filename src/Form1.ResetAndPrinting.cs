@@ -151,7 +151,7 @@ namespace RALVOLIX
 
             // m_dTotal and m_dTotalPaid were both zeroed above, so the balance shown and
             // m_dFinalBalance are both 0.
-            labelBalance.Text = (m_dTotal - m_dTotalPaid).ToString("c"); ;
+            labelBalance.Text = (m_dTotal - m_dTotalPaid).ToString("c");
             m_dFinalBalance = m_dTotal - m_dTotalPaid;
 
             m_bPaymentEftpos = false;
