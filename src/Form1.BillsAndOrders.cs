@@ -303,10 +303,8 @@ namespace RALVOLIX
         /// </summary>
         private void splitbill()
         {
-            #region SPLIT BILLING 
             BuildSplitBillReceipt();
             PrintReceipt();
-            #endregion
 
         }
 
@@ -314,10 +312,8 @@ namespace RALVOLIX
 
         private void receipt()
         {
-            #region BILLING
             BuildBillReceipt();
             PrintReceipt();
-            #endregion
 
         }
 

@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -9,13 +7,10 @@ using System.Management;
 using System.Windows.Forms;
 using RALVOLIX.Properties;
 
-#endregion
-
 namespace RALVOLIX
 {
     public partial class Form1 : Form
     {
-        //############################################################################kitchen##############################################################################
          #region Kitchen Printing
         private string orderItemKitchenlabel(string dept, string tblID)
         {
@@ -989,7 +984,6 @@ namespace RALVOLIX
 
 
         #endregion
-        //############################################################################kitchen##############################################################################
 
         private bool custCopy(string tblID)
         {

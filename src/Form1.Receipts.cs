@@ -6,9 +6,6 @@ using System.Drawing.Printing;
 
 namespace RALVOLIX
 {
-    /// <summary>
-    /// Form1
-    /// </summary>
     public partial class Form1
     {
         private void BuildReceipt()
