@@ -3,9 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Management;
 using System.Windows.Forms;
-using RALVOLIX.Properties;
 
 namespace RALVOLIX
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Drawing;
-using System.Management;
 using System.Data;
 using System.Data.SqlClient;
-using System.Drawing.Printing;
 using System.Windows.Forms;
-using System.Text;
 
 namespace RALVOLIX
 {
