@@ -219,7 +219,7 @@ namespace RALVOLIX
         }
 
         
-        private bool doUpdatePrint(string sSupplerCode, string sQty, string tbl, int id)
+        private bool doUpdatePrint(string sSupplierCode, string sQty, string tbl, int id)
         {
 
             if (dst.Tables["updateprint"] != null)
@@ -243,7 +243,7 @@ namespace RALVOLIX
 
                 myAdapter = new SqlDataAdapter(m_sUPItemPrintCmd, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@table_id", tbl ?? "");
-                myAdapter.SelectCommand.Parameters.AddWithValue("@supplier_code", sSupplerCode ?? "");
+                myAdapter.SelectCommand.Parameters.AddWithValue("@supplier_code", sSupplierCode ?? "");
                 myAdapter.SelectCommand.Parameters.AddWithValue("@last_printed", sQty ?? "");
 
                 // An UPDATE returns no result set, so Fill returns 0 and this method reports false
@@ -262,7 +262,7 @@ namespace RALVOLIX
         }
 
 
-        private string printQty(string tblNum, string itemSupplierCode, int tblID)
+        private string printQty(string tblNum, string itemSupplierCode, int tblItemID)
         {
 
             if (dst.Tables["printqty"] != null)
@@ -270,7 +270,7 @@ namespace RALVOLIX
                 dst.Tables["printqty"].Clear();
             }
 
-            string m_sPrintQtyCmd = " SELECT print_qty FROM printting WHERE print_table_item_id =" + tblID;
+            string m_sPrintQtyCmd = " SELECT print_qty FROM printting WHERE print_table_item_id =" + tblItemID;
 
             try
             {
