@@ -4,12 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
-using System.Management;
-using System.Threading;
 
-using System.Runtime.InteropServices;
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
 namespace RALVOLIX
 {
 	/// <summary>

@@ -3,10 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 
-using System.Collections.Specialized; // for string parameters
-
-using System.Diagnostics;
-
 namespace RALVOLIX
 {
 	public partial class Form1 : System.Windows.Forms.Form

@@ -1,12 +1,8 @@
-#define logs
-
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
-using System.IO.Ports;
 using System.Text;
-using System.Management;
 using System.Windows.Forms;
 
 namespace RALVOLIX

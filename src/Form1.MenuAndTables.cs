@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Net.Sockets;
 using System.Data;
 using System.Data.SqlClient;
 
