@@ -7,12 +7,9 @@ using System.Drawing.Printing;
 
 namespace RALVOLIX
 {
-	/// <summary>
-	/// Summary description for Form1.
-	/// </summary>
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-        #region Button Aclick
+        #region Checkout buttons
         #region Payment button
         private void btnCrP_Click(object sender, System.EventArgs e)
         {

@@ -400,7 +400,6 @@ namespace RALVOLIX
                 myConnection.Close();
                 return;
             }
-            #region
             // Each item stores the total as currency text. The checked-item handler strips "$"
             // from it, so this format must stay in step with that parsing.
             for (int i = 0; i < rc; i++)
@@ -418,7 +417,6 @@ namespace RALVOLIX
                 
                 invoicechecklist.Items.Add(listinv);
             }
-            #endregion
         }
 
         private void btnshowsearchbox_Click(object sender, EventArgs e)
