@@ -700,7 +700,7 @@ namespace RALVOLIX
 			return true;
 		}
 
-        bool m_bEftposLog(string note,bool ok)
+        bool DoInsertEftposLog(string note,bool ok)
         {
             if(dst.Tables["eftposlog"] != null)
 			{
@@ -741,7 +741,7 @@ namespace RALVOLIX
         {
         }
 
-        bool bChangeTable(string sToTable)
+        bool ChangeTable(string sToTable)
         {
             int nToTable = Program.MyIntParse(sToTable);
             // Non-numeric input parses to 0 or less and is rejected before any update.

@@ -743,7 +743,7 @@ namespace RALVOLIX
                         div.ShowDialog();
                         if (div.m_sChangeQty == "")
                             return;
-                        bChangeTable(div.m_sChangeQty);
+                        ChangeTable(div.m_sChangeQty);
                         break;
                     case "discount":
                         if (m_bDiscPW)

@@ -764,7 +764,7 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             eftPanel.m_sRefNum = Program.MyIntParse(Program.m_sStationID).ToString("D3");
             eftPanel.ShowDialog();
             // The terminal exchange is logged whether or not the payment was accepted.
-            m_bEftposLog(eftPanel.m_sMonitorData, eftPanel.m_bAccepted);
+            DoInsertEftposLog(eftPanel.m_sMonitorData, eftPanel.m_bAccepted);
 
             if (eftPanel.m_bAccepted)
             {
