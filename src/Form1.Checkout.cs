@@ -67,17 +67,17 @@ public bool DoCheckout()
                     }
                     if (m_bTabPaymentBills)
                     {
-                        string strTABall = txtchargepay.Text.Replace("$", "");
-                        double TABall = Program.MyDoubleParse(lblunpiadinvtotal.Text);
-                        double paidNum = Program.MyDoubleParse(strTABall);
+                        string sPaid = txtchargepay.Text.Replace("$", "");
+                        double dUnpaidTotal = Program.MyDoubleParse(lblunpiadinvtotal.Text);
+                        double paidNum = Program.MyDoubleParse(sPaid);
                         // This is the paid amount minus the unpaid invoice total. For example,
                         // paying 50 against 80 owing gives -30, which is added to the card balance
                         // below.
-                        double bezahlt = paidNum - TABall;
-                        double i = Program.MyDoubleParse(txtaccountbalance.Text.Replace("$", ""));
+                        double dBalanceChange = paidNum - dUnpaidTotal;
+                        double dAccountBalance = Program.MyDoubleParse(txtaccountbalance.Text.Replace("$", ""));
                         // The exact double comparison means any difference, even a cent, takes the
                         // balance-adjustment path.
-                        if (TABall != paidNum)
+                        if (dUnpaidTotal != paidNum)
                         {
                             string sSql = "UPDATE card SET balance = ";
                             sSql = sSql + " balance + @amount";
@@ -85,7 +85,7 @@ public bool DoCheckout()
                             try
                             {
                                 myCommand = new SqlCommand(sSql);
-                                myCommand.Parameters.AddWithValue("@amount", bezahlt);
+                                myCommand.Parameters.AddWithValue("@amount", dBalanceChange);
                                 myCommand.Parameters.AddWithValue("@id", lblcardid.Text);
                                 myCommand.Connection = myConnection;
                                 myCommand.Connection.Open();
@@ -109,7 +109,7 @@ public bool DoCheckout()
                             try
                             {
                                 myCommand = new SqlCommand(sql);
-                                myCommand.Parameters.AddWithValue("@balance", i);
+                                myCommand.Parameters.AddWithValue("@balance", dAccountBalance);
                                 myCommand.Parameters.AddWithValue("@id", lblcardid.Text);
                                 myCommand.Connection = myConnection;
                                 myCommand.Connection.Open();
@@ -265,11 +265,11 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
 
             // The pinpad starts from 2, the smallest useful split, and whatever it returns
             // replaces the person count.
-            pinpad ionpad = new pinpad();
+            pinpad pad = new pinpad();
 
-            ionpad.m_sAdmount = txtPerson.Text;
-            ionpad.ShowDialog();
-            txtPerson.Text = ionpad.m_sAdmount;
+            pad.m_sAdmount = txtPerson.Text;
+            pad.ShowDialog();
+            txtPerson.Text = pad.m_sAdmount;
         }
 
         /// <summary>
@@ -479,18 +479,18 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
         /// </summary>
         string pamentInfo2()
         {
-            string m_imfo = "\r\n Payment Information \r\n ============";
+            string sInfo = "\r\n Payment Information \r\n ============";
             for (int i = 0; i < cart.Rows.Count; i++)
             {
                 double itemPrice = Program.MyDoubleParse(cart.Rows[i].Cells["cc_price"].Value.ToString());
                 if (cart.Rows[i].Cells["cc_name"].Value.ToString() == m_sBarcodeItem)
                 {
-                    m_imfo += "\r\n" + cart.Rows[i].Cells["cc_name"].Value.ToString() + " " + (0 - itemPrice);
+                    sInfo += "\r\n" + cart.Rows[i].Cells["cc_name"].Value.ToString() + " " + (0 - itemPrice);
                 }
             }
-            m_imfo += "\r\n===============";
-            m_imfo += "\r\n Please Select Menu Above \r\n ==================";
-            return m_imfo;
+            sInfo += "\r\n===============";
+            sInfo += "\r\n Please Select Menu Above \r\n ==================";
+            return sInfo;
         }
         void ClosePaymentPanel()
         {
@@ -985,12 +985,12 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             m_bPaymentCredit = false;
             m_bPaymentCashOut = false;
 
-                pinpad ionpad = new pinpad();
-                ionpad.m_sAdmount = txtCash.Text;
-                ionpad.ShowDialog();
-                if (ionpad.m_sAdmount != "")
+                pinpad pad = new pinpad();
+                pad.m_sAdmount = txtCash.Text;
+                pad.ShowDialog();
+                if (pad.m_sAdmount != "")
                 {
-                    txtCash.Text = ionpad.m_sAdmount;
+                    txtCash.Text = pad.m_sAdmount;
                 }
             TextBox textbox = (TextBox)sender;
             textbox.SelectAll();
