@@ -163,11 +163,11 @@ namespace RALVOLIX
                 rtbmsg.Text = rtbadvancemsg.Text;
                 rtbmsg.Visible = true;
 
-            int m =Program.MyIntParse(txtPerson.Text);
+            int nPersons =Program.MyIntParse(txtPerson.Text);
                 m_bSplitByPerson = true;
                 // The per-person share is rounded to cents. For example, 100.00 shared by 3 shows
                 // 33.33, so the shares add up to 99.99.
-                m_dSplitTotal = System.Math.Round(m_dTotal / m,2);
+                m_dSplitTotal = System.Math.Round(m_dTotal / nPersons,2);
                 labelAEValue.Text = m_dSplitTotal.ToString("c");
                 labelAE.Visible = true;
                 labelAEValue.Visible = true;
@@ -362,8 +362,8 @@ namespace RALVOLIX
 
 		private void button2_Click(object sender, System.EventArgs e)
 		{
-			invoicetrace videotrace = new invoicetrace();
-			videotrace.ShowDialog();
+			invoicetrace frmInvoiceTrace = new invoicetrace();
+			frmInvoiceTrace.ShowDialog();
 		}
 
 		private void printkitchendoc_Click(object sender, System.EventArgs e)
@@ -422,13 +422,13 @@ namespace RALVOLIX
             npad.m_sText = "Enter Price";
             npad.ShowDialog();
 
-            string m_price = npad.m_sAdmount;
+            string sPrice = npad.m_sAdmount;
             // A cancelled or empty price adds nothing.
-            if (m_price.Trim() == "") return;
+            if (sPrice.Trim() == "") return;
 
             // The quantity-style barcode "price*code" sells the misc item at the entered price.
             // For example, "12.50*" followed by the misc code.
-            barcode.Text = m_price + "*" + m_sMiscItem;
+            barcode.Text = sPrice + "*" + m_sMiscItem;
             this.DoScanBarcode();
         }
 
@@ -538,7 +538,7 @@ namespace RALVOLIX
 
 			return true;
 		}
-		bool deleteCurrentItemKitchen(int m_sRID, int tblID, string code, string name, string nameOrg, int qty)
+		bool deleteCurrentItemKitchen(int nRid, int tblID, string code, string name, string nameOrg, int qty)
 		{
 			int rowCount =0;
 
@@ -548,7 +548,7 @@ namespace RALVOLIX
 			}			
 
 			//Select if it has same item in kitchen that able to be reduce the qty
-			string SQL = " SELECT * FROM kitchen_item WHERE kid = " + m_sRID ;
+			string SQL = " SELECT * FROM kitchen_item WHERE kid = " + nRid ;
 			SQL += " AND kitchen_order_id IS NULL " ;// exclude completed order id
             SQL += " AND is_paid IS NULL "; // not deleting paid item
 			try
@@ -559,7 +559,7 @@ namespace RALVOLIX
 				if(rowCount > 0)
 				{
 					//only update this item
-					SQL = " UPDATE kitchen_item SET qty = qty - " + qty + " WHERE kid = " + m_sRID; 
+					SQL = " UPDATE kitchen_item SET qty = qty - " + qty + " WHERE kid = " + nRid; 
 					SQL += " AND kitchen_order_id IS NULL " ;// exclude completed order id
                     SQL += " AND is_paid IS NULL "; // not deleting paid item
 
@@ -590,7 +590,7 @@ namespace RALVOLIX
 			SQL = " INSERT INTO kitchen_item(kid, table_id, code, name, name_org, qty, dept)";
 			// No open, unpaid kitchen row exists for this item, so a new row with a negative
 			// quantity records the reduction instead. For example, deleting 2 inserts qty -2.
-			SQL += " VALUES(" + m_sRID + ", '" + tblID + "', @code, @name, @name_org, " + -qty + ", @dept) "; 
+			SQL += " VALUES(" + nRid + ", '" + tblID + "', @code, @name, @name_org, " + -qty + ", @dept) "; 
 			// The dept value comes from code_relations.brand, and it is empty when the code is not
 			// found or the lookup fails.
 			string dept = getCat("brand", code);
@@ -617,7 +617,7 @@ namespace RALVOLIX
 			return true;
 		}
 
-        int GetItemQty(string tid, string m_sSupplierCode, bool changeTable, string rid)
+        int GetItemQty(string tid, string sSupplierCode, bool changeTable, string rid)
 		{
 
 			int itemQty =0;
@@ -646,7 +646,7 @@ namespace RALVOLIX
 				myAdapter = new SqlDataAdapter(SQLString, myConnection);
 				myAdapter.SelectCommand.Parameters.AddWithValue("@table_id", tid ?? "");
 				myAdapter.SelectCommand.Parameters.AddWithValue("@rid", rid ?? "");
-				myAdapter.SelectCommand.Parameters.AddWithValue("@supplier_code", m_sSupplierCode ?? "");
+				myAdapter.SelectCommand.Parameters.AddWithValue("@supplier_code", sSupplierCode ?? "");
 				itemQty = myAdapter.Fill(dst, "checkItem");
 
 				// No matching rows gives 0, the same as a query failure.
@@ -1039,8 +1039,8 @@ namespace RALVOLIX
 
 		private void QuickDollar_Click(object sender, System.EventArgs e)
 		{
-			Button tilltype = (Button)sender;
-			string m_dAmount = tilltype.Text; 
+			Button quickButton = (Button)sender;
+			string m_dAmount = quickButton.Text; 
 
 			txtCash.Text = m_dAmount;
 		}
