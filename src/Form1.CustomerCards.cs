@@ -45,9 +45,9 @@ namespace RALVOLIX
             }
             if (m_bTabPaymentBills == true)
             {
-                int i = 1 + m_nCurrentCart;
-                clearUpTableItem(i.ToString());
-                RestoreDSCart(i);
+                int nTableNo = 1 + m_nCurrentCart;
+                clearUpTableItem(nTableNo.ToString());
+                RestoreDSCart(nTableNo);
                 cart.Rows.Clear();
                 UpdateDtCart(m_nCurrentCart);
                 CalcCartTotal();
@@ -120,7 +120,7 @@ namespace RALVOLIX
         private void searchbox_Click(object sender, EventArgs e)
         {
             Button BTN = (Button)sender;
-            var deafult_text = BTN.Text.ToLower();
+            var searchBy = BTN.Text.ToLower();
 
             // Counts rows copied into "searchcustomer"; the list loop below trusts this count, so
             // it must come from this Fill.
@@ -136,9 +136,9 @@ namespace RALVOLIX
 
             // The button's lower-cased caption picks the search column: "id", "name", "ph" or
             // "all". Any other caption adds no filter, so every card of type 1 or 6 is returned.
-            if (deafult_text != "all")
+            if (searchBy != "all")
             {
-                if (deafult_text == "id")
+                if (searchBy == "id")
                 {
                     // The id search needs the text to parse as an int. An empty box, letters or a
                     // value past int range shows the message and runs no query.
@@ -155,14 +155,14 @@ namespace RALVOLIX
                     // Typing 12 also matches barcodes 112 and 1200.
                     sql += " AND barcode like '%' + @search + '%'";
                 }
-                else if (deafult_text == "name")
+                else if (searchBy == "name")
                 {
                     // Lower-cases both sides so the name search ignores case whatever the column
                     // collation is. The text arrives already lower-cased in @search_lower.
                     sql += " AND (Lower(name) LIKE '%' + @search_lower + '%'";
                     sql += " OR LOWER(trading_name) LIKE '%' + @search_lower + '%')";
                 }
-                else if (deafult_text == "ph")
+                else if (searchBy == "ph")
                 {
                     // Phone numbers need an exact match against phone, fax or mobile. A partial
                     // number finds nothing.
@@ -176,7 +176,7 @@ namespace RALVOLIX
                 // This tests the caption, which is "all" in this branch, so the test always
                 // passes. The text is matched against the id (as text, so a name never fails to
                 // convert), the names and the phone numbers.
-                if (deafult_text.Trim() != "")
+                if (searchBy.Trim() != "")
                 {
                     sql += " AND (CAST(id AS nvarchar(20)) = @search";
                     sql += " OR LOWER(name) LIKE '%' + @search_lower + '%'";
@@ -241,9 +241,9 @@ namespace RALVOLIX
         private void textBox2_Click(object sender, EventArgs e)
         {
             txtsearchbox.Text = "";
-            FormKeypad test = new FormKeypad();
-            test.ShowDialog();
-            string keyAdmount = test.m_sText;
+            FormKeypad keypad = new FormKeypad();
+            keypad.ShowDialog();
+            string keyAdmount = keypad.m_sText;
             // An empty return from the keyboard means it was dismissed. The box stays cleared
             // because it was emptied before the keyboard opened.
             if (keyAdmount == "") { return; }
@@ -283,11 +283,11 @@ namespace RALVOLIX
             if (dst.Tables["customerdetail"] != null)
                 dst.Tables["customerdetail"].Clear();
 
-            string sqlcmd1 = " SELECT * FROM card WHERE id = @id";
+            string sql = " SELECT * FROM card WHERE id = @id";
 
             try
             {
-                myAdapter = new SqlDataAdapter(sqlcmd1, myConnection);
+                myAdapter = new SqlDataAdapter(sql, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@id", (object)id ?? DBNull.Value);
                 int rc = myAdapter.Fill(dst, "customerdetail");
                 // No matching card returns without clearing the labels, so the previous customer's
@@ -299,7 +299,7 @@ namespace RALVOLIX
             }
             catch (Exception ex)
             {
-                Program.ShowExp(sqlcmd1, ex);
+                Program.ShowExp(sql, ex);
                 myConnection.Close();
                 return;
             }
@@ -341,12 +341,12 @@ namespace RALVOLIX
 
             // SUM with no matching rows still returns one row holding NULL, so the rc == 1 branch
             // handles the no-invoice case too.
-            string sqlcmd1 = " SELECT SUM(total) AS total_balance FROM invoice WHERE card_id = @id";
-            sqlcmd1 += " AND paid = 0 ";
+            string sql = " SELECT SUM(total) AS total_balance FROM invoice WHERE card_id = @id";
+            sql += " AND paid = 0 ";
 
             try
             {
-                myAdapter = new SqlDataAdapter(sqlcmd1, myConnection);
+                myAdapter = new SqlDataAdapter(sql, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@id", (object)id ?? DBNull.Value);
                 int rc = myAdapter.Fill(dst, "customerbalance");
 
@@ -361,7 +361,7 @@ namespace RALVOLIX
             }
             catch (Exception ex)
             {
-                Program.ShowExp(sqlcmd1, ex);
+                Program.ShowExp(sql, ex);
                 myConnection.Close();
                 return 0;
             }
@@ -381,12 +381,12 @@ namespace RALVOLIX
             if (dst.Tables["invoicelist"] != null) { dst.Tables["invoicelist"].Clear(); }
             // Newest invoices come first. amount_paid is selected but not shown, so the listed
             // amount is the full total even on part-paid invoices.
-            string sqlcmd1 = "SELECT invoice_number, commit_date, total, amount_paid FROM invoice WHERE card_id = @id";
-            sqlcmd1 += " AND paid = 0";
-            sqlcmd1 += " ORDER BY id DESC";
+            string sql = "SELECT invoice_number, commit_date, total, amount_paid FROM invoice WHERE card_id = @id";
+            sql += " AND paid = 0";
+            sql += " ORDER BY id DESC";
             try
             {
-                myAdapter = new SqlDataAdapter(sqlcmd1, myConnection);
+                myAdapter = new SqlDataAdapter(sql, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@id", (object)id ?? DBNull.Value);
                 rc = myAdapter.Fill(dst, "invoicelist");
                 if (rc <= 0)
@@ -396,7 +396,7 @@ namespace RALVOLIX
             }
             catch (Exception ex)
             {
-                Program.ShowExp(sqlcmd1, ex);
+                Program.ShowExp(sql, ex);
                 myConnection.Close();
                 return;
             }
@@ -560,12 +560,12 @@ namespace RALVOLIX
                 // "101,102," and "20.00,15.50,". btnPaybyCredit_Click walks the amount list by
                 // those commas.
                 selectedinvoiceno += lvi.SubItems[0].Text + ",";
-                string Totalanount = lvi.SubItems[2].Text;
+                string sAmount = lvi.SubItems[2].Text;
                 // Only "$" is removed. Thousands separators from the "c" format stay in, so
                 // parsing them depends on MyDoubleParse.
-                Totalanount = Totalanount.Replace("$", "");
-                selectedamt += Totalanount + ",";
-                total += Program.MyDoubleParse(Totalanount);
+                sAmount = sAmount.Replace("$", "");
+                selectedamt += sAmount + ",";
+                total += Program.MyDoubleParse(sAmount);
             }
             txtchargepay.Text = total.ToString("c");
             lblinvoicechecked.Text = selectedinvoiceno;
@@ -647,13 +647,13 @@ namespace RALVOLIX
 
         private void pbhelp_Click(object sender, EventArgs e)
         {
-            Help f2 = new Help();
-            f2.helpTitle = "Search Customer";
-            f2.helpContains = "1.Click on the search box and the keyboard will show up from the bottom.\r\n";
-            f2.helpContains += "2.Type in the keyword you want to search then click on 'Ent' button, the keyboard will be hidden automatically.\r\n";
-            f2.helpContains += "3.Click the one of buttons which you want to search by";
+            Help frmHelp = new Help();
+            frmHelp.helpTitle = "Search Customer";
+            frmHelp.helpContains = "1.Click on the search box and the keyboard will show up from the bottom.\r\n";
+            frmHelp.helpContains += "2.Type in the keyword you want to search then click on 'Ent' button, the keyboard will be hidden automatically.\r\n";
+            frmHelp.helpContains += "3.Click the one of buttons which you want to search by";
 
-            f2.ShowDialog();
+            frmHelp.ShowDialog();
         }
 
         private void btnpaybill_Click(object sender, EventArgs e)
@@ -684,15 +684,15 @@ namespace RALVOLIX
 
         private void pbbillpayhelp_Click(object sender, EventArgs e)
         {
-            Help f2 = new Help();
-            f2.helpTitle = "Paying Bills";
-            f2.helpContains = "1.Search a customer on the list then click on the 'Pay Bill' button.\r\n* Bill payment window will be shown unless customer is selected.";
-            f2.helpContains += "\r\n2.You can click 'Pay All' button if you received same amount of payment as balance shown. All unpaid invoices will be selected automatically.";
-            f2.helpContains += " At the same time, the name of button is changed to 'Clear' means all checked invoices will be removed once you click on.";
-            f2.helpContains += "\r\n3.Or you can select invoice by manually and pay total will be calculated automatically.";
-            f2.helpContains += "\r\n4.Make sure anything is correct then click on 'Pay Now' button to process payment.";
-            f2.helpContains += "\r\n5.You can select on one of 3 payment methods unless the cash out and other payment methods will be disabled in this case.";
-            f2.ShowDialog();
+            Help frmHelp = new Help();
+            frmHelp.helpTitle = "Paying Bills";
+            frmHelp.helpContains = "1.Search a customer on the list then click on the 'Pay Bill' button.\r\n* Bill payment window will be shown unless customer is selected.";
+            frmHelp.helpContains += "\r\n2.You can click 'Pay All' button if you received same amount of payment as balance shown. All unpaid invoices will be selected automatically.";
+            frmHelp.helpContains += " At the same time, the name of button is changed to 'Clear' means all checked invoices will be removed once you click on.";
+            frmHelp.helpContains += "\r\n3.Or you can select invoice by manually and pay total will be calculated automatically.";
+            frmHelp.helpContains += "\r\n4.Make sure anything is correct then click on 'Pay Now' button to process payment.";
+            frmHelp.helpContains += "\r\n5.You can select on one of 3 payment methods unless the cash out and other payment methods will be disabled in this case.";
+            frmHelp.ShowDialog();
         }
 
         private void btnbillpayclose_Click(object sender, EventArgs e)
@@ -715,13 +715,13 @@ namespace RALVOLIX
             double balance = Program.MyDoubleParse(txtchargepay.Text.Replace("$", ""));
             double creditApply = Program.MyDoubleParse(txtaccountbalance.Text.Replace("$", ""));
             string invamount = lblinvoicelistamount.Text;
-            string strb = "";
-            string amtequal = "";
+            string sCreditPaid = "";
+            string sOwing = "";
             string applya = invamount;
-            string strx = "";
-            double stry = 0;
-            string strz = "";
-            string strc = "";
+            string sChar = "";
+            double dLeft = 0;
+            string sAmount = "";
+            string sScanned = "";
             // Credit smaller than the bills is spent across the invoices in list order. Whatever
             // is left stays in txtchargepay.
             if (balance > creditApply)
@@ -731,39 +731,39 @@ namespace RALVOLIX
                 m_dCreditApplyTotal += m_dCreditApply;
                 txtchargepay.Text = (balance - creditApply).ToString("c");
                 txtaccountbalance.Text = Program.MyDoubleParse("0").ToString("c");
-                int recount = 0;
+                int nItemStart = 0;
                 // Splits the comma list by hand. For credit 30 and amounts "20,15,": the first
                 // invoice takes 20, leaving 10 credit; the second takes 10, leaving 5 owing. That
                 // gives owing "0,5," and applied "20,10,".
                 for (int i = 0; i < invamount.Length; i++)
                 {
-                    strx = applya.Substring(i, 1);
-                    strc += applya.Substring(i, 1);
+                    sChar = applya.Substring(i, 1);
+                    sScanned += applya.Substring(i, 1);
                     // i is always below applya.Length here, so the second test always holds. Only
                     // the comma test matters.
-                    if (strx == ","&&applya.Length!=i)
+                    if (sChar == ","&&applya.Length!=i)
                     {
-                        strz = strc.Substring(recount, i - recount);
-                        recount = i + 1;
-                        stry = creditApply - Program.MyDoubleParse(strz);
+                        sAmount = sScanned.Substring(nItemStart, i - nItemStart);
+                        nItemStart = i + 1;
+                        dLeft = creditApply - Program.MyDoubleParse(sAmount);
 
-                        if (stry > 0)
+                        if (dLeft > 0)
                         {
-                            amtequal += ("0" + ",");
-                            strb += (strz + ",");
-                            creditApply = stry;
+                            sOwing += ("0" + ",");
+                            sCreditPaid += (sAmount + ",");
+                            creditApply = dLeft;
                         }
-                        else if (stry <= 0)
+                        else if (dLeft <= 0)
                         {
-                            amtequal += ((0 - stry).ToString() + ",");
-                            strb += creditApply + ",";
+                            sOwing += ((0 - dLeft).ToString() + ",");
+                            sCreditPaid += creditApply + ",";
                             creditApply = 0;
                         }
                     }
                 }
                 
-                lblinvoicelistamount.Text = amtequal;
-                lblcreditpay.Text = strb;
+                lblinvoicelistamount.Text = sOwing;
+                lblcreditpay.Text = sCreditPaid;
                 // RecordAllPayment reads the two lists and the credit flags, so those flags are
                 // reset only after it returns.
                 RecordAllPayment();
@@ -916,11 +916,11 @@ namespace RALVOLIX
                 topnum = "top 27";
             }
 
-            string sqlcmd1 = "SELECT " + topnum + " * FROM code_relations WHERE is_main = 1 AND skip= 0 ";
-            sqlcmd1 += " ORDER BY brand ";
+            string sql = "SELECT " + topnum + " * FROM code_relations WHERE is_main = 1 AND skip= 0 ";
+            sql += " ORDER BY brand ";
             try
             {
-                myAdapter = new SqlDataAdapter(sqlcmd1, myConnection);
+                myAdapter = new SqlDataAdapter(sql, myConnection);
                 rc = myAdapter.Fill(dst, "buildmain");
                 if (rc <= 0)
                 {
@@ -929,7 +929,7 @@ namespace RALVOLIX
             }
             catch (Exception ex)
             {
-                Program.ShowExp(sqlcmd1, ex);
+                Program.ShowExp(sql, ex);
                 myConnection.Close();
                 return;
             }
@@ -965,21 +965,21 @@ namespace RALVOLIX
                 }
                 this.flwpanelmain.Controls.Add(button);
             }
-            Button button2 = new Button();
-            button2.Font = new Font("Arial", 18, FontStyle.Bold);
-            button2.BackColor = Color.Transparent;
-            button2.BackgroundImage = global::RALVOLIX.Properties.Resources.keyboardicon;
-            button2.BackgroundImageLayout = ImageLayout.Stretch; button2.FlatAppearance.BorderSize = 0; button2.FlatStyle = FlatStyle.Flat;
-            button2.AutoSize = false;
-            button2.Width = 135;
-            button2.Height = 85;
-            button2.BackColor = System.Drawing.Color.Transparent;
-            button2.FlatAppearance.BorderSize = 0;
-            button2.ForeColor = Color.White;
-            button2.Name = "contRightInsertCloseButton2";
+            Button btnFullMenu = new Button();
+            btnFullMenu.Font = new Font("Arial", 18, FontStyle.Bold);
+            btnFullMenu.BackColor = Color.Transparent;
+            btnFullMenu.BackgroundImage = global::RALVOLIX.Properties.Resources.keyboardicon;
+            btnFullMenu.BackgroundImageLayout = ImageLayout.Stretch; btnFullMenu.FlatAppearance.BorderSize = 0; btnFullMenu.FlatStyle = FlatStyle.Flat;
+            btnFullMenu.AutoSize = false;
+            btnFullMenu.Width = 135;
+            btnFullMenu.Height = 85;
+            btnFullMenu.BackColor = System.Drawing.Color.Transparent;
+            btnFullMenu.FlatAppearance.BorderSize = 0;
+            btnFullMenu.ForeColor = Color.White;
+            btnFullMenu.Name = "contRightInsertCloseButton2";
             // The last button flips between the short and full menu and rebuilds it.
-            button2.Click += new System.EventHandler(this.fullmainmenu);
-            this.flwpanelmain.Controls.Add(button2);
+            btnFullMenu.Click += new System.EventHandler(this.fullmainmenu);
+            this.flwpanelmain.Controls.Add(btnFullMenu);
         }
 
         private void fullmainmenu(object sender, EventArgs e)
