@@ -29,8 +29,8 @@ namespace RALVOLIX
 
                 myAdapter = new SqlDataAdapter(sqlStr, myConnection);
                 myAdapter.SelectCommand.Parameters.AddWithValue("@eid", eid ?? "");
-                int nLoad1 = myAdapter.Fill(dst, "checkextracat");
-                if (nLoad1 <= 0)
+                int nLoad = myAdapter.Fill(dst, "checkextracat");
+                if (nLoad <= 0)
                 {
                     return false;
                 }
@@ -78,13 +78,13 @@ namespace RALVOLIX
             }
             for (int i = 0; i < nLoad; i++)
             {
-                DataRow row1 = ds.Tables["selExtra"].Rows[i];
-                string id = row1["id"].ToString();
-                string oid = row1["oid"].ToString();
-                string kid = row1["kid"].ToString();
-                string name = row1["name"].ToString();
-                string amt = row1["qty"].ToString();
-                bool bIsSpecial = Program.MyBooleanParse(row1["is_special"].ToString());
+                DataRow row = ds.Tables["selExtra"].Rows[i];
+                string id = row["id"].ToString();
+                string oid = row["oid"].ToString();
+                string kid = row["kid"].ToString();
+                string name = row["name"].ToString();
+                string amt = row["qty"].ToString();
+                bool bIsSpecial = Program.MyBooleanParse(row["is_special"].ToString());
               
                 // Names are cut to 20 characters so they fit the 93x60 button. For example, a
                 // 25-character name keeps only its first 20.
@@ -244,7 +244,7 @@ namespace RALVOLIX
 
 
             mainpanel.Controls.Clear();
-            int nLoad1 = 0;
+            int nLoad = 0;
 
             if (dst.Tables["mainitem"] != null)
             {
@@ -255,7 +255,7 @@ namespace RALVOLIX
             try
             {
                 myAdapter = new SqlDataAdapter(sqlStr, myConnection);
-                nLoad1 = myAdapter.Fill(dst, "mainitem");
+                nLoad = myAdapter.Fill(dst, "mainitem");
             }
             catch (Exception ex)
             {
@@ -263,12 +263,12 @@ namespace RALVOLIX
                 myConnection.Close();
                 return;
             }
-            for (int i = 0; i < nLoad1; i++)
+            for (int i = 0; i < nLoad; i++)
             {
-                DataRow row1 = dst.Tables["mainitem"].Rows[i];
-                string itemname = row1["name"].ToString();
-                string itemcode = row1["code"].ToString();
-                string itemcolor = row1["color"].ToString();
+                DataRow row = dst.Tables["mainitem"].Rows[i];
+                string itemname = row["name"].ToString();
+                string itemcode = row["code"].ToString();
+                string itemcolor = row["color"].ToString();
                 
                 Button b = new Button();
                 b.BackColor = Color.Transparent;
@@ -340,9 +340,9 @@ namespace RALVOLIX
                 b.Font = new System.Drawing.Font("Arial", 10f, FontStyle.Bold);
                 b.Name = itemcode;
                 b.UseVisualStyleBackColor = false;
-                FlowLayoutPanel fm=new FlowLayoutPanel();
-                fm.Height = 128;
-                fm.Width = 96;
+                FlowLayoutPanel cell=new FlowLayoutPanel();
+                cell.Height = 128;
+                cell.Width = 96;
                 PictureBox pb = new PictureBox();
                 pb.Name = itemcode;
                 if (Program.m_bEnablePic && Directory.Exists(Program.m_Picroot))
@@ -395,9 +395,9 @@ namespace RALVOLIX
                         pb.Click += new EventHandler(addMenuItemFunctionForPictureBox);
                         b.MouseDown += new MouseEventHandler(DisAbleButton);
                     }
-                    fm.Controls.Add(pb);
-                    fm.Controls.Add(b);
-                    mainpanel.Controls.Add(fm);
+                    cell.Controls.Add(pb);
+                    cell.Controls.Add(b);
+                    mainpanel.Controls.Add(cell);
                 }
                 else
                 {
@@ -455,8 +455,8 @@ namespace RALVOLIX
             {
 
                 myAdapter = new SqlDataAdapter(sqlStr, myConnection);
-                int nLoad1 = myAdapter.Fill(dst, "price");
-                if (nLoad1 <= 0)
+                int nLoad = myAdapter.Fill(dst, "price");
+                if (nLoad <= 0)
                 {
                     return 0;
                 }
@@ -664,7 +664,7 @@ namespace RALVOLIX
                 contTableLayout.Controls.Clear();
                 for (int i = 1; i <= m_nMaxTables; i++)
                 {
-                    DataRow row1 = dst.Tables["tables"].Rows[i - 1];
+                    DataRow row = dst.Tables["tables"].Rows[i - 1];
                     Button b = new Button();
                     b.BackColor = Color.Transparent;
 
@@ -688,10 +688,10 @@ namespace RALVOLIX
                     b.AutoSize = false;
                     b.FlatAppearance.BorderSize = 0;
                     b.ForeColor = Color.Black;
-                    b.Text = row1["name"].ToString();
+                    b.Text = row["name"].ToString();
 
                     b.Font = new System.Drawing.Font("Arial", 15f, FontStyle.Bold);
-                    b.Name = "Table" + row1["id"].ToString();
+                    b.Name = "Table" + row["id"].ToString();
                     b.UseVisualStyleBackColor = true;
                     b.Click += new EventHandler(NewTableButton_Click);
                     b.KeyDown += new KeyEventHandler(OnFormKeyDown);
@@ -724,22 +724,22 @@ namespace RALVOLIX
                 // With more than 32 tables, the grid is given a fixed 1024x460 size.
                 if (m_nMaxTables > 32)
                 {
-                    double d1 = (1 + Double.Parse(m_nMaxTables.ToString())) / 8f;
-                    string ds = d1.ToString();
-                    double d2 = 0;
+                    double dRows = (1 + Double.Parse(m_nMaxTables.ToString())) / 8f;
+                    string sRows = dRows.ToString();
+                    double dRowsUp = 0;
                     try
                     {
-                        int i = int.Parse(ds);
-                        d2 = d1;
+                        int i = int.Parse(sRows);
+                        dRowsUp = dRows;
                     }
                     catch
                     {
-                        string ds1 = ds.Substring(ds.IndexOf("."), 2);
-                        double d3 = 1f - Double.Parse(ds1);
-                        d2 = d1 + d3;
+                        string sFraction = sRows.Substring(sRows.IndexOf("."), 2);
+                        double dToNext = 1f - Double.Parse(sFraction);
+                        dRowsUp = dRows + dToNext;
                     }
 
-                    int hh = Program.MyIntParse(d2.ToString()) * 85;
+                    int nHeight = Program.MyIntParse(dRowsUp.ToString()) * 85;
                     contTableLayout.Size = new System.Drawing.Size(1024, 460);
                 }
                 contTableLayout.Location = new Point(0, 300);
@@ -969,11 +969,11 @@ namespace RALVOLIX
             labelAEValue.Visible = true;
             contMenuInsert.Visible = true;
             BalanceDispBox.Text = "";
-            System.Data.DataTable newtable = dsCart.Tables[m_nCurrentCart];
+            System.Data.DataTable dtCart = dsCart.Tables[m_nCurrentCart];
             mycart.Rows.Clear();
 
 
-            // newtable and cart are read at the same index, so their rows must be in the same
+            // dtCart and cart are read at the same index, so their rows must be in the same
             // order.
             for (int i = 0; i < cart.Rows.Count; i++)
             {
@@ -984,11 +984,11 @@ namespace RALVOLIX
                     // In Chinese mode the Chinese name is used. Otherwise the plain name is used.
                     if (m_nLanguageMode == 1)//chinese
                     {
-                        name = newtable.Rows[i]["name_cn"].ToString();
+                        name = dtCart.Rows[i]["name_cn"].ToString();
                     }
                     else if (name == "" || m_nLanguageMode == 0)
                     {
-                        name = newtable.Rows[i]["name"].ToString();
+                        name = dtCart.Rows[i]["name"].ToString();
                     }
                     
                     // The barcode item line is left out of the split list.
@@ -997,7 +997,7 @@ namespace RALVOLIX
                     }
                     else
                     {
-                        double dQty = Program.MyDoubleParse(newtable.Rows[i]["qty"].ToString());
+                        double dQty = Program.MyDoubleParse(dtCart.Rows[i]["qty"].ToString());
                         string sDiscount = cart.Rows[i].Cells["cc_dis"].Value.ToString();
 
                         // A whole quantity is expanded to one row per unit at the unit price, so
@@ -1005,7 +1005,7 @@ namespace RALVOLIX
                         // row carrying the line total.
                         if (dQty.ToString().IndexOf(".") == -1)
                         {//integer
-                            string[] row = { newtable.Rows[i]["code"].ToString(), name, newtable.Rows[i]["price"].ToString(), sDiscount, cRow, "0" };
+                            string[] row = { dtCart.Rows[i]["code"].ToString(), name, dtCart.Rows[i]["price"].ToString(), sDiscount, cRow, "0" };
 
                             for (int iqty = 0; (double)iqty < dQty; iqty++)
                             {
@@ -1014,16 +1014,16 @@ namespace RALVOLIX
                                 // which is also written to manual_payment as item_row_id.
                                 mycart.Rows.Insert(iqty, row);
                                 mycart.Rows[iqty].Cells["myMenuId"].Value = (mycart.Rows.Count - 1).ToString();
-                                DoInsertManualPayment(int.Parse(cRow), newtable.Rows[i]["code"].ToString(), (mycart.Rows.Count - 1), newtable.Rows[i]["price"].ToString(), ntid, name, "1", sDiscount);
+                                DoInsertManualPayment(int.Parse(cRow), dtCart.Rows[i]["code"].ToString(), (mycart.Rows.Count - 1), dtCart.Rows[i]["price"].ToString(), ntid, name, "1", sDiscount);
                             }
 
                         }
                         else if (dQty.ToString().IndexOf(".") != -1)
                         {
-                            string[] row = { newtable.Rows[i]["code"].ToString(), name, newtable.Rows[i]["total"].ToString(), sDiscount, cRow, "0" };
+                            string[] row = { dtCart.Rows[i]["code"].ToString(), name, dtCart.Rows[i]["total"].ToString(), sDiscount, cRow, "0" };
                             mycart.Rows.Insert(0, row);
                             mycart.Rows[0].Cells["myMenuId"].Value = (mycart.Rows.Count - 1).ToString();
-                            DoInsertManualPayment(int.Parse(cRow), newtable.Rows[i]["code"].ToString(), (mycart.Rows.Count - 1), newtable.Rows[i]["total"].ToString(), ntid, name, dQty.ToString(), sDiscount);
+                            DoInsertManualPayment(int.Parse(cRow), dtCart.Rows[i]["code"].ToString(), (mycart.Rows.Count - 1), dtCart.Rows[i]["total"].ToString(), ntid, name, dQty.ToString(), sDiscount);
                         }
 
                     }
