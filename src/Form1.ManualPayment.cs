@@ -36,52 +36,52 @@ namespace RALVOLIX
             msg_header = msg_header.Replace("@@date", DateTime.Now.ToString("dd-MM-yyyy"));
             msg_header = msg_header.Replace("@@time", DateTime.Now.ToString("HH:mm"));
             msg_header = msg_header.Replace("@@table_num", dst.Tables["tables"].Rows[m_nCurrentCart]["name"].ToString());
-            Double TotalGST = 0;
-            Double GrandAfterTax = 0;
+            Double GrandTotal = 0;
+            Double TotalTax = 0;
             // The receipt length and the ESC/POS byte strings above are set up here but are not
             // added to this receipt text.
             double clen = Program.MyIntParse(Program.m_sReceiptLength);
             DoRetrieveItemCount(tbid);
-            string buf2 = "";
-            buf2 += msg_header;
-            buf2 += Program.PrintPadding("", "", "=") + "\r\n";
+            string buf = "";
+            buf += msg_header;
+            buf += Program.PrintPadding("", "", "=") + "\r\n";
 
             for (int i = 0; i < dst.Tables["itemcount"].Rows.Count; i++)
             {
-                DataRow dr2 = dst.Tables["itemcount"].Rows[i];
-                string code = dr2["item_code"].ToString();
-                string qty = dr2["qty"].ToString();
-                string disc = dr2["discount"].ToString();
+                DataRow dr = dst.Tables["itemcount"].Rows[i];
+                string code = dr["item_code"].ToString();
+                string qty = dr["qty"].ToString();
+                string disc = dr["discount"].ToString();
                 Double ditem_disc = Program.MyDoubleParse(disc);
-                string price = dr2["item_price"].ToString();
+                string price = dr["item_price"].ToString();
                 // The tax is extracted from a tax-inclusive price, so it is price minus
                 // price/(1+rate). Example: price 11.50 at rate 0.15 gives 11.50 - 10.00 = 1.50
                 // tax.
                 Double tax = Program.MyDoubleParse(price) - (Program.MyDoubleParse(price) / (1 + GetItemTaxRate(code)));
                 string tax_amount = tax.ToString();
-                string itemname = dr2["item_name"].ToString();
-                string station_id = dr2["id"].ToString();
+                string itemname = dr["item_name"].ToString();
+                string item_id = dr["id"].ToString();
 
                 Double TotalNormal = Program.MyDoubleParse(price) * (Program.MyDoubleParse(qty));
-                Double TotalTaxable = Program.MyDoubleParse(tax_amount) * (Program.MyDoubleParse(qty));
+                Double LineTax = Program.MyDoubleParse(tax_amount) * (Program.MyDoubleParse(qty));
 
-                // Despite its name, TotalGST accumulates the tax-inclusive line totals and is
-                // printed as TOTAL; GrandAfterTax accumulates the tax portion and is printed as
+                // GrandTotal accumulates the tax-inclusive line totals and is
+                // printed as TOTAL; TotalTax accumulates the tax portion and is printed as
                 // TAX.
-                TotalGST += TotalNormal;
-                GrandAfterTax += TotalTaxable;
-                buf2 += itemname + "\r\n";
+                GrandTotal += TotalNormal;
+                TotalTax += LineTax;
+                buf += itemname + "\r\n";
                 // The unit price shown adds the per-unit discount back onto the stored price, so
                 // the line reads as the pre-discount price and the discount line below shows what
                 // was taken off. Example: stored price 9.00 with discount 1.00 prints "@ $10.00"
                 // and, for qty 2, "Discount : $2.00".
-                buf2 += Program.PrintPadding("Qty " + qty + " @ " + (Program.MyDoubleParse(price) + ditem_disc).ToString("c")," ", " ") + "\r\n";
+                buf += Program.PrintPadding("Qty " + qty + " @ " + (Program.MyDoubleParse(price) + ditem_disc).ToString("c")," ", " ") + "\r\n";
                 if (ditem_disc > 0)
-                    buf2 += Program.PrintPadding("Discount : ", (Program.MyDoubleParse(qty) * ditem_disc).ToString("c"), " ") + "\r\n";
-                buf2 += Program.PrintPadding("", TotalNormal.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("Discount : ", (Program.MyDoubleParse(qty) * ditem_disc).ToString("c"), " ") + "\r\n";
+                buf += Program.PrintPadding("", TotalNormal.ToString("c"), " ") + "\r\n";
             }
-            buf2 += Program.PrintPadding("", "", "--") + "\r\n";
-            buf2 += Program.PrintPadding("TOTAL:", TotalGST.ToString("c"), " ") + "\r\n";
+            buf += Program.PrintPadding("", "", "--") + "\r\n";
+            buf += Program.PrintPadding("TOTAL:", GrandTotal.ToString("c"), " ") + "\r\n";
 
             double TotalAmountT = Program.MyDoubleParse(m_cashIn);
             // The cash-only layout (CASH IN and CHANGE) is used only when cash is the sole split
@@ -93,54 +93,54 @@ namespace RALVOLIX
             {
                 //cash
                 if (m_dTips > 0)
-                    buf2 += Program.PrintPadding("TIPS:", m_dTips.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("TIPS:", m_dTips.ToString("c"), " ") + "\r\n";
 
-                buf2 += Program.PrintPadding("CASH IN:", m_dCashSplitTotal.ToString("c"), " ") + "\r\n";
+                buf += Program.PrintPadding("CASH IN:", m_dCashSplitTotal.ToString("c"), " ") + "\r\n";
 
                 if (labelChange.Text != "")
-                    buf2 += Program.PrintPadding("CHANGE:", labelChange.Text, " ") + "\r\n";
+                    buf += Program.PrintPadding("CHANGE:", labelChange.Text, " ") + "\r\n";
             }
             else
             {
                 if (m_dTips > 0)
-                    buf2 += Program.PrintPadding("TIPS:", m_dTips.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("TIPS:", m_dTips.ToString("c"), " ") + "\r\n";
 
                 if (m_dCashSplitTotal != 0)
-                    buf2 += Program.PrintPadding("CASH:", m_dCashSplitTotal.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("CASH:", m_dCashSplitTotal.ToString("c"), " ") + "\r\n";
                 if (m_dEftposSplitTotal != 0)
-                    buf2 += Program.PrintPadding("EFTPOS:", m_dEftposSplitTotal.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("EFTPOS:", m_dEftposSplitTotal.ToString("c"), " ") + "\r\n";
                 if (m_dCashoutSplitTotal != 0)
-                    buf2 += Program.PrintPadding("CASH OUT:", m_dCashoutSplitTotal.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("CASH OUT:", m_dCashoutSplitTotal.ToString("c"), " ") + "\r\n";
                 if (m_dCreditSplitTotal != 0)
-                    buf2 += Program.PrintPadding("CREDIT CARD:", m_dCreditSplitTotal.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("CREDIT CARD:", m_dCreditSplitTotal.ToString("c"), " ") + "\r\n";
                 if (m_dChequeSplitTotal != 0)
-                    buf2 += Program.PrintPadding("CHEQUE:", m_dChequeSplitTotal.ToString("c"), " ") + "\r\n";
+                    buf += Program.PrintPadding("CHEQUE:", m_dChequeSplitTotal.ToString("c"), " ") + "\r\n";
             }
             if (m_dChargeTotal != 0)
-                buf2 += Program.PrintPadding("CHARGE:", m_dChargeTotal.ToString("c"), " ") + "\r\n";
+                buf += Program.PrintPadding("CHARGE:", m_dChargeTotal.ToString("c"), " ") + "\r\n";
 
-            buf2 += Program.PrintPadding("", "", "--") + "\r\n";
+            buf += Program.PrintPadding("", "", "--") + "\r\n";
             if (m_dSpecialTotal > 0)
-                buf2 += Program.PrintPadding("TOTAL SAVED:", m_dSpecialTotal.ToString("c"), " ") + "\r\n";
+                buf += Program.PrintPadding("TOTAL SAVED:", m_dSpecialTotal.ToString("c"), " ") + "\r\n";
             if (m_dRounding != 0)
-                buf2 += Program.PrintPadding("TOTAL ROUNDING OFF:", m_dRounding.ToString("c"), " ") + "\r\n";
-            buf2 += Program.PrintPadding("TAX:", GrandAfterTax.ToString("c"), " ") + "\r\n";
-            buf2 += "\r\n";
+                buf += Program.PrintPadding("TOTAL ROUNDING OFF:", m_dRounding.ToString("c"), " ") + "\r\n";
+            buf += Program.PrintPadding("TAX:", TotalTax.ToString("c"), " ") + "\r\n";
+            buf += "\r\n";
 
             // m_sReceipt is appended after the TAX line and before the closing rule, so whatever
             // it holds prints inside the body of the receipt.
-            buf2 += m_sReceipt + "\r\n";
-            buf2 += Program.PrintPadding("", "", "=") + "\r\n";
+            buf += m_sReceipt + "\r\n";
+            buf += Program.PrintPadding("", "", "=") + "\r\n";
             string msg_footer = ReadSitePage("pos_receipt_footer");
             msg_footer = msg_footer.Replace("@@member_points_msg", "");
-            buf2 += msg_footer;
+            buf += msg_footer;
             // These trailing blank lines feed paper past the cutter so the footer is not cut off.
-            buf2 += " \r\n \r\n \r\n \r\n \r\n \r\n";
+            buf += " \r\n \r\n \r\n \r\n \r\n \r\n";
 
             // The text goes to both buffers so a reprint can use m_sLastReceipt while the print
             // handler reads m_sPrintBuffer.
-            m_sLastReceipt = buf2;
-            m_sPrintBuffer = buf2;
+            m_sLastReceipt = buf;
+            m_sPrintBuffer = buf;
 
             return true;
         }
@@ -215,11 +215,11 @@ namespace RALVOLIX
             dRate = Program.MyDoubleParse(dst.Tables["tables"].Rows[m_nCurrentCart]["discount_rate"].ToString());
             for (int i = 0; i < dst.Tables["itemcount"].Rows.Count; i++)
             {
-                DataRow dr2 = dst.Tables["itemcount"].Rows[i];
-                string code = dr2["item_code"].ToString();
-                string itemname = dr2["item_name"].ToString();
-                string qty = dr2["qty"].ToString();
-                string price = dr2["item_price"].ToString();
+                DataRow dr = dst.Tables["itemcount"].Rows[i];
+                string code = dr["item_code"].ToString();
+                string itemname = dr["item_name"].ToString();
+                string qty = dr["qty"].ToString();
+                string price = dr["item_price"].ToString();
                 Double tax = Program.MyDoubleParse(price) - (Program.MyDoubleParse(price) / (1 + GetItemTaxRate(code)));
                 string tax_amount = tax.ToString();
                 Double TotalNormal = Program.MyDoubleParse(price) * (Program.MyDoubleParse(qty));
@@ -227,8 +227,8 @@ namespace RALVOLIX
                 // The committed price is stored tax-exclusive, price/(1+rate), while order_total
                 // keeps the tax-inclusive price times quantity. Example: price 11.50 at rate 0.15
                 // commits 10.00; for qty 2 the order_total is 23.00.
-                Double TotalTaxable = Program.MyDoubleParse(price) / (1 + GetItemTaxRate(code));
-                price = TotalTaxable.ToString();
+                Double PriceExTax = Program.MyDoubleParse(price) / (1 + GetItemTaxRate(code));
+                price = PriceExTax.ToString();
 
                 sc = "INSERT INTO order_item (id, code, item_name,  commit_price, quantity, supplier, supplier_code, supplier_price ";
                 sc += " , order_total, station_id, cat, s_cat, ss_cat, tax_rate) ";
@@ -328,9 +328,9 @@ namespace RALVOLIX
         {
             FormSync f = new FormSync();
             f.ShowDialog();
-            FormMSG g = new FormMSG();
-            g.m_sMsg = "Sync Done!";
-            g.ShowDialog();
+            FormMSG frmMsg = new FormMSG();
+            frmMsg.m_sMsg = "Sync Done!";
+            frmMsg.ShowDialog();
         }
 
         /// <summary>
@@ -355,14 +355,14 @@ namespace RALVOLIX
             msg_header = msg_header.Replace("@@order_number", "#");
 
             ListView.CheckedListViewItemCollection cli = invoicechecklist.CheckedItems;
-            Double nv = 0;
+            Double total = 0;
             string inv = "";
             int nn = cli.Count;
             int counter = 0;
-            string buf2 = "";
-            buf2 += msg_header;
-            buf2 += Program.PrintPadding("", "", "=") + "\r\n";
-            buf2 += Program.PrintPadding("Inv No.    Date           ", "Amount", "") + "\r\n\r\n";
+            string buf = "";
+            buf += msg_header;
+            buf += Program.PrintPadding("", "", "=") + "\r\n";
+            buf += Program.PrintPadding("Inv No.    Date           ", "Amount", "") + "\r\n\r\n";
 
             foreach (ListViewItem ls in cli)
             {
@@ -375,20 +375,20 @@ namespace RALVOLIX
                 // The "$" is removed before parsing so the amounts can be summed; it is added back
                 // for printing.
                 amount = amount.Replace("$", "");
-                buf2 += Program.PrintPadding(inv + "    " + date + "        ", "$" + amount, "") + "\r\n";
-                nv += Program.MyDoubleParse(amount);
+                buf += Program.PrintPadding(inv + "    " + date + "        ", "$" + amount, "") + "\r\n";
+                total += Program.MyDoubleParse(amount);
             }
-            buf2 += Program.PrintPadding("", "---------------------------------", "") + "\r\n";
-            buf2 += Program.PrintPadding("Total:                   ", nv.ToString("c"), "") + "\r\n";
-            buf2 += Program.PrintPadding("", "", "=") + "\r\n";
+            buf += Program.PrintPadding("", "---------------------------------", "") + "\r\n";
+            buf += Program.PrintPadding("Total:                   ", total.ToString("c"), "") + "\r\n";
+            buf += Program.PrintPadding("", "", "=") + "\r\n";
 
             string msg_footer = ReadSitePage("pos_receipt_footer");
             msg_footer = msg_footer.Replace("@@member_points_msg", "");
             msg_footer = msg_footer.Replace("@@order_number", m_sOrderNumber);
-            buf2 += msg_footer;
-            buf2 += " \r\n \r\n \r\n \r\n \r\n \r\n";
+            buf += msg_footer;
+            buf += " \r\n \r\n \r\n \r\n \r\n \r\n";
             
-            m_sLastReceipt = buf2;
+            m_sLastReceipt = buf;
         }
 
         private void button5_Click(object sender, EventArgs e)
@@ -421,8 +421,8 @@ namespace RALVOLIX
                 MessageBox.Show("SQL Error: " + exp.ToString() + "\r\nsc=" + sc);
                 return 0;
             }
-            DataRow dr2 = dst.Tables["gitr"].Rows[0];
-            double taxrate = Program.MyDoubleParse(dr2["tax_rate"].ToString());
+            DataRow dr = dst.Tables["gitr"].Rows[0];
+            double taxrate = Program.MyDoubleParse(dr["tax_rate"].ToString());
             return taxrate;
         }
 
@@ -563,9 +563,9 @@ namespace RALVOLIX
             }
             for (int i = 0; i < cnt; i++)
             {
-                DataRow dr2 = dst.Tables["printermapping"].Rows[i];
-                string sPrinter = dr2["printer"].ToString();
-                string idp = dr2["id"].ToString();
+                DataRow dr = dst.Tables["printermapping"].Rows[i];
+                string sPrinter = dr["printer"].ToString();
+                string idp = dr["id"].ToString();
                 printer.PrinterSettings.PrinterName = sPrinter;
 
                 // The handler is taken off before it is added, so each Print draws the page once.
@@ -611,15 +611,15 @@ namespace RALVOLIX
             }
             if (!b_is_special)
             {
-                FormMSG m = new FormMSG();
-                m.m_sMsg = "Please tick item to set discount.";
-                m.ShowDialog();
+                FormMSG frmMsg = new FormMSG();
+                frmMsg.m_sMsg = "Please tick item to set discount.";
+                frmMsg.ShowDialog();
                 return;
             }
-            adminLogin m2 = new adminLogin();
-            m2.cmd = "dis";
-            m2.ShowDialog();
-            if (m2.m_bDis)
+            adminLogin login = new adminLogin();
+            login.cmd = "dis";
+            login.ShowDialog();
+            if (login.m_bDis)
             {
                 FormDis f = new FormDis();
                 f.m_pw = "0";
@@ -804,10 +804,10 @@ namespace RALVOLIX
 
         private void btnReservation_Click(object sender, EventArgs e)
         {
-            FormResvList m = new FormResvList();
-            m.Left = 0;
-            m.Top = 0;
-            m.ShowDialog();
+            FormResvList frmResvList = new FormResvList();
+            frmResvList.Left = 0;
+            frmResvList.Top = 0;
+            frmResvList.ShowDialog();
         }
 
         /// <summary>
@@ -840,17 +840,17 @@ namespace RALVOLIX
             if (cnt <= 0)
                 return true;
 
-            string xName = "";
+            string sIds = "";
             for (int i = 0; i < cnt; i++)
             {
                 string rid = dst.Tables["dob"].Rows[i]["id"].ToString();
                 dst.Tables["dob"].Rows[i]["table_id"].ToString();
                 if (i > 0)
-                    xName += ",";
-                xName += rid;
+                    sIds += ",";
+                sIds += rid;
             }
             //Delete from reservation
-            sc = " DELETE FROM table_reservation WHERE id IN( " + xName + ") ";
+            sc = " DELETE FROM table_reservation WHERE id IN( " + sIds + ") ";
 
             try
             {
