@@ -144,10 +144,10 @@ namespace RALVOLIX
 
             dr = dst.Tables["invoice"].Rows[0];
 
-            string disc_by_value = "0";
+            string special_shipto_value = "0";
             if (Program.MyBooleanParse(dr["special_shipto"].ToString()))
             {
-                disc_by_value = "1";
+                special_shipto_value = "1";
             }
 
             string type = "3";
@@ -195,7 +195,7 @@ namespace RALVOLIX
                 adapter.SelectCommand.Parameters.AddWithValue("@total", due);
                 adapter.SelectCommand.Parameters.AddWithValue("@amount_paid", paid);
                 adapter.SelectCommand.Parameters.AddWithValue("@paid", lblpaid.Text);
-                adapter.SelectCommand.Parameters.AddWithValue("@special_shipto", disc_by_value);
+                adapter.SelectCommand.Parameters.AddWithValue("@special_shipto", special_shipto_value);
                 adapter.SelectCommand.Parameters.AddWithValue("@shipto", dr["shipto"].ToString());
                 adapter.SelectCommand.Parameters.AddWithValue("@freight", freight);
                 adapter.SelectCommand.Parameters.AddWithValue("@cust_ponumber", po_number);
@@ -282,7 +282,7 @@ namespace RALVOLIX
                 string supplier = dr["supplier"].ToString();
                 string supplier_code = dr["supplier_code"].ToString();
                 string supplier_price = dr["supplier_price"].ToString();
-                string total2 = dr["order_total"].ToString();
+                string order_total = dr["order_total"].ToString();
                 string station_id = dr["station_id"].ToString();
 
                 double normal_price = GetNormalPrice(code);
@@ -333,7 +333,7 @@ namespace RALVOLIX
                 salesCommand.Parameters.AddWithValue("@kit" + n, is_kit_value);
                 salesCommand.Parameters.AddWithValue("@krid" + n, sales_qid == "null" ? (object)DBNull.Value : sales_qid);
                 salesCommand.Parameters.AddWithValue("@normal_price" + n, normal_price);
-                salesCommand.Parameters.AddWithValue("@sales_total" + n, total2);
+                salesCommand.Parameters.AddWithValue("@sales_total" + n, order_total);
                 salesCommand.Parameters.AddWithValue("@station_id" + n, station_id);
                 salesCommand.Parameters.AddWithValue("@cat" + n, category);
                 salesCommand.Parameters.AddWithValue("@s_cat" + n, category2);
@@ -764,7 +764,7 @@ namespace RALVOLIX
 
             m_dTotal = 0.0;
             m_dGstTotal = 0.0;
-            double dITemTotal = 0;
+            double dItemTotal = 0;
             double dGstTotal = 0.0;
             for (int i = 0; i < cart.Rows.Count; i++)
             {
@@ -772,17 +772,17 @@ namespace RALVOLIX
                 // by the table's discount_rate.
                 if (cart.Rows[i].Cells["cc_is_dis"].Value.ToString().ToLower() == "true")
                 {
-                    dITemTotal = Program.MyDoubleParse(cart.Rows[i].Cells["cc_total"].Value.ToString());
+                    dItemTotal = Program.MyDoubleParse(cart.Rows[i].Cells["cc_total"].Value.ToString());
                     // Line totals include tax, so GST is extracted from the gross. Example: 115.00
                     // at rate 0.15 gives 115 - 115/1.15 = 15.00.
-                    dGstTotal = dITemTotal - (dITemTotal / (1.0f + GetItemTaxRate(cart.Rows[i].Cells["cc_code"].Value.ToString())));
+                    dGstTotal = dItemTotal - (dItemTotal / (1.0f + GetItemTaxRate(cart.Rows[i].Cells["cc_code"].Value.ToString())));
                 }
                 else
                 {
-                    dITemTotal = Program.MyDoubleParse(cart.Rows[i].Cells["cc_total"].Value.ToString()) * dRate;
-                    dGstTotal = dITemTotal - (dITemTotal / (1.0f + GetItemTaxRate(cart.Rows[i].Cells["cc_code"].Value.ToString())));
+                    dItemTotal = Program.MyDoubleParse(cart.Rows[i].Cells["cc_total"].Value.ToString()) * dRate;
+                    dGstTotal = dItemTotal - (dItemTotal / (1.0f + GetItemTaxRate(cart.Rows[i].Cells["cc_code"].Value.ToString())));
                 }
-                m_dTotal = m_dTotal + dITemTotal;
+                m_dTotal = m_dTotal + dItemTotal;
                 m_dGstTotal = m_dGstTotal + dGstTotal;
             }
 
@@ -819,8 +819,8 @@ namespace RALVOLIX
             double dTotalPieces = 0;
             for (int i = 0; i < dtCartDisplay.Rows.Count; i++)
             {
-                DataRow dr1 = dtCartDisplay.Rows[i];
-                dTotalPieces += Program.MyDoubleParse(dr1["qty"].ToString());
+                DataRow dr = dtCartDisplay.Rows[i];
+                dTotalPieces += Program.MyDoubleParse(dr["qty"].ToString());
             }
             this.lblTotalOrder.Text = dtCartDisplay.Rows.Count.ToString();
             this.lblOrderQtyF.Text = dTotalPieces.ToString();
