@@ -661,13 +661,11 @@ namespace RALVOLIX
                 Program.ShowExp(SQLString, exp);
 				return 0;
 			}
-			int newQty = 0 ;
             // For a normal lookup this returns the qty of the first matching row. For a table
             // change it returns how many rows the table holds. For example, 3 rows give 3.
             if(!changeTable)
             {
-                newQty = Program.MyIntParse(dst.Tables["checkItem"].Rows[0]["qty"].ToString());
-                return newQty;
+                return Program.MyIntParse(dst.Tables["checkItem"].Rows[0]["qty"].ToString());
             }
 
 			return itemQty;
@@ -808,8 +806,7 @@ namespace RALVOLIX
                 return "";
             }
             DataRow dr = dst.Tables["brand"].Rows[0];
-            string sValue = dr[col].ToString();
-            return sValue;
+            return dr[col].ToString();
         }
 
         bool CheckSplitPaymentServiceItem(string sBarcode)
@@ -1040,9 +1037,8 @@ namespace RALVOLIX
 		private void QuickDollar_Click(object sender, System.EventArgs e)
 		{
 			Button quickButton = (Button)sender;
-			string m_dAmount = quickButton.Text; 
 
-			txtCash.Text = m_dAmount;
+			txtCash.Text = quickButton.Text;
 		}
 
 		private void onControlLeave(object sender, System.EventArgs e)
@@ -1195,7 +1191,7 @@ namespace RALVOLIX
                 }
 
 				labelChange.Text = "";
-				m_dTips = Program.MyDoubleParse(txtTips.Text.ToString());
+				m_dTips = Program.MyDoubleParse(txtTips.Text);
 			}
         }
 

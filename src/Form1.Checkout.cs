@@ -46,8 +46,7 @@ public bool DoCheckout()
                     {
                         // The remaining balance is rounded with its cents, so 0.75 still owing stops
                         // the checkout.
-                        double iFinalBalance = m_dFinalBalance;
-                        if (Program.RoundCents(iFinalBalance, m_sRoundingNum) > 0.05)
+                        if (Program.RoundCents(m_dFinalBalance, m_sRoundingNum) > 0.05)
                         {
                             System.Windows.Forms.MessageBox.Show("Error, Each payment must be paid in full for split paying method", "Not Enough");
                             return false;
@@ -282,7 +281,6 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             {
                 dst.Tables["barcode"].Clear();
             }
-            string sCustomerPaidItem = "";
             string sSql = " SELECT name FROM code_relations WHERE barcode = @barcode";
             try
             {
@@ -299,8 +297,7 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             }
             if (dst.Tables["barcode"].Rows.Count == 1)
             {
-                sCustomerPaidItem = dst.Tables["barcode"].Rows[0]["name"].ToString();
-                return sCustomerPaidItem;
+                return dst.Tables["barcode"].Rows[0]["name"].ToString();
             }
             else
             {

@@ -259,8 +259,7 @@ namespace RALVOLIX
         {
             // With multi-select, each selected row reloads the detail panel, so only the last one
             // processed stays shown.
-            ListView.SelectedListViewItemCollection ss = lvsearch.SelectedItems;
-            foreach (ListViewItem lvi in ss)
+            foreach (ListViewItem lvi in lvsearch.SelectedItems)
             {
                 m_sVipBarcode = lvi.SubItems[0].Text;
                 // The first column holds the card id shown in the search list. It is passed
@@ -549,11 +548,10 @@ namespace RALVOLIX
             double total = 0;
             // Runs once for every check change, including each item that "Pay All" ticks, so
             // totals are rebuilt from all checked items every time.
-            ListView.CheckedListViewItemCollection TotalBill = invoicechecklist.CheckedItems;// This gets the CheckedListViewItemCollection
             string selectedinvoiceno = "";
             string selectedamt = "";
             int i = 0;
-            foreach (ListViewItem lvi in TotalBill)
+            foreach (ListViewItem lvi in invoicechecklist.CheckedItems)
             {
                 i++;
                 // Invoice numbers and amounts are built as matching comma-ended lists, for example
@@ -717,7 +715,6 @@ namespace RALVOLIX
             string invamount = lblinvoicelistamount.Text;
             string sCreditPaid = "";
             string sOwing = "";
-            string applya = invamount;
             string sChar = "";
             double dLeft = 0;
             string sAmount = "";
@@ -737,11 +734,11 @@ namespace RALVOLIX
                 // gives owing "0,5," and applied "20,10,".
                 for (int i = 0; i < invamount.Length; i++)
                 {
-                    sChar = applya.Substring(i, 1);
-                    sScanned += applya.Substring(i, 1);
-                    // i is always below applya.Length here, so the second test always holds. Only
+                    sChar = invamount.Substring(i, 1);
+                    sScanned += invamount.Substring(i, 1);
+                    // i is always below invamount.Length here, so the second test always holds. Only
                     // the comma test matters.
-                    if (sChar == ","&&applya.Length!=i)
+                    if (sChar == ","&&invamount.Length!=i)
                     {
                         sAmount = sScanned.Substring(nItemStart, i - nItemStart);
                         nItemStart = i + 1;
@@ -867,9 +864,8 @@ namespace RALVOLIX
 
         private void lvsearch_MouseClick(object sender, MouseEventArgs e)
         {
-            ListView.SelectedListViewItemCollection ss = lvsearch.SelectedItems;
             string id = "";
-            foreach (ListViewItem lvi in ss)
+            foreach (ListViewItem lvi in lvsearch.SelectedItems)
             {
                 id = lvi.SubItems[0].Text;
                 m_sVipBarcode = id;

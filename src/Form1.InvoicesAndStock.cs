@@ -786,8 +786,7 @@ namespace RALVOLIX
                 m_dGstTotal = m_dGstTotal + dGstTotal;
             }
 
-            double dTotal = Math.Round(m_dTotal, 2);
-            LabelTotalPrice.Text = dTotal.ToString("c");
+            LabelTotalPrice.Text = Math.Round(m_dTotal, 2).ToString("c");
             m_dTotal = Math.Round(m_dTotal, 2);
             m_dGstTotal = Math.Round(m_dGstTotal, 2);
             // Discount applied is the original total minus the rounded discounted total; it is

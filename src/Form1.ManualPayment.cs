@@ -422,8 +422,7 @@ namespace RALVOLIX
                 return 0;
             }
             DataRow dr = dst.Tables["gitr"].Rows[0];
-            double taxrate = Program.MyDoubleParse(dr["tax_rate"].ToString());
-            return taxrate;
+            return Program.MyDoubleParse(dr["tax_rate"].ToString());
         }
 
         private void SetCurrentTableColor()
@@ -580,14 +579,12 @@ namespace RALVOLIX
 
         private void btnAwayEntry_Click(object sender, EventArgs e)
         {
-            string msg = "Entree away, prepare Mains";
-            DoKitchenPrint("Mains", msg);
+            DoKitchenPrint("Mains", "Entree away, prepare Mains");
         }
 
         private void btnAwayMain_Click(object sender, EventArgs e)
         {
-            string msg = "Mains away, prepare Desserts";
-            DoKitchenPrint("Desserts", msg);
+            DoKitchenPrint("Desserts", "Mains away, prepare Desserts");
         }
 
         private void BtnDisc_Click(object sender, EventArgs e)
@@ -723,8 +720,7 @@ namespace RALVOLIX
                     dr["is_promotion"] = cc_is_promotion;
                     // The table, card and package fields come from the cart's first row rather
                     // than from this row.
-                    string iTableID = dsCart.Tables[m_nCurrentCart].Rows[0]["tableId"].ToString(); ;
-                    dr["tableId"] = iTableID;
+                    dr["tableId"] = dsCart.Tables[m_nCurrentCart].Rows[0]["tableId"].ToString();
                     dr["cardId"] = dsCart.Tables[m_nCurrentCart].Rows[0]["cardId"].ToString();
                     dr["cardName"] = dsCart.Tables[m_nCurrentCart].Rows[0]["cardName"].ToString();
                     dr["cardBarcode"] = dsCart.Tables[m_nCurrentCart].Rows[0]["cardBarcode"].ToString();

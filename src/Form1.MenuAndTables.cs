@@ -608,8 +608,7 @@ namespace RALVOLIX
                 myConnection.Close();
                 return false;
             }
-            bool bIsCutSP = Program.MyBooleanParse(dst.Tables["cut"].Rows[0]["is_cut_sp"].ToString());
-            return bIsCutSP;
+            return Program.MyBooleanParse(dst.Tables["cut"].Rows[0]["is_cut_sp"].ToString());
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -1007,7 +1006,7 @@ namespace RALVOLIX
                         {//integer
                             string[] row = { dtCart.Rows[i]["code"].ToString(), name, dtCart.Rows[i]["price"].ToString(), sDiscount, cRow, "0" };
 
-                            for (int iqty = 0; (double)iqty < dQty; iqty++)
+                            for (int iqty = 0; iqty < dQty; iqty++)
                             {
                                 // Each unit is inserted at the top, and myMenuId is set to the
                                 // running row count minus 1. This gives each row a distinct id,
