@@ -539,9 +539,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             if (newrate == 0)
             {
                 // there is no discount allowed
-                FormMSG frmMsg1 = new FormMSG();
-                frmMsg1.m_sMsg = "No Disoucnt Allowed";
-                frmMsg1.ShowDialog();
+                FormMSG frmMsg = new FormMSG();
+                frmMsg.m_sMsg = "No Disoucnt Allowed";
+                frmMsg.ShowDialog();
 
                 // Only one field is cleared per rejection. If a percentage was entered, the method
                 // returns before the amount field is touched.
@@ -565,9 +565,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
                     if ((((dNewRate * 100) > newrate)) && (txtDiscountTotal.Text != ""))
                     {
                         // over discount, display error msg
-                        FormMSG frmMsg1 = new FormMSG();
-                        frmMsg1.m_sMsg = "Over Discount Rate";
-                        frmMsg1.ShowDialog();
+                        FormMSG frmMsg = new FormMSG();
+                        frmMsg.m_sMsg = "Over Discount Rate";
+                        frmMsg.ShowDialog();
 
                         // clear the entered discount
                         if (txtDiscountPercent.Text != "")
@@ -585,9 +585,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
                     else if ((Program.MyDoubleParse(txtDiscountPercent.Text) > newrate) && (txtDiscountPercent.Text != ""))
                     {
                         // over discount, display error msg
-                        FormMSG frmMsg1 = new FormMSG();
-                        frmMsg1.m_sMsg = "Over Discount Rate";
-                        frmMsg1.ShowDialog();
+                        FormMSG frmMsg = new FormMSG();
+                        frmMsg.m_sMsg = "Over Discount Rate";
+                        frmMsg.ShowDialog();
 
                         // clear the entered discount
                         if (txtDiscountPercent.Text != "")
@@ -819,9 +819,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             {
                 // no payment method is enter, error
 
-                FormMSG frmMsg1 = new FormMSG();
-                frmMsg1.m_sMsg = "Please select payment!";
-                frmMsg1.ShowDialog();
+                FormMSG frmMsg = new FormMSG();
+                frmMsg.m_sMsg = "Please select payment!";
+                frmMsg.ShowDialog();
                 return;
             }
             if (m_bPaymentEftpos)
@@ -830,9 +830,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
                 // check not for pay full or over amount
                 if (m_dEftpos > System.Math.Round(m_dTotal - m_dTotalPaid, 2))
                 {
-                    FormMSG frmMsg1 = new FormMSG();
-                    frmMsg1.m_sMsg = "Sorry,over charge!";
-                    frmMsg1.ShowDialog();
+                    FormMSG frmMsg = new FormMSG();
+                    frmMsg.m_sMsg = "Sorry,over charge!";
+                    frmMsg.ShowDialog();
                     return;
                 }
 
@@ -858,9 +858,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
 
                     if ((txtCashout.Text != "") && (m_dCashout != 0))
                     {
-                        FormMSG frmMsg1 = new FormMSG();
-                        frmMsg1.m_sMsg = "Sorry,no cashout in refund!";
-                        frmMsg1.ShowDialog();
+                        FormMSG frmMsg = new FormMSG();
+                        frmMsg.m_sMsg = "Sorry,no cashout in refund!";
+                        frmMsg.ShowDialog();
                         return;
                     }
                 }
@@ -872,9 +872,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
                 // credit payment
                 if (m_dCredit > (m_dTotal - m_dTotalPaid))
                 { 
-                    FormMSG frmMsg1 = new FormMSG();
-                    frmMsg1.m_sMsg = "Sorry,over charge!";
-                    frmMsg1.ShowDialog();
+                    FormMSG frmMsg = new FormMSG();
+                    frmMsg.m_sMsg = "Sorry,over charge!";
+                    frmMsg.ShowDialog();
                     return;
                 }
                 // A credit card payment within the balance and without cash out goes straight to
@@ -900,9 +900,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
                 if ((txtCredit.Text != "")
                     && (txtCashout.Text != "") && (m_dCashout != 0))
                 {
-                    FormMSG frmMsg1 = new FormMSG();
-                    frmMsg1.m_sMsg = "Sorry,no cashout in credit!";
-                    frmMsg1.ShowDialog();
+                    FormMSG frmMsg = new FormMSG();
+                    frmMsg.m_sMsg = "Sorry,no cashout in credit!";
+                    frmMsg.ShowDialog();
                     return;
                 }
 
@@ -925,18 +925,18 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
                     {
                         if (txtCashout.Text != "" && txtCashout.Text != null && txtEftpos.Text == "" && txtCash.Text != "")
                         {
-                            FormMSG frmMsg1 = new FormMSG();
-                            frmMsg1.m_sMsg = " NO CASH in Cashout function! ";
-                            frmMsg1.ShowDialog();
+                            FormMSG frmMsg = new FormMSG();
+                            frmMsg.m_sMsg = " NO CASH in Cashout function! ";
+                            frmMsg.ShowDialog();
                             return;
                         }
                         if (txtCheque.Text != "")
                         {
                             if (m_dCheque > (m_dTotal - m_dTotalPaid))
                             {
-                                FormMSG frmMsg1 = new FormMSG();
-                                frmMsg1.m_sMsg = " Sorry, over charge! ";
-                                frmMsg1.ShowDialog();
+                                FormMSG frmMsg = new FormMSG();
+                                frmMsg.m_sMsg = " Sorry, over charge! ";
+                                frmMsg.ShowDialog();
                                 return;
                             }
                         }
@@ -1224,9 +1224,9 @@ private void SplitByPersonButton_Click(object sender, EventArgs e)
             }
             else
             {
-                FormMSG frmMsg1 = new FormMSG();
-                frmMsg1.m_sMsg = " Sorry, Payment In Processing , Please Wait Or Press \r\n Cancel On Eftpos Machine to End";
-                frmMsg1.ShowDialog();
+                FormMSG frmMsg = new FormMSG();
+                frmMsg.m_sMsg = " Sorry, Payment In Processing , Please Wait Or Press \r\n Cancel On Eftpos Machine to End";
+                frmMsg.ShowDialog();
             }
 
             m_fmad.TotalPrice.Text = labelBalance.Text;
