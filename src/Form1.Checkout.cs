@@ -204,7 +204,7 @@ public bool DoCheckout()
                     // and before the cart is cleared. The kitchen docket needs the items, so it
                     // must be built before menuCart and the table items are removed.
                     string table_id = dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString();
-                    if (Program.MyBooleanParse(Program.m_billkithen))
+                    if (Program.MyBooleanParse(Program.m_billkitchen))
                     {
                         buildKitchenOrder(table_id);
                     }

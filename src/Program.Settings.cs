@@ -21,7 +21,7 @@ namespace RALVOLIX
         public static string m_sSalesId = "";
         public static string m_sRestrictInventory = "0";
         public static string m_sEnableEftPos = "False";
-        public static string m_billkithen = "False";
+        public static string m_billkitchen = "False";
         public static string m_sNoVipDiscountCatalog = "";
         public static bool m_bPrinterShow = true;
         public static bool m_bScreenShow = false;
@@ -133,7 +133,7 @@ namespace RALVOLIX
             m_sEnableEftPos = MyBooleanParse(Ini("EnableEftPos", "False")).ToString();
             m_bPrinterShow = MyBooleanParse(Ini("KitchenPrint", "True"));
             m_bScreenShow = MyBooleanParse(Ini("KitchenScreen", "False"));
-            m_billkithen = Ini("KitchenDocketAtPayment", "False");
+            m_billkitchen = Ini("KitchenDocketAtPayment", "False");
             m_bEnableKitchenLabel = MyBooleanParse(Ini("KitchenLabel", "False"));
             m_bEnableCat = MyBooleanParse(Ini("KitchenShowCategory", "False"));
             m_bOption1 = MyBooleanParse(Ini("ExtrasOnePerLine", "True"));
