@@ -158,8 +158,8 @@ namespace RALVOLIX
             // goes on.
             if (ds.Tables["tillstart"].Rows.Count <= 0)
             {
-                FormFloat p = new FormFloat();
-                p.ShowDialog();
+                FormFloat frmFloat = new FormFloat();
+                frmFloat.ShowDialog();
             }
         }
 
@@ -529,22 +529,22 @@ namespace RALVOLIX
         /// </summary>
         public static string getSQLDateTime()
         {
-            string dString = "";
-            string dString1 = "";
-            string dString2 = "";
+            string sYear = "";
+            string sMonth = "";
+            string sDay = "";
 
             string dTime;
             string sString = System.DateTime.Now.ToString("dd-MM-yyyy");
 
-            dString = sString.Substring(6);
+            sYear = sString.Substring(6);
 
             // Takes three characters on purpose, so the hyphen after the month is carried into the
             // result.
-            dString1 = sString.Substring(3, 3);
+            sMonth = sString.Substring(3, 3);
 
-            dString2 = sString.Substring(0, 2);
+            sDay = sString.Substring(0, 2);
 
-            dTime = dString + "-" + dString1 + dString2 + " " + System.DateTime.Now.ToString("hh:mm:ss tt");
+            dTime = sYear + "-" + sMonth + sDay + " " + System.DateTime.Now.ToString("hh:mm:ss tt");
 
             return dTime;
         }
@@ -557,7 +557,7 @@ namespace RALVOLIX
         public static void logit(string sSQL, string sTableName, int nRowId, string sUsername)
         {
             SqlConnection myConLog = new SqlConnection("Initial Catalog=" + Program.m_sCompanyName + Program.m_sDataSource + Program.m_sSecurityString);
-            SqlCommand custCmd;
+            SqlCommand logCmd;
 
             string machineName = Environment.MachineName;
             string machineIP = GetLocalIPAddress();
@@ -573,16 +573,16 @@ namespace RALVOLIX
             // Only SqlExceptions from the insert are shown.
             myConLog.Open();
 
-            custCmd = new SqlCommand(sLogSql, myConLog);
-            custCmd.Parameters.AddWithValue("@code", (object)sTableName ?? DBNull.Value);
-            custCmd.Parameters.AddWithValue("@codevalue", (object)sSQL ?? DBNull.Value);
-            custCmd.Parameters.AddWithValue("@loguser", (object)sUsername ?? DBNull.Value);
-            custCmd.Parameters.AddWithValue("@codeid", nRowId);
-            custCmd.Parameters.AddWithValue("@machine_name", (object)machineName ?? DBNull.Value);
-            custCmd.Parameters.AddWithValue("@machine_ip", (object)machineIP ?? DBNull.Value);
+            logCmd = new SqlCommand(sLogSql, myConLog);
+            logCmd.Parameters.AddWithValue("@code", (object)sTableName ?? DBNull.Value);
+            logCmd.Parameters.AddWithValue("@codevalue", (object)sSQL ?? DBNull.Value);
+            logCmd.Parameters.AddWithValue("@loguser", (object)sUsername ?? DBNull.Value);
+            logCmd.Parameters.AddWithValue("@codeid", nRowId);
+            logCmd.Parameters.AddWithValue("@machine_name", (object)machineName ?? DBNull.Value);
+            logCmd.Parameters.AddWithValue("@machine_ip", (object)machineIP ?? DBNull.Value);
             try
             {
-                custCmd.ExecuteNonQuery();
+                logCmd.ExecuteNonQuery();
             }
             catch (SqlException SQLexc)
             {
@@ -678,8 +678,8 @@ namespace RALVOLIX
 
         public static bool IsTime(object Expression)
         {
-            DateTime retNum;
-            bool isNum = DateTime.TryParse(Convert.ToString(Expression), System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AdjustToUniversal, out retNum);
+            DateTime retTime;
+            bool isNum = DateTime.TryParse(Convert.ToString(Expression), System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AdjustToUniversal, out retTime);
             return isNum;
         }
 
