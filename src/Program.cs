@@ -146,7 +146,7 @@ namespace RALVOLIX
                 myAdapter = new SqlDataAdapter(sql, myConnection);
                 // On failure, the error is shown and the method returns without showing the cash
                 // drawer form.
-                int rowsCount = myAdapter.Fill(ds, "tillstart");
+                myAdapter.Fill(ds, "tillstart");
             }
             catch (Exception SQLexc)
             {
@@ -533,7 +533,6 @@ namespace RALVOLIX
             string sMonth = "";
             string sDay = "";
 
-            string dTime;
             string sString = System.DateTime.Now.ToString("dd-MM-yyyy");
 
             sYear = sString.Substring(6);
@@ -544,9 +543,7 @@ namespace RALVOLIX
 
             sDay = sString.Substring(0, 2);
 
-            dTime = sYear + "-" + sMonth + sDay + " " + System.DateTime.Now.ToString("hh:mm:ss tt");
-
-            return dTime;
+            return sYear + "-" + sMonth + sDay + " " + System.DateTime.Now.ToString("hh:mm:ss tt");
         }
 
         /// <summary>
@@ -624,9 +621,9 @@ namespace RALVOLIX
             if (Program.IsTrueDouble(inIn))
             {
                 if (Program.MyDoubleParse(inIn) >= 0)
-                    return Math.Abs(Convert.ToDouble(inIn.ToString())).ToString("N2");
+                    return Math.Abs(Convert.ToDouble(inIn)).ToString("N2");
                 else
-                    return "-" + Math.Abs(Convert.ToDouble(inIn.ToString())).ToString("N2");
+                    return "-" + Math.Abs(Convert.ToDouble(inIn)).ToString("N2");
             }
             else
             {
@@ -672,15 +669,13 @@ namespace RALVOLIX
         {
             double retNum;
 
-            bool isNum = Double.TryParse(Convert.ToString(Expression), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
-            return isNum;
+            return Double.TryParse(Convert.ToString(Expression), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
         }
 
         public static bool IsTime(object Expression)
         {
             DateTime retTime;
-            bool isNum = DateTime.TryParse(Convert.ToString(Expression), System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AdjustToUniversal, out retTime);
-            return isNum;
+            return DateTime.TryParse(Convert.ToString(Expression), System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AdjustToUniversal, out retTime);
         }
 
 
