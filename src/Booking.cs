@@ -107,7 +107,7 @@ namespace RALVOLIX
             this.lblTNumber.Text = tableID.ToString();
             rtbBooking.SelectAll();
             rtbBooking.Focus();
-            ShowExitingData();
+            ShowExistingData();
         }
 
         private void rtbBooking_Click(object sender, EventArgs e)
@@ -136,10 +136,10 @@ namespace RALVOLIX
             }
             // The note and id go in as parameters, so quotes typed with the ' and " keys reach the
             // column unchanged.
-            string sqlsecurity = " UPDATE tables SET reservation = @reservation WHERE id = @id";
+            string sql = " UPDATE tables SET reservation = @reservation WHERE id = @id";
             try
             {
-                this.myCommand = new SqlCommand(sqlsecurity);
+                this.myCommand = new SqlCommand(sql);
                 this.myCommand.Parameters.AddWithValue("@reservation", rtbBooking.Text);
                 this.myCommand.Parameters.AddWithValue("@id", TID);
                 this.myCommand.Connection = this.myConnection;
@@ -149,7 +149,7 @@ namespace RALVOLIX
             }
             catch (Exception exception)
             {
-                Program.ShowExp(sqlsecurity, exception);
+                Program.ShowExp(sql, exception);
                 this.myConnection.Close();
                 return false;
             }
@@ -161,7 +161,7 @@ namespace RALVOLIX
         /// Loads the saved note for tableID into the text box. A NULL reservation becomes an empty
         /// string through ToString on DBNull.
         /// </summary>
-        private void ShowExitingData()
+        private void ShowExistingData()
         {
             // Fill appends to an existing DataTable, so the old rows are cleared first; otherwise
             // Rows[0] would still hold the note from an earlier load.
