@@ -183,8 +183,7 @@ namespace RALVOLIX
                 // from the table.
                 return;
             }
-            string reservation = dst.Tables["tbls"].Rows[0]["reservation"].ToString();
-            rtbBooking.Text = reservation;
+            rtbBooking.Text = dst.Tables["tbls"].Rows[0]["reservation"].ToString();
         }
 
         /// <summary>
@@ -323,8 +322,7 @@ namespace RALVOLIX
         {
             if (rtbBooking.Text.Length >= 1)
             {
-                string strString = rtbBooking.Text.Substring(0, rtbBooking.Text.Length - 1);
-                rtbBooking.Text = strString;
+                rtbBooking.Text = rtbBooking.Text.Substring(0, rtbBooking.Text.Length - 1);
             }
         }
 
