@@ -118,37 +118,37 @@ namespace RALVOLIX
         {
             Button btn = (Button)sender;
             String bname = btn.Name;
-            String s1 = btn.Text;
+            String sCaption = btn.Text;
 
             Control control = textBox1;
             if (m_lastFocused != null)
                 control = m_lastFocused;
 
-            // cc defaults to 48, the virtual-key code for '0'.
-            int di = 256; int cc = 48;
+            // nKeyCode defaults to 48, the virtual-key code for '0'.
+            int nMsg = 256; int nKeyCode = 48;
 
             if (bname == "btnBack")
-                cc = 8;
+                nKeyCode = 8;
             else if (bname == "btnback")
-                cc = 8;
+                nKeyCode = 8;
             else if (bname == "btnnumdel")
-                cc = 8;
+                nKeyCode = 8;
             else if (bname == "btnEnter")
-                cc = 17;
+                nKeyCode = 17;
             else if (bname == "btn_penter")
-                cc = 17;
+                nKeyCode = 17;
             else if (bname == "btnnument")
-                cc = 17;
+                nKeyCode = 17;
             else if (bname == "btnDot")
-                cc = 0x6E;
+                nKeyCode = 0x6E;
             else if (bname == "btnDoc")
-                cc = 0x6E;
+                nKeyCode = 0x6E;
             else if (bname == "btnnumdoc")
-                cc = 0x6E;
+                nKeyCode = 0x6E;
             else if (bname == "btnkeyspace")
-                cc = 0x20;
+                nKeyCode = 0x20;
             else if (bname == "btnkeystar")
-                cc = 0x6A;
+                nKeyCode = 0x6A;
             else if (bname == "btnkeyclear")
             {
                 textBox1.Text = "";
@@ -168,15 +168,15 @@ namespace RALVOLIX
                 {
                     // Only all-digit captions parse. "00" parses to 0 and then posts one key per
                     // character, so it types two zeros.
-                    int i = int.Parse(s1);
+                    int i = int.Parse(sCaption);
 
-                    for (int jj = 0; jj < s1.Length; jj++)
+                    for (int jj = 0; jj < sCaption.Length; jj++)
                     {
-                        string sval = "" + s1[jj];
-                        sval = s1.Substring(jj, 1);
+                        string sval = "" + sCaption[jj];
+                        sval = sCaption.Substring(jj, 1);
                         // A digit's key code is its value plus 48, e.g. "7" gives 55.
-                        cc = Program.MyIntParse(sval) + 48;
-                        Message msg1 = Message.Create(control.Handle, di, new IntPtr(cc), new IntPtr(0));
+                        nKeyCode = Program.MyIntParse(sval) + 48;
+                        Message msg1 = Message.Create(control.Handle, nMsg, new IntPtr(nKeyCode), new IntPtr(0));
                         PostMessage(msg1.HWnd, msg1.Msg, msg1.WParam, msg1.LParam);
                     }
                     return;
@@ -188,16 +188,16 @@ namespace RALVOLIX
                     // for M.
                     char[] arr = new char[0];
 
-                    arr = s1.ToCharArray();
+                    arr = sCaption.ToCharArray();
 
                     int s = arr[0];
 
-                    s1 = s.ToString();
-                    cc = Program.MyIntParse(s1);
+                    sCaption = s.ToString();
+                    nKeyCode = Program.MyIntParse(sCaption);
                 }
             }
            
-            Message msg = Message.Create(control.Handle, di, new IntPtr(cc), new IntPtr(0));
+            Message msg = Message.Create(control.Handle, nMsg, new IntPtr(nKeyCode), new IntPtr(0));
             PostMessage(msg.HWnd, msg.Msg, msg.WParam, msg.LParam);
             
         }
@@ -221,22 +221,22 @@ namespace RALVOLIX
             this.Close();
         }
 
-        private void numbericpad_KeyDown(object sender, KeyEventArgs e)
+        private void numericpad_KeyDown(object sender, KeyEventArgs e)
         {
             bool ctrl = e.Control;
-            int ii = e.KeyValue;
+            int nKeyValue = e.KeyValue;
             // Ctrl+M is checked before Ctrl alone because both set e.Control.
-            if( ctrl == true && ii == 77 )   // Ctrl + M
+            if( ctrl == true && nKeyValue == 77 )   // Ctrl + M
             {
                 m_sText = textBox1.Text;
                 this.Close();
             }
-            else if( ii == 17 )// ctrl
+            else if( nKeyValue == 17 )// ctrl
             {
                 m_sText = textBox1.Text;
                 this.Close();
             }
-            else if (ii == 13) // return
+            else if (nKeyValue == 13) // return
             {
                 m_sText = textBox1.Text;
                 this.Close();
@@ -253,7 +253,7 @@ namespace RALVOLIX
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            numbericpad_KeyDown(sender, e);
+            numericpad_KeyDown(sender, e);
             // Focus goes back to textBox1 after each key so that later posted keys keep landing in
             // it.
             textBox1.Select(); textBox1.Focus();
