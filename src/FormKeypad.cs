@@ -172,8 +172,7 @@ namespace RALVOLIX
 
                     for (int jj = 0; jj < sCaption.Length; jj++)
                     {
-                        string sval = "" + sCaption[jj];
-                        sval = sCaption.Substring(jj, 1);
+                        string sval = sCaption.Substring(jj, 1);
                         // A digit's key code is its value plus 48, e.g. "7" gives 55.
                         nKeyCode = Program.MyIntParse(sval) + 48;
                         Message msg1 = Message.Create(control.Handle, nMsg, new IntPtr(nKeyCode), new IntPtr(0));
@@ -186,14 +185,7 @@ namespace RALVOLIX
                     // Letter captions fail the parse and land here. The first character's code is
                     // used as the key code, e.g. 'M' gives 77, which is also the virtual-key code
                     // for M.
-                    char[] arr = new char[0];
-
-                    arr = sCaption.ToCharArray();
-
-                    int s = arr[0];
-
-                    sCaption = s.ToString();
-                    nKeyCode = Program.MyIntParse(sCaption);
+                    nKeyCode = sCaption[0];
                 }
             }
            
