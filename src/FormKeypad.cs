@@ -125,30 +125,30 @@ namespace RALVOLIX
                 control = m_lastFocused;
 
             // nKeyCode defaults to 48, the virtual-key code for '0'.
-            int nMsg = 256; int nKeyCode = 48;
+            int nMsg = 256; int nKeyCode = (int)Keys.D0;
 
             if (bname == "btnBack")
-                nKeyCode = 8;
+                nKeyCode = (int)Keys.Back;
             else if (bname == "btnback")
-                nKeyCode = 8;
+                nKeyCode = (int)Keys.Back;
             else if (bname == "btnnumdel")
-                nKeyCode = 8;
+                nKeyCode = (int)Keys.Back;
             else if (bname == "btnEnter")
-                nKeyCode = 17;
+                nKeyCode = (int)Keys.ControlKey;
             else if (bname == "btn_penter")
-                nKeyCode = 17;
+                nKeyCode = (int)Keys.ControlKey;
             else if (bname == "btnnument")
-                nKeyCode = 17;
+                nKeyCode = (int)Keys.ControlKey;
             else if (bname == "btnDot")
-                nKeyCode = 0x6E;
+                nKeyCode = (int)Keys.Decimal;
             else if (bname == "btnDoc")
-                nKeyCode = 0x6E;
+                nKeyCode = (int)Keys.Decimal;
             else if (bname == "btnnumdoc")
-                nKeyCode = 0x6E;
+                nKeyCode = (int)Keys.Decimal;
             else if (bname == "btnkeyspace")
-                nKeyCode = 0x20;
+                nKeyCode = (int)Keys.Space;
             else if (bname == "btnkeystar")
-                nKeyCode = 0x6A;
+                nKeyCode = (int)Keys.Multiply;
             else if (bname == "btnkeyclear")
             {
                 textBox1.Text = "";
@@ -174,7 +174,7 @@ namespace RALVOLIX
                     {
                         string sval = sCaption.Substring(jj, 1);
                         // A digit's key code is its value plus 48, e.g. "7" gives 55.
-                        nKeyCode = Program.MyIntParse(sval) + 48;
+                        nKeyCode = Program.MyIntParse(sval) + (int)Keys.D0;
                         Message msg1 = Message.Create(control.Handle, nMsg, new IntPtr(nKeyCode), new IntPtr(0));
                         PostMessage(msg1.HWnd, msg1.Msg, msg1.WParam, msg1.LParam);
                     }
@@ -218,17 +218,17 @@ namespace RALVOLIX
             bool ctrl = e.Control;
             int nKeyValue = e.KeyValue;
             // Ctrl+M is checked before Ctrl alone because both set e.Control.
-            if( ctrl == true && nKeyValue == 77 )   // Ctrl + M
+            if( ctrl == true && nKeyValue == (int)Keys.M )   // Ctrl + M
             {
                 m_sText = textBox1.Text;
                 this.Close();
             }
-            else if( nKeyValue == 17 )// ctrl
+            else if( nKeyValue == (int)Keys.ControlKey )// ctrl
             {
                 m_sText = textBox1.Text;
                 this.Close();
             }
-            else if (nKeyValue == 13) // return
+            else if (nKeyValue == (int)Keys.Return) // return
             {
                 m_sText = textBox1.Text;
                 this.Close();
