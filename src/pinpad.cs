@@ -214,7 +214,7 @@ namespace RALVOLIX
 
             Button oButton7 = new Button();
             oButton7.Text = "Enter";
-            oButton7.Font = new Font("Arial", 18, FontStyle.Bold); ;
+            oButton7.Font = new Font("Arial", 18, FontStyle.Bold);
             oButton7.BackColor = Color.Transparent;
             oButton7.BackgroundImageLayout = ImageLayout.Stretch;
             oButton7.BackgroundImage = RALVOLIX.Properties.Resources.blue;
@@ -260,7 +260,6 @@ namespace RALVOLIX
 
         private void backspace_Click(object sender, EventArgs e)
         {
-            Button oButton = (Button)sender;
             string txt2 = txt.Text;
             // Without this guard, Substring with length -1 would throw on an empty box.
             if (txt2 != "")
@@ -272,12 +271,9 @@ namespace RALVOLIX
 
         private void Cancel_Click(object sender, EventArgs e)
         {
-            Button oButton = (Button)sender;
-            string txt2 = txt.Text;
-            if (txt2 != "")
+            if (txt.Text != "")
             {
-                txt2 = "";
-                txt.Text = txt2;
+                txt.Text = "";
                 // Focus returns to the box so keyboard entry resumes after clearing.
                 txt.Select();
                 txt.Focus();
