@@ -304,16 +304,16 @@ namespace RALVOLIX
         /// </summary>
         private void lv_MouseClick(object sender, MouseEventArgs e)
         {
-            ListView.SelectedListViewItemCollection x = lv.SelectedItems;
-            if (x.Count <= 0)
+            ListView.SelectedListViewItemCollection items = lv.SelectedItems;
+            if (items.Count <= 0)
                 return;
-            string id = x[0].SubItems[0].Text;
-            string name = x[0].SubItems[1].Text;
-            string phone = x[0].SubItems[2].Text;
-            string address = x[0].SubItems[3].Text;
+            string id = items[0].SubItems[0].Text;
+            string name = items[0].SubItems[1].Text;
+            string phone = items[0].SubItems[2].Text;
+            string address = items[0].SubItems[3].Text;
             // The clicked cell's text picks the action. A click on any cell other than "del" or
             // "edit", or right of the last column, selects the customer.
-            ListViewItem.ListViewSubItem cell = x[0].GetSubItemAt(e.X, e.Y);
+            ListViewItem.ListViewSubItem cell = items[0].GetSubItemAt(e.X, e.Y);
             string mySelect = cell == null ? "" : cell.Text;
             if (mySelect == "del")
             {
