@@ -118,14 +118,14 @@ namespace RALVOLIX
         {
             Button btn = (Button)sender;
             String bname = btn.Name;
-            String sCaption = btn.Text;
+            String sKeyText = btn.Text;
 
             Control control = textBox1;
             if (m_lastFocused != null)
                 control = m_lastFocused;
 
             // nKeyCode defaults to 48, the virtual-key code for '0'.
-            int nMsg = 256; int nKeyCode = (int)Keys.D0;
+            int WM_KEYDOWN = 256; int nKeyCode = (int)Keys.D0;
 
             if (bname == "btnBack")
                 nKeyCode = (int)Keys.Back;
@@ -168,14 +168,14 @@ namespace RALVOLIX
                 {
                     // Only all-digit captions parse. "00" parses to 0 and then posts one key per
                     // character, so it types two zeros.
-                    int i = int.Parse(sCaption);
+                    int i = int.Parse(sKeyText);
 
-                    for (int jj = 0; jj < sCaption.Length; jj++)
+                    for (int jj = 0; jj < sKeyText.Length; jj++)
                     {
-                        string sval = sCaption.Substring(jj, 1);
+                        string sval = sKeyText.Substring(jj, 1);
                         // A digit's key code is its value plus 48, e.g. "7" gives 55.
                         nKeyCode = Program.MyIntParse(sval) + (int)Keys.D0;
-                        Message msg1 = Message.Create(control.Handle, nMsg, new IntPtr(nKeyCode), new IntPtr(0));
+                        Message msg1 = Message.Create(control.Handle, WM_KEYDOWN, new IntPtr(nKeyCode), new IntPtr(0));
                         PostMessage(msg1.HWnd, msg1.Msg, msg1.WParam, msg1.LParam);
                     }
                     return;
@@ -185,11 +185,11 @@ namespace RALVOLIX
                     // Letter captions fail the parse and land here. The first character's code is
                     // used as the key code, e.g. 'M' gives 77, which is also the virtual-key code
                     // for M.
-                    nKeyCode = sCaption[0];
+                    nKeyCode = sKeyText[0];
                 }
             }
            
-            Message msg = Message.Create(control.Handle, nMsg, new IntPtr(nKeyCode), new IntPtr(0));
+            Message msg = Message.Create(control.Handle, WM_KEYDOWN, new IntPtr(nKeyCode), new IntPtr(0));
             PostMessage(msg.HWnd, msg.Msg, msg.WParam, msg.LParam);
             
         }
