@@ -60,7 +60,7 @@ namespace RALVOLIX
             if (m_lastFocused != null)
                 control = m_lastFocused;
 
-            int WM_KEYDOWN = 256; int nKeyCode = 48;
+            int WM_KEYDOWN = 256; int nKeyCode = (int)Keys.D0;
 
             if (bname == "btnBack" || bname == "btnnumdel")
                 nKeyCode = (int)Keys.Back;
