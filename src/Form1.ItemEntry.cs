@@ -361,7 +361,7 @@ namespace RALVOLIX
             lblTid.Text = dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString();
             lbname.Text = dst.Tables["tables"].Rows[m_nCurrentCart]["customer"].ToString();
 
-            m_sTableNameRceipt = GetTableNameByID(dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString());
+            m_sTableNameReceipt = GetTableNameByID(dst.Tables["tables"].Rows[m_nCurrentCart]["id"].ToString());
 
             txtText.Text = "";
             m_bText = false;

@@ -723,7 +723,7 @@ namespace RALVOLIX
                 }
 
 
-                m_sTableNameRceipt = GetTableNameByID(tID);
+                m_sTableNameReceipt = GetTableNameByID(tID);
 
                 // GetOrderNumber is called before the loop so that m_sOrderNumber is ready for the
                 // order_id update at the end.
@@ -867,7 +867,7 @@ namespace RALVOLIX
                 }
 
 
-                m_sTableNameRceipt = GetTableNameByID(tID);
+                m_sTableNameReceipt = GetTableNameByID(tID);
 
                 GetOrderNumber(tID);
 

@@ -891,7 +891,7 @@ namespace RALVOLIX
             if (barcode.Substring(0, 6) != "121213")
                 return false;
 
-            m_sLoyaltReceipt = "";
+            m_sLoyaltyReceipt = "";
 
             FormTransactor f = new FormTransactor();
             f.m_dtCart = dsCart.Tables[m_nCurrentCart];
@@ -913,7 +913,7 @@ namespace RALVOLIX
                     , "", f.m_dTopup, 1, "0", false, m_sHolidayRateItem, "0", "0", "0", "0");
             }
 
-            m_sLoyaltReceipt = f.m_sMsgReceipt;
+            m_sLoyaltyReceipt = f.m_sMsgReceipt;
 
             string sL = "Thorlink Loyalty\r\n";
             sL += "Card :\r\n";
@@ -931,7 +931,7 @@ namespace RALVOLIX
             sL += "Loyalty Balance : " + f.m_dLoyaltyBalance.ToString("c") + "\r\n";
             sL += "iCash Balance : " + f.m_dCashBalance.ToString("c") + "\r\n\r\n";
             
-            m_sLoyaltReceipt = m_sLoyaltReceipt + "\r\n" + sL;
+            m_sLoyaltyReceipt = m_sLoyaltyReceipt + "\r\n" + sL;
             
             return true;
         }

@@ -262,7 +262,7 @@ namespace RALVOLIX
             string sFooter = this.ReadSitePage("pos_receipt_footer");
             sFooter = sFooter.Replace("@@member_points_msg", "");
             sFooter = sFooter.Replace("@@order_number", this.m_sOrderNumber);
-            print_content += this.m_sLoyaltReceipt;
+            print_content += this.m_sLoyaltyReceipt;
             print_content += sFooter;
             print_content += " \r\n \r\n \r\n \r\n \r\n \r\n";
             this.m_sLastReceipt = print_content;
@@ -480,7 +480,7 @@ namespace RALVOLIX
             content += "Customer Signture:\r\n";
             content += "\r\n\r\n\r\n\r\n\r\n";
             content += "-----------------------------";
-            this.m_sBuffReceiptSlipt = content;
+            this.m_sBuffReceiptSlip = content;
         }
 
         private string GetTableNameByID(string tid)
@@ -642,7 +642,7 @@ namespace RALVOLIX
             {
                 return false;
             }
-            this.m_sTableNameRceipt = this.GetTableNameByID(tID);
+            this.m_sTableNameReceipt = this.GetTableNameByID(tID);
             this.GetOrderNumber(tID);
             string kitchenPrint = "";
             string PickUpstr = "";

@@ -228,7 +228,7 @@ namespace RALVOLIX
 
             m_bShowMainAll = false;
             m_bText = false;
-            m_sBuffReceiptSlipt = "";
+            m_sBuffReceiptSlip = "";
 
             // Runs after the cart rows are cleared, so mandatory-item tracking starts from an
             // empty cart.
@@ -237,7 +237,7 @@ namespace RALVOLIX
             pnlvip.Visible = false;
             m_sSeatNumberCurrent = "1";
 
-            m_sLoyaltReceipt = "";
+            m_sLoyaltyReceipt = "";
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace RALVOLIX
             m_bChargebycredit = false;
 
             m_bShowMainAll = false;
-            m_sBuffReceiptSlipt = "";
+            m_sBuffReceiptSlip = "";
             m_bDiscount = false;
 
 
@@ -397,9 +397,9 @@ namespace RALVOLIX
 
             // A split-bill slip, if one exists, is printed as a second job after the receipt. A
             // printer error is reported as for the receipt.
-            if (m_sBuffReceiptSlipt != "")
+            if (m_sBuffReceiptSlip != "")
             {
-                m_sPrintBuffer = m_sBuffReceiptSlipt;
+                m_sPrintBuffer = m_sBuffReceiptSlip;
                 try
                 {
                     printDoc.Print();
@@ -641,7 +641,7 @@ namespace RALVOLIX
 
             int yPos = 0;
 
-            e.Graphics.DrawString(m_sTableNameRceipt + " - " + m_sOrderNumber,
+            e.Graphics.DrawString(m_sTableNameReceipt + " - " + m_sOrderNumber,
                   captionFont, Brushes.Black, 23, 0);
 
             e.Graphics.DrawString(m_sPrintBuffer, font2, Brushes.Black, 0, yPos + 22);
@@ -671,7 +671,7 @@ namespace RALVOLIX
                 int yPos = 0;
 
 
-                e.Graphics.DrawString(m_sTableNameRceipt + " - " + m_sOrderNumber,
+                e.Graphics.DrawString(m_sTableNameReceipt + " - " + m_sOrderNumber,
                       captionFont, Brushes.Black, 50, 0);
 
                 e.Graphics.DrawString(m_sPrintBuffer, font2, Brushes.Black, 15, yPos + 22);
@@ -706,7 +706,7 @@ namespace RALVOLIX
 
             // The table name is drawn in large type to the right of "Table: ". The offset of 140
             // leaves room for that prefix.
-            e.Graphics.DrawString(m_sTableNameRceipt,
+            e.Graphics.DrawString(m_sTableNameReceipt,
                   captionFont1, Brushes.Black, 140, yPos1 + 30);
 
             e.Graphics.DrawString("Order: " + m_sOrderNumber,

@@ -111,7 +111,7 @@ namespace RALVOLIX
         string m_sCustomerPaidItemBarcode = "";
 
 
-        string m_sBuffReceiptSlipt = "";
+        string m_sBuffReceiptSlip = "";
 
         string sTableId = "";
 
@@ -121,14 +121,14 @@ namespace RALVOLIX
         string m_sTextItem = "";
         string m_sTakeAwayItem = "";
 
-        string m_sTableNameRceipt = "";
+        string m_sTableNameReceipt = "";
         string m_sMiscItem = "";
         string m_sVipBarcode = "";
 
         EFTPOS eftPanel = new EFTPOS();
 
         string m_sSeatNumberCurrent = "1";
-        string m_sLoyaltReceipt = "";
+        string m_sLoyaltyReceipt = "";
 
         /// <summary>
         /// Sets up customer displays and printers before the form loads. The full customer display
