@@ -9,8 +9,7 @@ namespace RALVOLIX
 {
     public partial class Form1 : Form
     {
-        // The SQL text of the helper queries that share it (DoPDAPrint, GetItemQty,
-        // SaveSplitMenuPayments and others), set before each use.
+        // The SQL text of the queries in Form1.ButtonsAndTimer.cs, set before each use.
         string SQLString = "";
 
         #region Keypads
